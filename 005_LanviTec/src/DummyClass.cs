@@ -1,0 +1,9 @@
+namespace LanviTec
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class DummyClass
+    {
+    }
+}
