@@ -36,7 +36,7 @@ namespace SelsaLio
         {
             get
             {
-                if (this.currentUndoStep > 0)
+                if (this.currentUndoStep >= 0)
                 {
                     return true;
                 }
@@ -77,8 +77,8 @@ namespace SelsaLio
         {
             if (this.CanRedo)
             {
-                this.undoableActions[this.currentUndoStep].OnRedoing();
                 this.currentUndoStep++;
+                this.undoableActions[this.currentUndoStep].OnRedoing();
             }
         }
 
@@ -96,8 +96,10 @@ namespace SelsaLio
                 }
             }
 
-            // Appended only after trimming, so the new action follows the current step.
+            // Appended only after trimming, so the new action follows the current step, which then
+            // moves onto it.
             this.UndoableActions.Add(action);
+            this.currentUndoStep = this.undoableActions.Count - 1;
         }
     }
 }
