@@ -11,32 +11,31 @@ namespace StatChampDataLayer.DataCache
     using StatChampDataLayer.StatChampDataObjects.ScheduleTaskChildren;
 
     /// <summary>
-    /// Lookup helpers for the shared CommonData caches and the default XPO session.
+    /// Lookup helpers over the CommonData collections and the default XPO session.
     /// </summary>
     public class CommonDataFunctions
     {
         /// <summary>
-        /// Finds a league type by Oid in the cached collection. Returns null when nothing matches
+        /// Finds a league type by Oid in the LeagueTypes collection. Returns null when nothing matches
         /// or when any exception is raised.
         /// </summary>
         public static LeagueType GetLeagueType(int leagueTypeOid)
         {
             try
             {
-                // This temporarily filters the shared cached collection, so anything that reads
-                // LeagueTypes before the filter is cleared sees only the matching row.
-                CommonData.LeagueTypes.Filter = CriteriaOperator.Parse("[Oid]=?", leagueTypeOid);
+                // CommonData builds a new collection on every read, so the filter, the count and
+                // the read all go through this one.
+                XPCollection<LeagueType> list = CommonData.LeagueTypes;
+                list.Filter = CriteriaOperator.Parse("[Oid]=?", leagueTypeOid);
 
                 LeagueType type = null;
 
-                if (CommonData.LeagueTypes.Count > 0)
+                if (list.Count > 0)
                 {
-                    type = CommonData.LeagueTypes[0];
+                    type = list[0];
                 }
 
-                // Clears the filter so other users of the shared collection see every league type
-                // again. If an exception is thrown before this line, the filter stays in place.
-                CommonData.LeagueTypes.Filter = null;
+                list.Filter = null;
 
                 return type;
             }
@@ -47,23 +46,23 @@ namespace StatChampDataLayer.DataCache
         }
 
         /// <summary>
-        /// Same filter, read and clear pattern as GetLeagueType, applied to the shared ContactTypes
-        /// cache.
+        /// Same filter, read and clear pattern as GetLeagueType, applied to ContactTypes.
         /// </summary>
         public static ContactType GetContactType(int contactTypeOid)
         {
             try
             {
-                CommonData.ContactTypes.Filter = CriteriaOperator.Parse("[Oid]=?", contactTypeOid);
+                XPCollection<ContactType> list = CommonData.ContactTypes;
+                list.Filter = CriteriaOperator.Parse("[Oid]=?", contactTypeOid);
 
                 ContactType type = null;
 
-                if (CommonData.ContactTypes.Count > 0)
+                if (list.Count > 0)
                 {
-                    type = CommonData.ContactTypes[0];
+                    type = list[0];
                 }
 
-                CommonData.ContactTypes.Filter = null;
+                list.Filter = null;
 
                 return type;
             }
@@ -74,23 +73,23 @@ namespace StatChampDataLayer.DataCache
         }
 
         /// <summary>
-        /// Same filter, read and clear pattern as GetLeagueType, applied to the shared CoachTypes
-        /// cache.
+        /// Same filter, read and clear pattern as GetLeagueType, applied to CoachTypes.
         /// </summary>
         public static CoachType GetCoachType(int coachTypeOid)
         {
             try
             {
-                CommonData.CoachTypes.Filter = CriteriaOperator.Parse("[Oid]=?", coachTypeOid);
+                XPCollection<CoachType> list = CommonData.CoachTypes;
+                list.Filter = CriteriaOperator.Parse("[Oid]=?", coachTypeOid);
 
                 CoachType type = null;
 
-                if (CommonData.CoachTypes.Count > 0)
+                if (list.Count > 0)
                 {
-                    type = CommonData.CoachTypes[0];
+                    type = list[0];
                 }
 
-                CommonData.CoachTypes.Filter = null;
+                list.Filter = null;
 
                 return type;
             }
@@ -102,23 +101,23 @@ namespace StatChampDataLayer.DataCache
 
 
         /// <summary>
-        /// Same filter, read and clear pattern as GetLeagueType, applied to the shared Seasons
-        /// cache.
+        /// Same filter, read and clear pattern as GetLeagueType, applied to Seasons.
         /// </summary>
         public static Season GetSeason(int seasonOid)
         {
             try
             {
-                CommonData.Seasons.Filter = CriteriaOperator.Parse("[Oid]=?", seasonOid);
+                XPCollection<Season> list = CommonData.Seasons;
+                list.Filter = CriteriaOperator.Parse("[Oid]=?", seasonOid);
 
                 Season season = null;
 
-                if (CommonData.Seasons.Count > 0)
+                if (list.Count > 0)
                 {
-                    season = CommonData.Seasons[0];
+                    season = list[0];
                 }
 
-                CommonData.Seasons.Filter = null;
+                list.Filter = null;
 
                 return season;
             }
@@ -129,23 +128,23 @@ namespace StatChampDataLayer.DataCache
         }
 
         /// <summary>
-        /// Same filter, read and clear pattern as GetLeagueType, applied to the shared Resources
-        /// cache.
+        /// Same filter, read and clear pattern as GetLeagueType, applied to Resources.
         /// </summary>
         public static SchedulerResource GetResource(int resourceOid)
         {
             try
             {
-                CommonData.Resources.Filter = CriteriaOperator.Parse("[Oid]=?", resourceOid);
+                XPCollection<SchedulerResource> list = CommonData.Resources;
+                list.Filter = CriteriaOperator.Parse("[Oid]=?", resourceOid);
 
                 SchedulerResource resource = null;
 
-                if (CommonData.Resources.Count > 0)
+                if (list.Count > 0)
                 {
-                    resource = CommonData.Resources[0];
+                    resource = list[0];
                 }
 
-                CommonData.Resources.Filter = null;
+                list.Filter = null;
 
                 return resource;
             }
@@ -156,7 +155,7 @@ namespace StatChampDataLayer.DataCache
         }
 
         /// <summary>
-        /// Unlike the cache lookups, this loads the object through the default XPO session and is
+        /// Unlike the lookups above, this loads the object through the default XPO session and is
         /// not wrapped in try/catch. GetObjectByKey returns null when no object has the key.
         /// </summary>
         public static Division GetDivision(int divisionOid)

@@ -19,8 +19,12 @@ namespace StatChampDataLayer.Setup
             }
         }
 
+        /// <summary>
+        /// Creates the .statchamp file with the schema of every persistent class.
+        /// </summary>
         public static void CreateNewDatabase(string databaseName, string password)
         {
+            IDataLayer dataLayer = XpoDefault.GetDataLayer(SQLiteConnectionProvider.GetConnectionString(databaseName, password), AutoCreateOption.DatabaseAndSchema);
         }
 
 
@@ -62,6 +66,7 @@ namespace StatChampDataLayer.Setup
         /// </summary>
         public static void SetCurrentProvider(ProviderTypes providerType, string server, string databaseName, string userName, string password, ref string conn)
         {
+            currentProvider = providerType;
             try
             {
                 switch (providerType)
@@ -114,8 +119,18 @@ namespace StatChampDataLayer.Setup
             }
         }
 
+        /// <summary>
+        /// Makes the given data layer, or a new one on dbLocation when none is given, the
+        /// program's default data layer with its default session.
+        /// </summary>
         public static void SetSQLiteProgramDataLayer(string dbLocation, IDataLayer dataLayer)
         {
+            if (dataLayer == null)
+            {
+                dataLayer = XpoDefault.GetDataLayer(SQLiteConnectionProvider.GetConnectionString(dbLocation, ""), AutoCreateOption.DatabaseAndSchema);
+            }
+            XpoDefault.DataLayer = dataLayer;
+            XpoDefault.Session = new Session(dataLayer);
         }
 
         public static bool BackupSQLiteDataFile(string dbLocation, string currentDBLocation)
@@ -123,7 +138,7 @@ namespace StatChampDataLayer.Setup
             DirectoryInfo backupDirectory = new DirectoryInfo(dbLocation);
             string newFileName = "";
             string[] tempSplit;
-            tempSplit = currentDBLocation.Split('\\');
+            tempSplit = currentDBLocation.Split('\\', '/');
             newFileName = tempSplit[tempSplit.Length - 1];
             // The timestamp parts are not zero-padded, so 5 March at 09:07:03.045 gives
             // "5-3-2025---9-7-3-45". The backup name keeps the original extension, such as

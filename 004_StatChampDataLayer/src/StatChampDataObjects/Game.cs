@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using DevExpress.Xpo;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
-using CommonEnumerations;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 
 namespace StatChampDataLayer.StatChampDataObjects
@@ -476,8 +476,8 @@ namespace StatChampDataLayer.StatChampDataObjects
         }
 
         /// <summary>
-        /// Returns the first roster marked Away, or null if there is none. Callers such as
-        /// GetErrors and GetInningsPitched dereference the result without checking for null.
+        /// Returns the first roster marked Away, or null if there is none. GetErrors dereferences
+        /// the result without checking for null.
         /// </summary>
         [NonPersistent] public StatChampDataObjects.TeamChildren.TeamRoster AwayRoster
         {
@@ -661,6 +661,9 @@ namespace StatChampDataLayer.StatChampDataObjects
             game.AlertAtbatCreation = this.alertAtbatCreation;
             game.AlertPitchCounts = this.alertPitchCounts;
             game.AutoAdjustPitches = this.autoAdjustPitches;
+            game.AutoShowOutAssistWindow = this.autoShowOutAssistWindow;
+            game.UsingDummyAwayTeam = this.UsingDummyAwayTeam;
+            game.UsingDummyHomeTeam = this.UsingDummyHomeTeam;
             game.Finalized = this.finalized;
             game.TieGame = this.tieGame;
             game.AwayTeamWon = this.awayTeamWon;
@@ -1051,17 +1054,11 @@ namespace StatChampDataLayer.StatChampDataObjects
                             switch (ab.Outcome.OutDescriptor.OutType)
                             {
                                 case OutTypes.CaughtStealing:
-                                    if (ab.RunnerOid == -1)
-                                    {
-                                        stats.CaughtStealing++;
-                                    }
+                                    stats.CaughtStealing++;
                                     break;
                                 case OutTypes.PickedOffByPitcher:
                                 case OutTypes.PickedOffByCatcher:
-                                    if (ab.RunnerOid == -1)
-                                    {
-                                        stats.PickedOff++;
-                                    }
+                                    stats.PickedOff++;
                                     break;
                                 case OutTypes.Interference:
                                     stats.Interferenece++;
@@ -1082,8 +1079,7 @@ namespace StatChampDataLayer.StatChampDataObjects
 
         /// <summary>
         /// Builds one player's fielding and pitching figures for this game. GetTotalStarterPitches
-        /// runs before the pitch loop, so it reads TotalPitches before that value is computed at
-        /// the end of this method.
+        /// runs after TotalPitches is computed at the end of this method.
         /// </summary>
         public FieldingStatsEX GetPlayerFieldingStats(int fielderOid)
         {
@@ -1092,7 +1088,6 @@ namespace StatChampDataLayer.StatChampDataObjects
             GetInningsPlayed(fielderOid, playerStats);
             GetInningsPitched(fielderOid, playerStats);
             GetPlayerIsStarter(fielderOid, playerStats);
-            GetTotalStarterPitches(fielderOid, playerStats);
             GetPitchingRecordInfo(fielderOid, playerStats);
             GetPitchingRunsHRGivenUp(fielderOid, playerStats);
             GetPutoutsAndAssists(fielderOid, playerStats);
@@ -1124,6 +1119,7 @@ namespace StatChampDataLayer.StatChampDataObjects
             // Example: 10 balls, 12 strikes, 5 fouls, 6 in play and 2 foul strikes give 31.
             playerStats.TotalPitches = playerStats.Balls + playerStats.Strikes + playerStats.Fouls +
                 playerStats.InplayPitches - playerStats.FoulStrikes;
+            GetTotalStarterPitches(fielderOid, playerStats);
 
             return playerStats;
         }
@@ -1474,9 +1470,6 @@ namespace StatChampDataLayer.StatChampDataObjects
         {
             int thirdsPitched = 0;
             int inningsPitched = 0;
-            // AwayRoster is dereferenced here without a null check, so this throws if the game has
-            // no away roster.
-            RosterMember pitcher = AwayRoster.GetRosterMember(playerOid);
             foreach (Inning i in Innings)
             {
                 foreach (AtBat ab in i.AtBats)
@@ -1512,8 +1505,7 @@ namespace StatChampDataLayer.StatChampDataObjects
         }
 
         /// <summary>
-        /// This only copies TotalPitches. Its value depends on what the stats object already held
-        /// when this runs.
+        /// This only copies TotalPitches, so it runs after TotalPitches is computed.
         /// </summary>
         public void GetTotalStarterPitches(int playerOid, StatChampDataLayer.StatChampDataObjects.GameChildren.FieldingStatsEX playerStats)
         {

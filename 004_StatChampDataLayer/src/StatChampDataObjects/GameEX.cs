@@ -419,6 +419,11 @@ namespace StatChampDataLayer.StatChampDataObjects
             game.AlertAtbatCreation = this.alertAtbatCreation;
             game.AlertPitchCounts = this.alertPitchCounts;
             game.AutoAdjustPitches = this.autoAdjustPitches;
+            game.AutoShowOutAssistWindow = this.autoShowOutAssistWindow;
+            game.AllAwayPlayersBat = this.AllAwayPlayersBat;
+            game.AllHomePlayersBat = this.AllHomePlayersBat;
+            game.UsingDummyAwayTeam = this.UsingDummyAwayTeam;
+            game.UsingDummyHomeTeam = this.UsingDummyHomeTeam;
             game.Finalized = this.finalized;
             game.TieGame = this.tieGame;
             game.AwayTeamWon = this.awayTeamWon;
@@ -962,7 +967,6 @@ namespace StatChampDataLayer.StatChampDataObjects
             this.GetInningsPlayed(fielderOid, playerStats);
             this.GetInningsPitched(fielderOid, playerStats);
             this.GetPlayerIsStarter(fielderOid, playerStats);
-            this.GetTotalStarterPitches(fielderOid, playerStats);
             this.GetPitchingRecordInfo(fielderOid, playerStats);
             this.GetPitchingRunsHRGivenUp(fielderOid, playerStats);
             this.GetPutoutsAndAssists(fielderOid, playerStats);
@@ -994,6 +998,7 @@ namespace StatChampDataLayer.StatChampDataObjects
             // Example: 10 balls, 12 strikes, 5 fouls, 6 in-play pitches and 2 foul strikes give
             // 31.
             playerStats.TotalPitches = playerStats.Balls + playerStats.Strikes + playerStats.Fouls + playerStats.InplayPitches - playerStats.FoulStrikes;
+            this.GetTotalStarterPitches(fielderOid, playerStats);
 
             #endregion
 
@@ -1218,7 +1223,7 @@ namespace StatChampDataLayer.StatChampDataObjects
         private static void GetNonPitcherCatcherPlayerFieldingStats(int fielderOid, FieldingStatsEX playerStats, AtBatEX atbat)
         {
             // For fielders other than the pitcher and catcher, nothing is added to the stats here.
-            OutDescriptorEX outDescriptor = atbat.Outcome.OutDescriptor;
+            OutEX outDescriptor = atbat.Outcome.OutDescriptor;
         }
         
         private void GetInningsPlayed(int playerOid, FieldingStatsEX playerStats)
@@ -1347,8 +1352,6 @@ namespace StatChampDataLayer.StatChampDataObjects
         {
             int iThirds = 0;
             int iInnings = 0;
-            // rm is only looked up here. It is not read anywhere else in this method.
-            RosterMemberEX rm = this.AwayRoster.GetRosterMember(playerOid);
             
             foreach (InningEX inning in this.innings)
     		{
@@ -1406,8 +1409,7 @@ namespace StatChampDataLayer.StatChampDataObjects
         /// </summary>
         private void GetTotalStarterPitches(int playerOid, FieldingStatsEX playerStats)
         {
-            // GetPlayerFieldingStats calls this before TotalPitches is worked out, so the value
-            // copied here is whatever TotalPitches holds at this point.
+            // GetPlayerFieldingStats calls this after TotalPitches is worked out.
             if (playerStats.GamesStarted == 1)
             {
                 playerStats.StarterOnlyTotalPitches = playerStats.TotalPitches;
@@ -1582,8 +1584,7 @@ namespace StatChampDataLayer.StatChampDataObjects
                 {
                     foreach (TeamRosterEX roster in this.Rosters)
                     {
-                        // Returns the first roster marked Away, or null if there is none. A null
-                        // result makes GetInningsPitched throw.
+                        // Returns the first roster marked Away, or null if there is none.
                         if (roster.GameTeamType == CommonEnumerations.GameTeamTypes.Away)
                         {
                             return roster;

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.Xpo;
 
-using DevExpress.XtraScheduler;
 namespace StatChampDataLayer.StatChampDataObjects
 {
     /// <summary>

@@ -82,7 +82,7 @@ namespace LanviTec.Forms.Settings
             labelControl1.Name = "labelControl1";
             labelControl1.Size = new Size(250, 16);
             labelControl1.TabIndex = 0;
-            labelControl1.Text = "Are you sure you want to close RendaLin?";
+            labelControl1.Text = "Are you sure you want to close StatChamp?";
             // 
             // simpleButton1
             // 
@@ -124,7 +124,7 @@ namespace LanviTec.Forms.Settings
             Name = "CloseRendaLin";
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "Close RendaLin?";
+            Text = "Close StatChamp?";
             ((ISupportInitialize)doNotPrompt.Properties).EndInit();
             ResumeLayout(false);
             PerformLayout();

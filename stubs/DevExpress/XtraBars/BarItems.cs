@@ -1,0 +1,266 @@
+// A stand-in for DevExpress's DevExpress.XtraBars (bar items), written from this project's calls, not DevExpress's code.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item)
+        {
+            this.Item = item;
+        }
+
+        public BarItem Item { get; }
+    }
+
+    /// <summary>
+    /// A command shown in ribbon groups and bars. Each place it is linked to gets its own ToolStrip item,
+    /// which follows the item's Caption, Enabled and Visible.
+    /// </summary>
+    public abstract class BarItem : Component
+    {
+        private readonly List<ToolStripItem> views = new List<ToolStripItem>();
+        private string caption = "";
+        private bool enabled = true;
+        private bool visible = true;
+
+        public event ItemClickEventHandler ItemClick;
+
+        public string Name { get; set; }
+        public int Id { get; set; }
+        public object Tag { get; set; }
+        public string Description { get; set; }
+        public Image Glyph { get; set; }
+        public Image LargeGlyph { get; set; }
+
+        public string Caption
+        {
+            get { return this.caption; }
+            set { this.caption = value; this.UpdateViews(); }
+        }
+
+        public bool Enabled
+        {
+            get { return this.enabled; }
+            set { this.enabled = value; this.UpdateViews(); }
+        }
+
+        public bool Visible
+        {
+            get { return this.visible; }
+            set { this.visible = value; this.UpdateViews(); }
+        }
+
+        /// <summary>Raises ItemClick as a click on the item does; nothing happens while it is disabled.</summary>
+        public void PerformClick()
+        {
+            if (this.enabled)
+            {
+                this.ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            }
+        }
+
+        internal ToolStripItem CreateView()
+        {
+            ToolStripItem view = this.CreateViewCore();
+            view.Tag = this;
+            this.views.Add(view);
+            this.UpdateView(view);
+            return view;
+        }
+
+        protected abstract ToolStripItem CreateViewCore();
+
+        protected virtual void UpdateView(ToolStripItem view)
+        {
+            view.Text = this.caption;
+            view.Enabled = this.enabled;
+            view.Visible = this.visible;
+            view.ToolTipText = this.Description;
+        }
+
+        protected IEnumerable<ToolStripItem> Views
+        {
+            get { return this.views; }
+        }
+
+        private void UpdateViews()
+        {
+            foreach (ToolStripItem view in this.views)
+            {
+                this.UpdateView(view);
+            }
+        }
+    }
+
+    public class BarButtonItem : BarItem
+    {
+        protected override ToolStripItem CreateViewCore()
+        {
+            ToolStripButton button = new ToolStripButton();
+            button.Image = this.LargeGlyph ?? this.Glyph;
+            button.TextImageRelation = TextImageRelation.ImageAboveText;
+            button.Click += (sender, e) => this.PerformClick();
+            return button;
+        }
+    }
+
+    public class BarStaticItem : BarItem
+    {
+        protected override ToolStripItem CreateViewCore()
+        {
+            return new ToolStripLabel();
+        }
+    }
+
+    /// <summary>
+    /// An editor on a bar. With a RepositoryItemComboBox as Edit it is a drop-down of the combo's
+    /// items; picking one sets EditValue and raises EditValueChanged.
+    /// </summary>
+    public class BarEditItem : BarItem
+    {
+        private object editValue;
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItem Edit { get; set; }
+        public int Width { get; set; } = 100;
+
+        public object EditValue
+        {
+            get { return this.editValue; }
+            set
+            {
+                if (object.Equals(this.editValue, value)) return;
+                this.editValue = value;
+                foreach (ToolStripItem view in this.Views)
+                {
+                    this.ShowValue(view);
+                }
+                this.EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override ToolStripItem CreateViewCore()
+        {
+            RepositoryItemComboBox combo = this.Edit as RepositoryItemComboBox;
+            if (combo == null)
+            {
+                return new ToolStripTextBox { Width = this.Width };
+            }
+            ToolStripComboBox box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = this.Width };
+            combo.Items.Changed += (sender, e) =>
+            {
+                box.Items.Clear();
+                foreach (object item in combo.Items)
+                {
+                    box.Items.Add(item);
+                }
+                this.ShowValue(box);
+            };
+            foreach (object item in combo.Items)
+            {
+                box.Items.Add(item);
+            }
+            box.SelectedIndexChanged += (sender, e) =>
+            {
+                if (box.SelectedIndex >= 0) this.EditValue = box.SelectedItem;
+            };
+            return box;
+        }
+
+        protected override void UpdateView(ToolStripItem view)
+        {
+            base.UpdateView(view);
+            // The editor's text is its value; the caption is a label beside it.
+            this.ShowValue(view);
+        }
+
+        private void ShowValue(ToolStripItem view)
+        {
+            ToolStripComboBox box = view as ToolStripComboBox;
+            if (box != null)
+            {
+                box.SelectedIndex = this.editValue == null ? -1 : box.Items.IndexOf(this.editValue);
+            }
+            else
+            {
+                view.Text = this.editValue == null ? "" : this.editValue.ToString();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The items shown in one group or bar. Each item gets its view on the target strip when the strip
+    /// is created, so the view shows the item as the designer code left it.
+    /// </summary>
+    public class BarItemLinkCollection : IEnumerable<BarItem>
+    {
+        private readonly List<BarItem> items = new List<BarItem>();
+        private readonly List<bool> beginGroups = new List<bool>();
+        private readonly ToolStrip target;
+
+        public BarItemLinkCollection(ToolStrip target)
+        {
+            this.target = target;
+            this.target.HandleCreated += (sender, e) =>
+            {
+                for (int i = 0; i < this.items.Count; i++)
+                {
+                    this.AddView(this.items[i], this.beginGroups[i] && i > 0);
+                }
+            };
+        }
+
+        public int Count
+        {
+            get { return this.items.Count; }
+        }
+
+        public void Add(BarItem item)
+        {
+            this.Add(item, false);
+        }
+
+        public void Add(BarItem item, bool beginGroup)
+        {
+            this.items.Add(item);
+            this.beginGroups.Add(beginGroup);
+            if (this.target.IsHandleCreated)
+            {
+                this.AddView(item, beginGroup && this.items.Count > 1);
+            }
+        }
+
+        private void AddView(BarItem item, bool separator)
+        {
+            if (separator)
+            {
+                this.target.Items.Add(new ToolStripSeparator());
+            }
+            if (item is BarEditItem && !string.IsNullOrEmpty(item.Caption))
+            {
+                // An editor's caption stands beside it.
+                this.target.Items.Add(new ToolStripLabel(item.Caption + ":"));
+            }
+            this.target.Items.Add(item.CreateView());
+        }
+
+        public IEnumerator<BarItem> GetEnumerator()
+        {
+            return this.items.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return this.items.GetEnumerator();
+        }
+    }
+}

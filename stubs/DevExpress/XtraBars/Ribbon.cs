@@ -1,0 +1,140 @@
+// A stand-in for DevExpress's DevExpress.XtraBars.Ribbon, written from this project's calls, not DevExpress's code.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public class RibbonForm : XtraForm
+    {
+        public RibbonControl Ribbon { get; set; }
+        public RibbonStatusBar StatusBar { get; set; }
+    }
+
+    /// <summary>
+    /// The ribbon: a tab per page, each page a row of captioned groups of commands, and a strip at the
+    /// top right for the page-header items.
+    /// </summary>
+    public class RibbonControl : UserControl
+    {
+        private readonly TabControl pagesTabs = new TabControl();
+        private readonly ToolStrip headerStrip = new ToolStrip();
+
+        public RibbonControl()
+        {
+            this.Dock = DockStyle.Top;
+            this.Height = 118;
+            this.pagesTabs.Dock = DockStyle.Fill;
+            this.headerStrip.Dock = DockStyle.None;
+            this.headerStrip.GripStyle = ToolStripGripStyle.Hidden;
+            this.headerStrip.AutoSize = true;
+            this.headerStrip.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.Controls.Add(this.headerStrip);
+            this.Controls.Add(this.pagesTabs);
+            this.headerStrip.BringToFront();
+            this.Pages = new RibbonPageCollection(this.pagesTabs);
+            this.PageHeaderItemLinks = new BarItemLinkCollection(this.headerStrip);
+            this.headerStrip.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
+            this.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
+        }
+
+        public RibbonPageCollection Pages { get; }
+        public BarItemLinkCollection PageHeaderItemLinks { get; }
+        public List<BarItem> Items { get; } = new List<BarItem>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
+        public string ApplicationCaption { get; set; }
+        public int MaxItemId { get; set; }
+
+        public RibbonPage SelectedPage
+        {
+            get { return (RibbonPage)this.pagesTabs.SelectedTab; }
+            set { this.pagesTabs.SelectedTab = value; }
+        }
+
+        private void PlaceHeaderStrip()
+        {
+            this.headerStrip.Location = new Point(this.Width - this.headerStrip.Width - 2, 0);
+        }
+    }
+
+    public class RibbonPageCollection
+    {
+        private readonly TabControl tabs;
+
+        public RibbonPageCollection(TabControl tabs)
+        {
+            this.tabs = tabs;
+        }
+
+        public void AddRange(RibbonPage[] pages)
+        {
+            this.tabs.TabPages.AddRange(pages);
+        }
+    }
+
+    public class RibbonPage : TabPage
+    {
+        private readonly FlowLayoutPanel groupsPanel = new FlowLayoutPanel();
+
+        public RibbonPage()
+        {
+            this.groupsPanel.Dock = DockStyle.Fill;
+            this.groupsPanel.WrapContents = false;
+            this.Controls.Add(this.groupsPanel);
+            this.Groups = new RibbonPageGroupCollection(this.groupsPanel);
+        }
+
+        public RibbonPageGroupCollection Groups { get; }
+    }
+
+    public class RibbonPageGroupCollection
+    {
+        private readonly FlowLayoutPanel panel;
+
+        public RibbonPageGroupCollection(FlowLayoutPanel panel)
+        {
+            this.panel = panel;
+        }
+
+        public void AddRange(RibbonPageGroup[] groups)
+        {
+            this.panel.Controls.AddRange(groups);
+        }
+    }
+
+    /// <summary>A captioned box holding its commands on a strip.</summary>
+    public class RibbonPageGroup : GroupBox
+    {
+        private readonly ToolStrip strip = new ToolStrip();
+
+        public RibbonPageGroup()
+        {
+            this.strip.Dock = DockStyle.Fill;
+            this.strip.GripStyle = ToolStripGripStyle.Hidden;
+            this.strip.LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            this.strip.ImageScalingSize = new Size(32, 32);
+            this.Controls.Add(this.strip);
+            this.AutoSize = false;
+            this.Height = 80;
+            this.ItemLinks = new BarItemLinkCollection(this.strip);
+            this.strip.ItemAdded += (sender, e) => this.Width = this.strip.PreferredSize.Width + 12;
+        }
+
+        public BarItemLinkCollection ItemLinks { get; }
+        public bool ShowCaptionButton { get; set; }
+    }
+
+    public class RibbonStatusBar : StatusStrip
+    {
+        public RibbonStatusBar()
+        {
+            this.ItemLinks = new BarItemLinkCollection(this);
+        }
+
+        public BarItemLinkCollection ItemLinks { get; }
+        public RibbonControl Ribbon { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// A stand-in for DevExpress's DevExpress.XtraTab, written from this project's calls, not DevExpress's code.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraTab
+{
+    public class XtraTabControl : TabControl
+    {
+        public XtraTabPage SelectedTabPage
+        {
+            get { return (XtraTabPage)this.SelectedTab; }
+            set { this.SelectedTab = value; }
+        }
+    }
+
+    public class XtraTabPage : TabPage
+    {
+    }
+}

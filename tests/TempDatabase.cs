@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using DevExpress.Xpo;
+using DevExpress.Xpo.DB;
+using StatChampDataLayer.DataCache;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// A .statchamp file in the temp folder made the program's default data layer for one test;
+    /// removed afterwards. Tests that use it share the static XpoDefault, so they run in the
+    /// "XpoDefault" collection, one at a time.
+    /// </summary>
+    public sealed class TempDatabase : IDisposable
+    {
+        public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "data-" + Guid.NewGuid().ToString("N") + ".statchamp");
+
+        public TempDatabase()
+        {
+            XpoDefault.DataLayer = XpoDefault.GetDataLayer(SQLiteConnectionProvider.GetConnectionString(Path, ""), AutoCreateOption.DatabaseAndSchema);
+            XpoDefault.Session = new Session(XpoDefault.DataLayer);
+            CommonData.CurrentSeason = -1;
+        }
+
+        public Session NewSession()
+        {
+            return new Session(XpoDefault.DataLayer);
+        }
+
+        public void Dispose()
+        {
+            XpoDefault.DataLayer = null;
+            CommonData.CurrentSeason = -1;
+            if (File.Exists(Path))
+                File.Delete(Path);
+        }
+    }
+
+    [CollectionDefinition("XpoDefault", DisableParallelization = true)]
+    public class XpoDefaultCollection { }
+}
