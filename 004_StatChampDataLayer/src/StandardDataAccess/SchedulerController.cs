@@ -2,7 +2,6 @@ using System;
 using DevExpress.Xpo;
 using StatChampDataLayer.StatChampDataObjects;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Services;
 
 namespace StatChampDataLayer.StandardDataAccess
 {

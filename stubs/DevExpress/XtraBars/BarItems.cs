@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -22,23 +21,19 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// A command shown in ribbon groups and bars. Each place it is linked to gets its own ToolStrip item,
-    /// which follows the item's Caption, Enabled and Visible.
+    /// which follows the item's Caption and Enabled.
     /// </summary>
     public abstract class BarItem : Component
     {
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
         private string caption = "";
         private bool enabled = true;
-        private bool visible = true;
 
         public event ItemClickEventHandler ItemClick;
 
         public string Name { get; set; }
         public int Id { get; set; }
-        public object Tag { get; set; }
         public string Description { get; set; }
-        public Image Glyph { get; set; }
-        public Image LargeGlyph { get; set; }
 
         public string Caption
         {
@@ -50,12 +45,6 @@ namespace DevExpress.XtraBars
         {
             get { return this.enabled; }
             set { this.enabled = value; this.UpdateViews(); }
-        }
-
-        public bool Visible
-        {
-            get { return this.visible; }
-            set { this.visible = value; this.UpdateViews(); }
         }
 
         /// <summary>Raises ItemClick as a click on the item does; nothing happens while it is disabled.</summary>
@@ -82,7 +71,6 @@ namespace DevExpress.XtraBars
         {
             view.Text = this.caption;
             view.Enabled = this.enabled;
-            view.Visible = this.visible;
             view.ToolTipText = this.Description;
         }
 
@@ -105,7 +93,6 @@ namespace DevExpress.XtraBars
         protected override ToolStripItem CreateViewCore()
         {
             ToolStripButton button = new ToolStripButton();
-            button.Image = this.LargeGlyph ?? this.Glyph;
             button.TextImageRelation = TextImageRelation.ImageAboveText;
             button.Click += (sender, e) => this.PerformClick();
             return button;

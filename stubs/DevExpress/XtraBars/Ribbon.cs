@@ -48,12 +48,6 @@ namespace DevExpress.XtraBars.Ribbon
         public string ApplicationCaption { get; set; }
         public int MaxItemId { get; set; }
 
-        public RibbonPage SelectedPage
-        {
-            get { return (RibbonPage)this.pagesTabs.SelectedTab; }
-            set { this.pagesTabs.SelectedTab = value; }
-        }
-
         private void PlaceHeaderStrip()
         {
             this.headerStrip.Location = new Point(this.Width - this.headerStrip.Width - 2, 0);

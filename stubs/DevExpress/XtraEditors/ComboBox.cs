@@ -44,12 +44,6 @@ namespace DevExpress.XtraEditors.Controls
             this.Changed?.Invoke(this, EventArgs.Empty);
         }
 
-        public void AddRange(object[] items)
-        {
-            this.items.AddRange(items);
-            this.Changed?.Invoke(this, EventArgs.Empty);
-        }
-
         public void Clear()
         {
             this.items.Clear();

@@ -1,5 +1,4 @@
 // A stand-in for DevExpress's DevExpress.XtraEditors (buttons, labels and editors), written from this project's calls, not DevExpress's code.
-using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -28,37 +27,10 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get; }
-
-        public object EditValue
-        {
-            get { return this.Checked; }
-            set { this.Checked = Convert.ToBoolean(value); }
-        }
     }
 
-    /// <summary>A text box whose EditValue is its text.</summary>
     public class TextEdit : TextBox
     {
-        public TextEdit()
-        {
-            this.Properties = new RepositoryItemTextEdit { OwnerEdit = this };
-        }
-
-        public RepositoryItemTextEdit Properties { get; }
-
-        public event EventHandler EditValueChanged;
-
-        public object EditValue
-        {
-            get { return this.Text; }
-            set { this.Text = value == null ? "" : value.ToString(); }
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            this.EditValueChanged?.Invoke(this, e);
-        }
     }
 }
 
@@ -81,9 +53,5 @@ namespace DevExpress.XtraEditors.Repository
             get { return this.OwnerEdit?.Text; }
             set { if (this.OwnerEdit != null) this.OwnerEdit.Text = value; }
         }
-    }
-
-    public class RepositoryItemTextEdit : RepositoryItem
-    {
     }
 }

@@ -5,11 +5,6 @@ namespace DevExpress.XtraTab
 {
     public class XtraTabControl : TabControl
     {
-        public XtraTabPage SelectedTabPage
-        {
-            get { return (XtraTabPage)this.SelectedTab; }
-            set { this.SelectedTab = value; }
-        }
     }
 
     public class XtraTabPage : TabPage
