@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using DevExpress.Xpo;
-using DevExpress.Xpo.DB;
 using StatChampDataLayer.DataCache;
+using StatChampDataLayer.Setup;
 using Xunit;
 
 namespace Tests
@@ -18,8 +18,7 @@ namespace Tests
 
         public TempDatabase()
         {
-            XpoDefault.DataLayer = XpoDefault.GetDataLayer(SQLiteConnectionProvider.GetConnectionString(Path, ""), AutoCreateOption.DatabaseAndSchema);
-            XpoDefault.Session = new Session(XpoDefault.DataLayer);
+            Provider.SetSQLiteProgramDataLayer(Path, null);
             CommonData.CurrentSeason = -1;
         }
 
