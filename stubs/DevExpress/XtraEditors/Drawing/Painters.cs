@@ -1,5 +1,6 @@
 // A stand-in for DevExpress's DevExpress.XtraEditors.Drawing, written from this project's calls, not DevExpress's code.
 using System.Drawing;
+using DevExpress.Skins;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors.ViewInfo;
@@ -62,12 +63,17 @@ namespace DevExpress.XtraEditors.Drawing
         }
     }
 
-    /// <summary>Draws a button editor: the background and its text.</summary>
+    /// <summary>Draws a button editor: the background, a border in the skin's text-border colour, and its text.</summary>
     public partial class ButtonEditPainter : BaseEditPainter
     {
         protected override void DrawContent(ControlGraphicsInfoArgs info)
         {
             base.DrawContent(info);
+            Color border = CommonSkins.GetSkin(info.ViewInfo.LookAndFeel)[CommonSkins.SkinTextBorder].Border.All;
+            using (Pen pen = new Pen(border))
+            {
+                info.Graphics.DrawRectangle(pen, info.Bounds.X, info.Bounds.Y, info.Bounds.Width - 1, info.Bounds.Height - 1);
+            }
             BaseEditViewInfo viewInfo = info.ViewInfo as BaseEditViewInfo;
             if (viewInfo != null && !string.IsNullOrEmpty(viewInfo.DisplayText))
             {
