@@ -121,6 +121,7 @@ namespace DevExpress.XtraReports.UI
         public string Target { get; set; }
         public bool KeepTogether { get; set; }
         public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
 
         public Font Font
         {

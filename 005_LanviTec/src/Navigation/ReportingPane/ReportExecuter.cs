@@ -1,9 +1,7 @@
 using DevExpress.Xpo;
 using DevExpress.XtraReports.Templates;
 using DevExpress.Utils;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraEditors;
 
 using ReportingViewer;

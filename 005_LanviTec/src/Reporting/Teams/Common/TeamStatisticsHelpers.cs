@@ -3,7 +3,7 @@ using DevExpress.Data.Filtering;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
-using StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 using LanviTec.Reporting.Players.StatisticsReports.ReportControllers;
 
 
@@ -134,8 +134,8 @@ namespace LanviTec.Reporting.Teams.Common
                 // Only changes that put someone at pitcher are loaded; the per-member checks below
                 // still match on player oid.
                 pChangeCol.Criteria = new GroupOperator(GroupOperatorType.Or,
-                                                    new BinaryOperator("PlayerOneNewPosition", FieldingPositions.P),
-                                                    new BinaryOperator("PlayerTwoNewPosition", FieldingPositions.P));
+                                                    new BinaryOperator("PlayerOneNewPosition", FieldingPositions.Pitcher),
+                                                    new BinaryOperator("PlayerTwoNewPosition", FieldingPositions.Pitcher));
                 foreach (TeamRoster roster in team.Rosters)
                 {
                     if (roster.SeasonOid == seasonOid)
@@ -148,11 +148,11 @@ namespace LanviTec.Reporting.Teams.Common
                             // season.
                             foreach (PlayerChange pChg in pChangeCol)
                             {
-                                if (pChg.PlayerOneOid == member.PlayerOid && pChg.PlayerOneNewPosition == FieldingPositions.P)
+                                if (pChg.PlayerOneOid == member.PlayerOid && pChg.PlayerOneNewPosition == FieldingPositions.Pitcher)
                                 {
                                     didPitch = true;
                                 }
-                                else if (pChg.PlayerTwoOid == member.PlayerOid && pChg.PlayerTwoNewPosition == FieldingPositions.P)
+                                else if (pChg.PlayerTwoOid == member.PlayerOid && pChg.PlayerTwoNewPosition == FieldingPositions.Pitcher)
                                 {
                                     didPitch = true;
                                 }

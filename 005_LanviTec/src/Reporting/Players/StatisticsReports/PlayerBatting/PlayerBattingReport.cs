@@ -3,12 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using RendaLinDataLayer.RendaLinDataObjects.GameChildren;
-using RendaLinDataLayer.RendaLinDataObjects;
+using StatChampDataLayer.StatChampDataObjects.GameChildren;
+using StatChampDataLayer.StatChampDataObjects;
 using DevExpress.Xpo;
 using LanviTec.Reporting.Players.StatisticsReports.ReportControllers;
-using RendaLinDataLayer.RendaLinDataObjects.TeamChildren;
-using RendaLinDataLayer.RendaLinDataObjects.CustomAttributes;
+using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using DevExpress.Data.Filtering;
 using System.Collections.ObjectModel;
 
@@ -777,7 +776,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.PlayerBatting
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(RendaLinDataLayer.RendaLinDataObjects.GameChildren.HittingStatsEX);
+            this.bindingSource1.DataSource = typeof(StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX);
             // 
             // PlayerBattingReport
             // 
@@ -865,20 +864,20 @@ namespace LanviTec.Reporting.Players.StatisticsReports.PlayerBatting
             using (XPCollection<Team> teams = new XPCollection<Team>(uow))
             {
                 teams.SuspendChangedEvents();
-                teams.Criteria = CriteriaOperator.Parse("IsDummyTeam=?", false);
+                CriteriaOperator notDummy = CriteriaOperator.Parse("IsDummyTeam=?", false);
 
                 // Only filter by season oid if season is NOT -1
                 if (seasonOid < 0)
                 {
                     // In career mode, a team qualifies if it has a membership in the league in any
                     // season.
-                    teams.Criteria = new GroupOperator(new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", filterOid)));
+                    teams.Criteria = new GroupOperator(notDummy, new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", filterOid)));
                 }
                 else
                 {
                     // For one season, a single membership must match both the league and the
                     // season. Two separate conditions could match different memberships.
-                    teams.Criteria = new ContainsOperator("LeagueMemberships", new GroupOperator(new BinaryOperator("LeagueOid", filterOid), new BinaryOperator("SeasonOid", seasonOid)));
+                    teams.Criteria = new GroupOperator(notDummy, new ContainsOperator("LeagueMemberships", new GroupOperator(new BinaryOperator("LeagueOid", filterOid), new BinaryOperator("SeasonOid", seasonOid))));
                 }
                     using (XPCollection<Player> allPlayers = new XPCollection<Player>(uow))
                     {
@@ -1171,7 +1170,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.PlayerBatting
 
         private void stolenBasesCell_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            stolenBasesCell.Text = statisticsSource[CurrentRowIndex].StolenBaseAttempts.ToString();
+            stolenBasesCell.Text = statisticsSource[CurrentRowIndex].StolenBases.ToString();
         }
 
         private void caughtStealingCell_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)

@@ -8,9 +8,8 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
     {
         public int Compare(FieldingStatsEX x, FieldingStatsEX y)
         {
-            // Arguments are swapped (y before x) so the sort is descending, highest fielding
-            // percentage first.
-            return y.FieldingPCT.CompareTo(x.FieldingPCT);
+            // Ascending, lowest ERA first, the order of the report's Detail.SortFields.
+            return x.ERA.CompareTo(y.ERA);
         }
     
     }

@@ -603,7 +603,7 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
             // 
             // bindingSource1
             // 
-            this.bindingSource1.DataSource = typeof(RendaLinDataLayer.RendaLinDataObjects.GameChildren.FieldingStatsEX);
+            this.bindingSource1.DataSource = typeof(StatChampDataLayer.StatChampDataObjects.GameChildren.FieldingStatsEX);
             // 
             // TeamPitchingReport
             // 
@@ -676,8 +676,8 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
 
         #region Non-Designer Code
 
-        private System.Collections.Generic.List<RendaLinDataLayer.RendaLinDataObjects.GameChildren.FieldingStatsEX> statisticsSource 
-            = new System.Collections.Generic.List<RendaLinDataLayer.RendaLinDataObjects.GameChildren.FieldingStatsEX>();
+        private System.Collections.Generic.List<StatChampDataLayer.StatChampDataObjects.GameChildren.FieldingStatsEX> statisticsSource 
+            = new System.Collections.Generic.List<StatChampDataLayer.StatChampDataObjects.GameChildren.FieldingStatsEX>();
         private System.Collections.Generic.Dictionary<int, string> teamNames
             = new System.Collections.Generic.Dictionary<int, string>();
 
@@ -747,9 +747,11 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
 
             if (seasonOid > 0)
             {
-                seasonName = ((RendaLinDataLayer.RendaLinDataObjects.Season)uow.GetObjectByKey(typeof(RendaLinDataLayer.RendaLinDataObjects.Season), seasonOid)).Name;
+                seasonName = ((StatChampDataLayer.StatChampDataObjects.Season)uow.GetObjectByKey(typeof(StatChampDataLayer.StatChampDataObjects.Season), seasonOid)).Name;
                 reportTitleLabel.Text = seasonName + " Team Pitching Statistics";
             }
+            else
+                reportTitleLabel.Text = "Team Pitching Statistics";
 
             switch (ReportFilter)
             { 
@@ -757,7 +759,7 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
                     reportTitleLabel.Text += " for All Teams";
                     break;
                 case TeamBattingReport.ReportFilterTypes.League:
-                    string leagueName = ((RendaLinDataLayer.RendaLinDataObjects.League)uow.GetObjectByKey(typeof(RendaLinDataLayer.RendaLinDataObjects.League), filterOid)).Name;
+                    string leagueName = ((StatChampDataLayer.StatChampDataObjects.League)uow.GetObjectByKey(typeof(StatChampDataLayer.StatChampDataObjects.League), filterOid)).Name;
                     reportTitleLabel.Text += " for " + leagueName;
                     break;
             }  
@@ -867,13 +869,12 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
 
         private void CreateLeagueFilterReport()
         {
-            using (DevExpress.Xpo.XPCollection<RendaLinDataLayer.RendaLinDataObjects.Team> allTeams = new DevExpress.Xpo.XPCollection<RendaLinDataLayer.RendaLinDataObjects.Team>(uow))
+            using (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Team> allTeams = new DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Team>(uow))
             {
                 allTeams.SuspendChangedEvents();
 
-                allTeams.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("IsDummyTeam=?", false);
-
-                allTeams.Criteria = new DevExpress.Data.Filtering.ContainsOperator("LeagueMemberships", new DevExpress.Data.Filtering.GroupOperator(new DevExpress.Data.Filtering.CriteriaOperator[]{new DevExpress.Data.Filtering.BinaryOperator("LeagueOid", filterOid, DevExpress.Data.Filtering.BinaryOperatorType.Equal), new DevExpress.Data.Filtering.BinaryOperator("SeasonOid", seasonOid, DevExpress.Data.Filtering.BinaryOperatorType.Equal)}));
+                allTeams.Criteria = new DevExpress.Data.Filtering.GroupOperator(DevExpress.Data.Filtering.CriteriaOperator.Parse("IsDummyTeam=?", false),
+                    new DevExpress.Data.Filtering.ContainsOperator("LeagueMemberships", new DevExpress.Data.Filtering.GroupOperator(new DevExpress.Data.Filtering.CriteriaOperator[]{new DevExpress.Data.Filtering.BinaryOperator("LeagueOid", filterOid, DevExpress.Data.Filtering.BinaryOperatorType.Equal), new DevExpress.Data.Filtering.BinaryOperator("SeasonOid", seasonOid, DevExpress.Data.Filtering.BinaryOperatorType.Equal)})));
 
                 FillTeamNamesPlusStatistics(allTeams);
             }
@@ -885,7 +886,7 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
 
         private void CreateNoFilterReport()
         {
-            using (DevExpress.Xpo.XPCollection<RendaLinDataLayer.RendaLinDataObjects.Team> allTeams = new DevExpress.Xpo.XPCollection<RendaLinDataLayer.RendaLinDataObjects.Team>(uow))
+            using (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Team> allTeams = new DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Team>(uow))
             {
                 allTeams.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("IsDummyTeam=?", false);
 
@@ -897,9 +898,9 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
             this.DataSource = statisticsSource;
         }
 
-        private void FillTeamNamesPlusStatistics(DevExpress.Xpo.XPCollection<RendaLinDataLayer.RendaLinDataObjects.Team> allTeams)
+        private void FillTeamNamesPlusStatistics(DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Team> allTeams)
         {
-            foreach (RendaLinDataLayer.RendaLinDataObjects.Team currentTeam in allTeams)
+            foreach (StatChampDataLayer.StatChampDataObjects.Team currentTeam in allTeams)
             {
                 teamNames.Add(currentTeam.Oid, currentTeam.Name);
                 statisticsSource.Add(LanviTec.Reporting.Teams.Common.TeamStatisticsHelpers.GetTeamPitchingStatistics(uow, currentTeam.Oid, seasonOid));
