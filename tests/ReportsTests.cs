@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using LanviTec.Reporting.Common;
+using LanviTec.Reporting.Players.StatisticsReports.BasicStatisticsByPlayer;
+using LanviTec.Reporting.Players.StatisticsReports.PlayerBatting;
+using LanviTec.Reporting.Players.StatisticsReports.PlayerFielding;
+using LanviTec.Reporting.Players.StatisticsReports.PlayerPitching;
+using LanviTec.Reporting.Players.StatisticsReports.PlayerTrendStatistics;
+using LanviTec.Reporting.Players.TryoutReports;
+using LanviTec.Reporting.Teams.Statistics;
+using LanviTec.Reporting.Teams.Statistics.TeamFielding;
+using LanviTec.Reporting.Teams.Statistics.TeamPitching;
+using StatChampDataLayer.StatChampDataObjects;
+using StatChampDataLayer.StatChampDataObjects.GameChildren;
+using StatChampDataLayer.StatChampDataObjects.TeamChildren;
+using Xunit;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+
+namespace Tests
+{
+    /// <summary>
+    /// The reports pane and the statistics reports it runs, over a league of two teams, five
+    /// players and two scored games (one in 2025, one in 2024).
+    /// </summary>
+    [Collection("XpoDefault")]
+    public class ReportsTests
+    {
+        private int season, oldSeason, league, hawks, owls;
+        private readonly Dictionary<string, int> players = new Dictionary<string, int>();
+
+        private void MakeLeague()
+        {
+            var s = new Season { Name = "2025" };
+            s.Save();
+            var old = new Season { Name = "2024" };
+            old.Save();
+            var north = new League { Name = "North" };
+            north.Save();
+            season = s.Oid; oldSeason = old.Oid; league = north.Oid;
+            hawks = MakeTeam("Hawks", "Ann", "Bob", "Cy");
+            owls = MakeTeam("Owls", "Dee", "Eve");
+            // Ann 2-for-3 with a homer, Bob 1-for-4, Dee 0-for-3; Cy pitches for the Hawks and wins.
+            Game(season, new DateTime(2025, 5, 1), true, Hit("Ann", 3, 1, 0, 1, 0), Hit("Bob", 4, 1, 0, 0, 2), Hit("Dee", 3, 0, 0, 0, 1), Pitch("Cy", 7, 1, 2, 9), Pitch("Eve", 6, 3, 5, 4));
+            // Bob 3-for-3 the year before.
+            Game(oldSeason, new DateTime(2024, 5, 1), false, Hit("Bob", 3, 2, 1, 0, 0));
+        }
+
+        private int MakeTeam(string name, params string[] members)
+        {
+            var team = new Team { Name = name };
+            var membership = new LeagueMembership { LeagueOid = league, SeasonOid = season };
+            team.LeagueMemberships.Add(membership);
+            var roster = new TeamRoster { SeasonOid = season };
+            foreach (string m in members)
+            {
+                var p = new Player { Name = m };
+                p.Save();
+                players[m] = p.Oid;
+                roster.RosterMembers.Add(new RosterMember { PlayerOid = p.Oid });
+            }
+            team.Rosters.Add(roster);
+            team.Save();
+            return team.Oid;
+        }
+
+        private object Hit(string name, int ab, int singles, int doubles, int homers, int strikeouts)
+        {
+            return new HittingStats { PlayerOid = players[name], TotalAtBats = ab, Singles = singles, Doubles = doubles, Homeruns = homers, TotalBases = singles + 2 * doubles + 4 * homers, Strikeouts = strikeouts };
+        }
+
+        private object Pitch(string name, int innings, int hits, int earnedRuns, int strikeouts)
+        {
+            return new FieldingStats { FielderOid = players[name], InningsPitched = innings, HitsGivenUp = hits, EarnedRuns = earnedRuns, PitchingStrikeouts = strikeouts, TotalPitches = 90, Putouts = 1 };
+        }
+
+        private void Game(int seasonOid, DateTime start, bool decided, params object[] stats)
+        {
+            var game = new Game(Session.DefaultSession) { SeasonOid = seasonOid, HomeTeamOid = hawks, AwayTeamOid = owls, StartTime = start };
+            foreach (object s in stats)
+            {
+                if (s is HittingStats)
+                    game.HittingStatistics.Add((HittingStats)s);
+                else
+                {
+                    game.FielderStatistics.Add((FieldingStats)s);
+                    game.PlayerChanges.Add(new PlayerChange { PlayerOneOid = ((FieldingStats)s).FielderOid, PlayerOneNewPosition = FieldingPositions.Pitcher });
+                }
+            }
+            if (decided)
+            {
+                game.WinningPitcherOid = players["Cy"];
+                game.LosingPitcherOid = players["Eve"];
+            }
+            game.Save();
+        }
+
+        /// <summary>The texts of each laid-out row of the report, cells joined by "|", from top to bottom.</summary>
+        private static List<string> Rows(XtraReport report)
+        {
+            report.CreateDocument();
+            return report.PrintingSystem.Pages.SelectMany(p => p.Bricks.Where(b => !string.IsNullOrEmpty(b.Text) && b.Info == null)
+                .GroupBy(b => b.Rect.Top).OrderBy(g => g.Key).Select(g => string.Join("|", g.OrderBy(b => b.Rect.Left).Select(b => b.Text)))).ToList();
+        }
+
+        [Fact]
+        public void PlayerReportsShowTheGamesFiguresForASeasonTheCareerALeagueOrATeam()
+        {
+            using (var db = new TempDatabase())
+            {
+                MakeLeague();
+                using (var uow = new UnitOfWork())
+                {
+                    var batting = new PlayerBattingReport();
+                    batting.CreateReport(uow, season, false);
+                    List<string> rows = Rows(batting);
+                    Assert.Equal("2025 Batting Statistics for All Players", rows[0]);
+                    // Highest average first; Cy and Eve did not bat.
+                    Assert.Equal("1|Ann|Hawks|1|3|0|2|0|0|1|5|0|0|0|0|0|.667|.667|1.667|2.333", rows[2]);
+                    Assert.Equal("2|Bob|Hawks|1|4|0|1|0|0|0|1|0|0|2|0|0|.250|.250|.250|.500", rows[3]);
+
+                    var career = new PlayerBattingReport { ReportFilter = PlayerBattingReport.ReportFilterTypes.Team, FilterOid = hawks };
+                    career.CreateReport(uow, season, true);
+                    rows = Rows(career);
+                    Assert.Equal("Career Batting Statistics for Hawks", rows[0]);
+                    Assert.Equal("2|Bob|2|7|0|4|1|0|0|5|0|0|2|0|0|.571|.571|.714|1.286", rows[3]);
+                    Assert.Equal(5, rows.Count - 1);
+
+                    var pitching = new PlayerPitchingReport { ReportFilter = PlayerBattingReport.ReportFilterTypes.League, FilterOid = league };
+                    pitching.CreateReport(uow, season);
+                    rows = Rows(pitching);
+                    Assert.Equal("2025 Pitching Statistics for North", rows[0]);
+                    Assert.Equal("1|Cy|Hawks|1|7|1|0|0|1|2|0|9|11.57|.14|2.57", rows[2]);
+                    Assert.Equal("2|Eve|Owls|1|6|0|1|0|3|5|0|4|6.00|.50|7.50", rows[3]);
+
+                    var fielding = new PlayerFieldingReport();
+                    fielding.CreateReport(uow, season);
+                    Assert.Contains(Rows(fielding), r => r.EndsWith("|Cy|Hawks|1|1|1|0|0|0|0|0|1.000"));
+                }
+            }
+        }
+
+        [Fact]
+        public void TeamReportsAddUpTheirPlayersFiguresForASeason()
+        {
+            using (var db = new TempDatabase())
+            {
+                MakeLeague();
+                using (var uow = new UnitOfWork())
+                {
+                    var batting = new TeamBattingReport { ReportFilter = TeamBattingReport.ReportFilterTypes.League, FilterOid = league };
+                    batting.CreateReport(uow, season);
+                    List<string> rows = Rows(batting);
+                    Assert.Equal("2025 Team Batting Statistics for North", rows[0]);
+                    // Games count every season (a limitation its helper states).
+                    Assert.Equal("1|Hawks|2|7|0|3|0|0|1|6|0|0|2|0|0|.429|.429|.857|1.286", rows[2]);
+                    Assert.Equal("2|Owls|2|3|0|0|0|0|0|0|0|0|1|0|0|.000|.000|.000|.000", rows[3]);
+
+                    var pitching = new TeamPitchingReport();
+                    pitching.CreateReport(uow, season);
+                    rows = Rows(pitching);
+                    Assert.Equal("2025 Team Pitching Statistics for All Teams", rows[0]);
+                    Assert.StartsWith("1|Hawks|2|7|1|0|0|1|2", rows[2]);
+                    Assert.StartsWith("2|Owls|2|6|0|1|0|3|5", rows[3]);
+
+                    var fielding = new TeamFieldingReport();
+                    fielding.CreateReport(uow, season);
+                    Assert.Contains(Rows(fielding), r => r.EndsWith("|Hawks|2|1|1|0|0|0|0|0|1.000"));
+                }
+            }
+        }
+
+        [Fact]
+        public void CombinedAndTrendReportsFollowEachPlayerGameByGame()
+        {
+            using (var db = new TempDatabase())
+            {
+                MakeLeague();
+                using (var uow = new UnitOfWork())
+                {
+                    var combined = new BasicPlayerStatisticsReport();
+                    combined.CreateReport(uow, -1, ReportSelection.GetPlayers(uow, -1, owls, -1));
+                    List<string> rows = Rows(combined);
+                    Assert.Equal("Career Combined Player Statistics", rows[0]);
+                    Assert.Equal("Dee|1|3|0|0|0|0|0|1|.000|.000|.000|0|0|0|0|0|0|.00", rows[2]);
+                    Assert.StartsWith("Eve|0|0|", rows[3]);
+
+                    var trends = new PlayerHittingTrendsReport();
+                    trends.CreateReport(uow, -1, ReportSelection.GetPlayers(uow, -1, hawks, -1));
+                    rows = Rows(trends);
+                    Assert.Equal("Ann|05/01/2025 12:00 AM|1|3|2|.667|.667|1.667|2.00|0.00", rows[2]);
+                    Assert.Equal("Bob|05/01/2024 12:00 AM|1|3|3|1.000|1.000|1.333|3.00|0.00", rows[3]);
+                    Assert.Equal("Bob|05/01/2025 12:00 AM|2|7|4|.571|.571|.714|2.00|1.00", rows[4]);
+                }
+            }
+        }
+
+        [Fact]
+        public void TryoutSheetIsBlankAndAReportOverNoPlayersIsEmpty()
+        {
+            using (var db = new TempDatabase())
+            using (var uow = new UnitOfWork())
+            {
+                List<string> rows = Rows(DetailedTryoutData.CreateBlankReport(uow, false));
+                Assert.Equal(new[] { "Detailed Tryout Sheet", "#|Player Name|Def.|P|C|1B|2B|SS|3B|LF|CF|RF|SF|Grnd|Pop|Fly|Throw|Off.|Cont.|Power|Eyes", "Printed with StatChamp for Baseball" }, rows);
+
+                var batting = new PlayerBattingReport();
+                batting.CreateReport(uow, -1, true);
+                batting.CreateDocument();
+                Assert.Single(batting.PrintingSystem.Pages);
+                Assert.Equal("Career Batting Statistics for All Players", Rows(batting)[0]);
+            }
+        }
+    }
+}
