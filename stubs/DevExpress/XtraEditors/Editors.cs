@@ -1,0 +1,348 @@
+// A stand-in for DevExpress's DevExpress.XtraEditors (value editors), written from this project's calls, not DevExpress's code.
+using System;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A text box with Properties.Buttons shown as small buttons at its edges; a click raises ButtonClick.</summary>
+    public partial class ButtonEdit : TextEdit
+    {
+        public event ButtonPressedEventHandler ButtonClick;
+
+        public new RepositoryItemButtonEdit Properties
+        {
+            get { return (RepositoryItemButtonEdit)base.Properties; }
+        }
+
+        protected override RepositoryItemTextEdit CreateProperties()
+        {
+            RepositoryItemButtonEdit properties = new RepositoryItemButtonEdit();
+            properties.Buttons.Changed += (sender, e) => this.ShowButtons();
+            return properties;
+        }
+
+        private void ShowButtons()
+        {
+            this.Controls.Clear();
+            foreach (EditorButton button in this.Properties.Buttons)
+            {
+                EditorButton pressed = button;
+                Button view = new Button { Text = button.Caption, TabStop = false, Dock = button.IsLeft ? DockStyle.Left : DockStyle.Right };
+                view.Width = Math.Max(20, TextRenderer.MeasureText(button.Caption, this.Font).Width + 10);
+                view.Click += (sender, e) => this.ButtonClick?.Invoke(this, new ButtonPressedEventArgs(pressed));
+                this.Controls.Add(view);
+            }
+        }
+    }
+
+    public partial class MemoEdit : TextEdit
+    {
+        public MemoEdit()
+        {
+            this.Multiline = true;
+            this.ScrollBars = ScrollBars.Vertical;
+            this.AcceptsReturn = true;
+        }
+
+        public new RepositoryItemMemoEdit Properties
+        {
+            get { return (RepositoryItemMemoEdit)base.Properties; }
+        }
+
+        protected override RepositoryItemTextEdit CreateProperties()
+        {
+            return new RepositoryItemMemoEdit();
+        }
+    }
+
+    /// <summary>A number box; EditValue is its decimal Value (null reads as 0).</summary>
+    public partial class SpinEdit : NumericUpDown
+    {
+        internal const decimal Unbounded = 1000000000m;
+
+        public SpinEdit()
+        {
+            this.Maximum = Unbounded;
+            this.Minimum = -Unbounded;
+            this.Properties = new RepositoryItemSpinEdit { OwnerEdit = this };
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemSpinEdit Properties { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Value; }
+            set { this.Value = Math.Min(this.Maximum, Math.Max(this.Minimum, value == null ? 0m : Convert.ToDecimal(value))); }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            this.EditValueChanged?.Invoke(this, e);
+            this.Properties.RaiseEditValueChanged(e);
+        }
+    }
+
+    /// <summary>A money/number box with two decimals; EditValue is its decimal Value.</summary>
+    public partial class CalcEdit : NumericUpDown
+    {
+        public CalcEdit()
+        {
+            this.Maximum = SpinEdit.Unbounded;
+            this.Minimum = -SpinEdit.Unbounded;
+            this.DecimalPlaces = 2;
+            this.Properties = new RepositoryItemCalcEdit { OwnerEdit = this };
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemCalcEdit Properties { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Value; }
+            set { this.Value = value == null ? 0m : Convert.ToDecimal(value); }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            this.EditValueChanged?.Invoke(this, e);
+            this.Properties.RaiseEditValueChanged(e);
+        }
+    }
+
+    /// <summary>A date picker; EditValue and DateTime are its date.</summary>
+    public partial class DateEdit : DateTimePicker
+    {
+        public DateEdit()
+        {
+            this.Format = DateTimePickerFormat.Short;
+            this.Properties = new RepositoryItemDateEdit { OwnerEdit = this };
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemDateEdit Properties { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Value; }
+            set { if (value is DateTime) this.DateTime = (DateTime)value; }
+        }
+
+        public DateTime DateTime
+        {
+            get { return this.Value; }
+            set { this.Value = value < this.MinDate ? this.MinDate : value > this.MaxDate ? this.MaxDate : value; }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            this.EditValueChanged?.Invoke(this, e);
+            this.Properties.RaiseEditValueChanged(e);
+        }
+    }
+
+    /// <summary>A time picker; EditValue and Time are its date and time.</summary>
+    public partial class TimeEdit : DateTimePicker
+    {
+        public TimeEdit()
+        {
+            this.Format = DateTimePickerFormat.Time;
+            this.ShowUpDown = true;
+            this.Properties = new RepositoryItemTimeEdit { OwnerEdit = this };
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemTimeEdit Properties { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Value; }
+            set { if (value is DateTime) this.Time = (DateTime)value; }
+        }
+
+        public DateTime Time
+        {
+            get { return this.Value; }
+            set { this.Value = value < this.MinDate ? this.MinDate : value > this.MaxDate ? this.MaxDate : value; }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            this.EditValueChanged?.Invoke(this, e);
+            this.Properties.RaiseEditValueChanged(e);
+        }
+    }
+
+    /// <summary>
+    /// A pick list over Properties.DataSource showing DisplayMember; EditValue is the chosen row's
+    /// ValueMember (the row itself without one), null when nothing is chosen.
+    /// </summary>
+    public partial class LookUpEdit : ComboBox
+    {
+        private object editValue;
+        private bool binding;
+
+        public LookUpEdit()
+        {
+            this.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.Properties = new RepositoryItemLookUpEdit { OwnerEdit = this };
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public RepositoryItemLookUpEdit Properties { get; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.editValue; }
+            set
+            {
+                this.binding = true;
+                if (value == null) this.SelectedIndex = -1;
+                else if (this.ValueMember.Length > 0) this.SelectedValue = value;
+                else this.SelectedItem = value;
+                this.binding = false;
+                if (object.Equals(this.editValue, value)) return;
+                this.editValue = value;
+                this.RaiseEditValueChanged(EventArgs.Empty);
+            }
+        }
+
+        internal void Bind()
+        {
+            this.binding = true;
+            this.DataSource = null;
+            this.DisplayMember = this.Properties.DisplayMember;
+            this.ValueMember = this.Properties.ValueMember;
+            this.DataSource = this.Properties.DataSource;
+            this.binding = false;
+            this.EditValue = this.editValue;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (this.binding || this.SelectedIndex < 0) return;
+            this.editValue = this.ValueMember.Length > 0 ? this.SelectedValue : this.SelectedItem;
+            this.RaiseEditValueChanged(e);
+        }
+
+        private void RaiseEditValueChanged(EventArgs e)
+        {
+            this.EditValueChanged?.Invoke(this, e);
+            this.Properties.RaiseEditValueChanged(e);
+        }
+    }
+
+    /// <summary>A link whose click raises OpenLink with its text as EditValue.</summary>
+    public partial class HyperLinkEdit : LinkLabel
+    {
+        public HyperLinkEdit()
+        {
+            this.Properties = new RepositoryItemHyperLinkEdit { OwnerEdit = this };
+        }
+
+        public event OpenLinkEventHandler OpenLink;
+
+        public RepositoryItemHyperLinkEdit Properties { get; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Text; }
+            set { this.Text = value == null ? "" : value.ToString(); }
+        }
+
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            OpenLinkEventArgs args = new OpenLinkEventArgs(this.EditValue);
+            this.OpenLink?.Invoke(this, args);
+            this.Properties.RaiseOpenLink(args);
+        }
+    }
+
+    /// <summary>A picture box; EditValue is its image.</summary>
+    public partial class PictureEdit : PictureBox
+    {
+        public PictureEdit()
+        {
+            this.SizeMode = PictureBoxSizeMode.Zoom;
+            this.Properties = new RepositoryItemPictureEdit { OwnerEdit = this };
+        }
+
+        public RepositoryItemPictureEdit Properties { get; }
+
+        public object EditValue
+        {
+            get { return this.Image; }
+            set { this.Image = value as Image; }
+        }
+    }
+
+    /// <summary>A toggle button; checking one of a GroupIndex (0 or more) unchecks the others of that group.</summary>
+    public partial class CheckButton : CheckBox
+    {
+        public CheckButton()
+        {
+            this.Appearance = System.Windows.Forms.Appearance.Button;
+            this.TextAlign = ContentAlignment.MiddleCenter;
+        }
+
+        public int GroupIndex { get; set; } = -1;
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (this.Checked && this.GroupIndex >= 0 && this.Parent != null)
+            {
+                foreach (Control c in this.Parent.Controls)
+                {
+                    CheckButton other = c as CheckButton;
+                    if (other != null && other != this && other.GroupIndex == this.GroupIndex) other.Checked = false;
+                }
+            }
+            base.OnCheckedChanged(e);
+        }
+    }
+
+    /// <summary>A button that opens its DropDownControl (a popup menu) below itself.</summary>
+    public partial class DropDownButton : Button
+    {
+        public object DropDownControl { get; set; }
+        public object MenuManager { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            MethodInfo show = this.DropDownControl?.GetType().GetMethod("ShowPopup", new[] { typeof(Point) });
+            show?.Invoke(this.DropDownControl, new object[] { this.PointToScreen(new Point(0, this.Height)) });
+        }
+    }
+}
