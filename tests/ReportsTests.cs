@@ -108,6 +108,45 @@ namespace Tests
         }
 
         [Fact]
+        public void ReportsPaneShowsTheReportsAndItsCommandPreviewsTheChosenOne()
+        {
+            using (new TempDatabase())
+            using (var form = new Form())
+            {
+                MakeLeague();
+                var pane = new ReportingViewer.ReportingViewer { Dock = DockStyle.Fill };
+                form.Controls.Add(pane);
+                form.Show();
+                Assert.Equal(11, pane.reportsList.Items.Count);
+                pane.reportsList.SelectedItem = "Team Batting";
+                Assert.StartsWith("This report shows common batting statistics for all teams", pane.descriptionLabel.Text);
+                Assert.NotNull(pane.previewBox.Image);
+
+                var seen = new List<string>();
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                        {
+                            seen.Add(open.Text);
+                            if (open is StatisticsReportForm)
+                                ((StatisticsReportForm)open).previewButton.PerformClick();
+                            else
+                                open.Close();
+                        }
+                    };
+                    timer.Start();
+                    pane.runReportButton.PerformClick();
+                    while (seen.Count < 2)
+                        Application.DoEvents();
+                }
+                Assert.Equal("Team Batting Report", seen[0]);
+                Assert.Equal("Preview", seen[1]);
+            }
+        }
+
+        [Fact]
         public void PlayerReportsShowTheGamesFiguresForASeasonTheCareerALeagueOrATeam()
         {
             using (var db = new TempDatabase())

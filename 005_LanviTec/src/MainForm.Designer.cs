@@ -63,6 +63,7 @@ namespace LanviTec
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
+            this.reportingViewer1 = new ReportingViewer.ReportingViewer();
             this.SuspendLayout();
             // 
             // ribbon
@@ -473,6 +474,12 @@ namespace LanviTec
             // 
             this.reportsPage.Name = "reportsPage";
             this.reportsPage.Text = "Reports";
+            this.reportsPage.Controls.Add(this.reportingViewer1);
+            // 
+            // reportingViewer1
+            // 
+            this.reportingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportingViewer1.Name = "reportingViewer1";
             // 
             // MainForm
             // 
@@ -540,5 +547,6 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
+        internal ReportingViewer.ReportingViewer reportingViewer1;
     }
 }
