@@ -9,7 +9,7 @@ namespace DevExpress.XtraBars
 {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item)
         {
@@ -23,7 +23,7 @@ namespace DevExpress.XtraBars
     /// A command shown in ribbon groups and bars. Each place it is linked to gets its own ToolStrip item,
     /// which follows the item's Caption and Enabled.
     /// </summary>
-    public abstract class BarItem : Component
+    public abstract partial class BarItem : Component
     {
         private readonly List<ToolStripItem> views = new List<ToolStripItem>();
         private string caption = "";
@@ -88,7 +88,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarItem
     {
         protected override ToolStripItem CreateViewCore()
         {
@@ -99,7 +99,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarStaticItem : BarItem
+    public partial class BarStaticItem : BarItem
     {
         protected override ToolStripItem CreateViewCore()
         {
@@ -111,7 +111,7 @@ namespace DevExpress.XtraBars
     /// An editor on a bar. With a RepositoryItemComboBox as Edit it is a drop-down of the combo's
     /// items; picking one sets EditValue and raises EditValueChanged.
     /// </summary>
-    public class BarEditItem : BarItem
+    public partial class BarEditItem : BarItem
     {
         private object editValue;
 
@@ -188,7 +188,7 @@ namespace DevExpress.XtraBars
     /// The items shown in one group or bar. Each item gets its view on the target strip when the strip
     /// is created, so the view shows the item as the designer code left it.
     /// </summary>
-    public class BarItemLinkCollection : IEnumerable<BarItem>
+    public partial class BarItemLinkCollection : IEnumerable<BarItem>
     {
         private readonly List<BarItem> items = new List<BarItem>();
         private readonly List<bool> beginGroups = new List<bool>();

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RibbonForm : XtraForm
+    public partial class RibbonForm : XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
@@ -18,7 +18,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// The ribbon: a tab per page, each page a row of captioned groups of commands, and a strip at the
     /// top right for the page-header items.
     /// </summary>
-    public class RibbonControl : UserControl
+    public partial class RibbonControl : UserControl
     {
         private readonly TabControl pagesTabs = new TabControl();
         private readonly ToolStrip headerStrip = new ToolStrip();
@@ -54,7 +54,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageCollection
+    public partial class RibbonPageCollection
     {
         private readonly TabControl tabs;
 
@@ -69,7 +69,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPage : TabPage
+    public partial class RibbonPage : TabPage
     {
         private readonly FlowLayoutPanel groupsPanel = new FlowLayoutPanel();
 
@@ -84,7 +84,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroupCollection Groups { get; }
     }
 
-    public class RibbonPageGroupCollection
+    public partial class RibbonPageGroupCollection
     {
         private readonly FlowLayoutPanel panel;
 
@@ -100,7 +100,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>A captioned box holding its commands on a strip.</summary>
-    public class RibbonPageGroup : GroupBox
+    public partial class RibbonPageGroup : GroupBox
     {
         private readonly ToolStrip strip = new ToolStrip();
 
@@ -121,7 +121,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowCaptionButton { get; set; }
     }
 
-    public class RibbonStatusBar : StatusStrip
+    public partial class RibbonStatusBar : StatusStrip
     {
         public RibbonStatusBar()
         {

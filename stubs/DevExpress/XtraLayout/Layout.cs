@@ -1,0 +1,363 @@
+// A stand-in for DevExpress's DevExpress.XtraLayout, written from this project's calls, not DevExpress's code.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public struct Padding
+    {
+        public Padding(int left, int right, int top, int bottom)
+        {
+            this.Left = left;
+            this.Right = right;
+            this.Top = top;
+            this.Bottom = bottom;
+        }
+
+        public int Left { get; }
+        public int Right { get; }
+        public int Top { get; }
+        public int Bottom { get; }
+    }
+
+    public enum LayoutVisibility
+    {
+        Always,
+        Never,
+        OnlyInCustomization,
+        OnlyInRuntime
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public enum Locations
+    {
+        Default,
+        Left,
+        Top,
+        Right,
+        Bottom
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType
+    {
+        Default,
+        SupportHorzAlignment,
+        Custom
+    }
+
+    public enum TextAlignModeItem
+    {
+        UseParentOptions,
+        AutoSize,
+        CustomSize
+    }
+
+    public partial class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; }
+    }
+
+    /// <summary>
+    /// A panel whose Root group places the controls: each item puts its control (and its caption as a
+    /// label) at the item's Location and Size. Items reaching the group's right or bottom edge grow with it.
+    /// </summary>
+    public partial class LayoutControl : Panel, ISupportInitialize
+    {
+        private LayoutControlGroup root;
+        private bool arranged;
+
+        public LayoutControl()
+        {
+            this.Root = new LayoutControlGroup();
+        }
+
+        public bool AllowCustomizationMenu { get; set; }
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+
+        public LayoutControlGroup Root
+        {
+            get { return this.root; }
+            set
+            {
+                this.root = value;
+                value.Owner = this;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            this.Arrange();
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            this.Arrange();
+        }
+
+        /// <summary>Places every item's control once, at the size the designer gave.</summary>
+        internal void Arrange()
+        {
+            if (this.arranged) return;
+            this.arranged = true;
+            this.SuspendLayout();
+            this.root.Arrange(this, Point.Empty, this.root.Size.IsEmpty ? this.ClientSize : this.root.Size);
+            this.ResumeLayout();
+        }
+    }
+
+    /// <summary>An area of a layout: its Location and Size are in its group's coordinates.</summary>
+    public abstract partial class BaseLayoutItem : Component, ISupportInitialize
+    {
+        private LayoutVisibility visibility;
+
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Utils.Padding Padding { get; set; } = new Utils.Padding(5, 5, 5, 5);
+        public Utils.Padding Spacing { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public Locations TextLocation { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public object Tag { get; set; }
+        internal LayoutControl Owner { get; set; }
+
+        public LayoutVisibility Visibility
+        {
+            get { return this.visibility; }
+            set
+            {
+                this.visibility = value;
+                this.ShowOrHide(this.Shown);
+            }
+        }
+
+        internal bool Shown
+        {
+            get { return this.visibility != LayoutVisibility.Never && this.visibility != LayoutVisibility.OnlyInCustomization; }
+        }
+
+        internal abstract void Arrange(Control host, Point offset, Size groupSize);
+
+        internal virtual void ShowOrHide(bool shown)
+        {
+        }
+
+        /// <summary>The anchors that let an item touching its group's far edges grow with the group.</summary>
+        internal AnchorStyles AnchorIn(Size groupSize)
+        {
+            AnchorStyles anchor = AnchorStyles.Top | AnchorStyles.Left;
+            if (this.Location.X + this.Size.Width >= groupSize.Width) anchor |= AnchorStyles.Right;
+            if (this.Location.Y + this.Size.Height >= groupSize.Height) anchor |= AnchorStyles.Bottom;
+            return anchor;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>Holds one control, with its caption before or above it.</summary>
+    public partial class LayoutControlItem : BaseLayoutItem
+    {
+        private Label label;
+
+        public Control Control { get; set; }
+
+        internal override void Arrange(Control host, Point offset, Size groupSize)
+        {
+            if (this.Control == null) return;
+            Rectangle area = new Rectangle(offset.X + this.Location.X + this.Padding.Left, offset.Y + this.Location.Y + this.Padding.Top,
+                this.Size.Width - this.Padding.Left - this.Padding.Right, this.Size.Height - this.Padding.Top - this.Padding.Bottom);
+            AnchorStyles anchor = this.AnchorIn(groupSize);
+            if (this.TextVisible && !string.IsNullOrEmpty(this.Text))
+            {
+                if (this.label == null)
+                {
+                    this.label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+                    host.Controls.Add(this.label);
+                }
+                this.label.Text = this.Text;
+                this.label.Font = this.AppearanceItemCaption.Font ?? host.Font;
+                int width = this.TextSize.Width > 0 ? this.TextSize.Width : TextRenderer.MeasureText(this.Text, this.label.Font).Width;
+                if (this.TextLocation == Locations.Top)
+                {
+                    this.label.Bounds = new Rectangle(area.X, area.Y, area.Width, 16);
+                    area = new Rectangle(area.X, area.Y + 16 + this.TextToControlDistance, area.Width, Math.Max(1, area.Height - 16 - this.TextToControlDistance));
+                    this.label.Anchor = anchor & ~AnchorStyles.Bottom;
+                }
+                else
+                {
+                    this.label.Bounds = new Rectangle(area.X, area.Y, width, Math.Min(area.Height, 20));
+                    area = new Rectangle(area.X + width + this.TextToControlDistance, area.Y, Math.Max(1, area.Width - width - this.TextToControlDistance), area.Height);
+                    this.label.Anchor = anchor & ~AnchorStyles.Right & ~AnchorStyles.Bottom;
+                }
+                this.label.Visible = this.Shown;
+            }
+            if (this.Control.Parent != host)
+            {
+                host.Controls.Add(this.Control);
+            }
+            this.Control.Bounds = area;
+            this.Control.Anchor = anchor;
+            this.Control.Visible = this.Shown;
+        }
+
+        internal override void ShowOrHide(bool shown)
+        {
+            if (this.label != null) this.label.Visible = shown;
+            if (this.Control != null) this.Control.Visible = shown;
+        }
+    }
+
+    public partial class EmptySpaceItem : BaseLayoutItem
+    {
+        internal override void Arrange(Control host, Point offset, Size groupSize)
+        {
+        }
+    }
+
+    /// <summary>A group of items; with borders and a caption it shows as a group box around them.</summary>
+    public partial class LayoutControlGroup : BaseLayoutItem
+    {
+        private GroupBox box;
+
+        public LayoutControlGroup()
+        {
+            this.Items = new LayoutItemCollection();
+        }
+
+        public LayoutItemCollection Items { get; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public LayoutType DefaultLayoutType { get; set; }
+
+        internal override void Arrange(Control host, Point offset, Size groupSize)
+        {
+            Control inner = host;
+            Point origin = new Point(offset.X + this.Location.X, offset.Y + this.Location.Y);
+            if (this.GroupBordersVisible && this.TextVisible && this.Owner != null && this != this.Owner.Root)
+            {
+                if (this.box == null)
+                {
+                    this.box = new GroupBox();
+                    host.Controls.Add(this.box);
+                }
+                this.box.Text = this.Text;
+                this.box.Bounds = new Rectangle(origin, this.Size);
+                this.box.Anchor = this.AnchorIn(groupSize);
+                this.box.Visible = this.Shown;
+                inner = this.box;
+                origin = new Point(0, -8);
+            }
+            foreach (BaseLayoutItem item in this.Items)
+            {
+                item.Owner = this.Owner;
+                item.Arrange(inner, origin, this.Size);
+            }
+        }
+
+        internal override void ShowOrHide(bool shown)
+        {
+            if (this.box != null) this.box.Visible = shown;
+            foreach (BaseLayoutItem item in this.Items)
+            {
+                item.ShowOrHide(shown && item.Shown);
+            }
+        }
+    }
+
+    public enum LayoutType
+    {
+        Horizontal,
+        Vertical
+    }
+
+    /// <summary>Groups shown as the pages of a tab control.</summary>
+    public partial class TabbedControlGroup : BaseLayoutItem
+    {
+        private TabControl tabs;
+        private int selectedIndex;
+
+        public TabbedControlGroup()
+        {
+            this.TabPages = new List<LayoutControlGroup>();
+        }
+
+        public List<LayoutControlGroup> TabPages { get; }
+
+        public int SelectedTabPageIndex
+        {
+            get { return this.tabs == null ? this.selectedIndex : this.tabs.SelectedIndex; }
+            set
+            {
+                this.selectedIndex = value;
+                if (this.tabs != null && value < this.tabs.TabCount) this.tabs.SelectedIndex = value;
+            }
+        }
+
+        public LayoutControlGroup SelectedTabPage
+        {
+            get { return this.SelectedTabPageIndex >= 0 && this.SelectedTabPageIndex < this.TabPages.Count ? this.TabPages[this.SelectedTabPageIndex] : null; }
+            set { this.SelectedTabPageIndex = this.TabPages.IndexOf(value); }
+        }
+
+        internal override void Arrange(Control host, Point offset, Size groupSize)
+        {
+            if (this.tabs == null)
+            {
+                this.tabs = new TabControl();
+                host.Controls.Add(this.tabs);
+            }
+            this.tabs.Bounds = new Rectangle(offset.X + this.Location.X, offset.Y + this.Location.Y, this.Size.Width, this.Size.Height);
+            this.tabs.Anchor = this.AnchorIn(groupSize);
+            this.tabs.Visible = this.Shown;
+            while (this.tabs.TabPages.Count < this.TabPages.Count)
+            {
+                this.tabs.TabPages.Add(new TabPage());
+            }
+            for (int i = 0; i < this.TabPages.Count; i++)
+            {
+                LayoutControlGroup page = this.TabPages[i];
+                page.Owner = this.Owner;
+                this.tabs.TabPages[i].Text = page.Text;
+                foreach (BaseLayoutItem item in page.Items)
+                {
+                    item.Owner = this.Owner;
+                    item.Arrange(this.tabs.TabPages[i], new Point(-page.Location.X, -page.Location.Y), page.Size);
+                }
+            }
+            if (this.selectedIndex < this.tabs.TabCount) this.tabs.SelectedIndex = this.selectedIndex;
+        }
+    }
+
+    public partial class LayoutItemCollection : List<BaseLayoutItem>
+    {
+    }
+}
