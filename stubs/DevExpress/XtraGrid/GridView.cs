@@ -18,13 +18,6 @@ namespace DevExpress.Data
     public class SelectionChangedEventArgs : EventArgs
     {
     }
-
-    public enum ColumnSortOrder
-    {
-        None,
-        Ascending,
-        Descending
-    }
 }
 
 namespace DevExpress.Utils
