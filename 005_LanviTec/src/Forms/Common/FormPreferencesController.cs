@@ -1,7 +1,5 @@
 using System.Xml.Serialization;
 
-using DevExpress.UserSkins;
-
 using LanviTec.Data;
 
 namespace LanviTec.Forms.Common

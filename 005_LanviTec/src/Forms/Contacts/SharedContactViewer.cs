@@ -4,8 +4,6 @@ namespace LanviTec.Forms.Contacts
     using System.Windows.Forms;
     using System.Collections.ObjectModel;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraTreeList;
-    using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraGrid;
     using DevExpress.Data;
     using DevExpress.XtraGrid.Views.Base;
@@ -13,18 +11,12 @@ namespace LanviTec.Forms.Contacts
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.Data.Filtering;
     using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Commands;
     using DevExpress.Xpo;
     using DevExpress.Utils;
     using DevExpress.XtraLayout;
-    using DevExpress.XtraGrid.Layout;
     using DevExpress.XtraTab;
-    using DevExpress.Utils.Drawing;
     using StatChampDataLayer.StatChampDataObjects;
     using LanviTec.Forms;
-    using LanviTec.StatChampCustomObjects;
-    using LanviTec.GlobalUtilityMethods;
-    using DevExpress.Utils.Menu;
 
     /// <summary>
     /// Allows a user to navigate contacts without creating nonexistent new contacts.
