@@ -189,12 +189,34 @@ namespace StatChampDataLayer.Forms
     /// </summary>
     public CustomEditAppointmentForm(SchedulerControl control, Appointment app, bool op) : base(control, app, op)
     {
+      InitializeComponent();
+      this.appointment = app;
+      // The resource row is the event type (its caption reads "Event Type:"); OK writes it, and a new
+      // event's season, into the appointment before the base form stores it.
+      foreach (StatChampDataObjects.SchedulerTask.TaskBaseTypes type in Enum.GetValues(typeof(StatChampDataObjects.SchedulerTask.TaskBaseTypes)))
+        this.edtResource.Properties.Items.Add(type);
+      this.edtResource.EditValue = app.CustomFields["CustomTaskType"] ?? StatChampDataObjects.SchedulerTask.TaskBaseTypes.Other;
+      this.btnOk.Click += new EventHandler(btnOk_Click);
       // The designer already hides these, but setting them here keeps them hidden even if the
       // designer layout is regenerated.
       this.lblLabel.Visible = false;
       this.edtLabel.Visible = false;
     }
     #endregion
+
+    private Appointment appointment;
+
+    /// <summary>
+    /// The season a new event is stored with.
+    /// </summary>
+    public int SeasonOid { get; set; }
+
+    private void btnOk_Click(object sender, EventArgs e)
+    {
+      this.appointment.CustomFields["CustomTaskType"] = this.edtResource.EditValue;
+      if (this.appointment.CustomFields["CustomSeasonOid"] == null)
+        this.appointment.CustomFields["CustomSeasonOid"] = this.SeasonOid;
+    }
 
     /// <summary>
     /// Required designer variable.

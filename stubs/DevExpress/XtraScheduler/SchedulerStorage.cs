@@ -343,6 +343,12 @@ namespace DevExpress.XtraScheduler
             set { this.SetValue("AllDay", value); }
         }
 
+        public int StatusId
+        {
+            get { return (int)(this.GetValue("Status") ?? 0); }
+            set { this.SetValue("Status", value); }
+        }
+
         /// <summary>The row behind the appointment, or null for one not yet added.</summary>
         public object GetSourceObject(SchedulerStorage storage)
         {

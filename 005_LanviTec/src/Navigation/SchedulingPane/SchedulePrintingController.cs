@@ -30,7 +30,7 @@ namespace LanviTec.Navigation.SchedulingPane
                 // An empty parent GUID means the whole season, so no owner lookup is made.
                 if (parentGuid == Guid.Empty)
                 {
-                    printForm.titleBox.Text = "Complete Schedule for " + season.Name;
+                    printForm.titleBox.Text = "Complete Schedule for " + season?.Name;
                 }
                 else
                 {
@@ -75,7 +75,7 @@ namespace LanviTec.Navigation.SchedulingPane
                                 break;
                         }
                     }
-                    printForm.titleBox.Text = season.Name + " Schedule for " + ownerName;
+                    printForm.titleBox.Text = season?.Name + " Schedule for " + ownerName;
                 }
 
 

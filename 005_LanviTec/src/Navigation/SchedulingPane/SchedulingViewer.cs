@@ -9,14 +9,11 @@ using DevExpress.XtraScheduler;
 using System.Windows.Forms;
 using DevExpress.Xpo;
 using DevExpress.Data.Filtering;
-using RendaLinDataLayer.StandardDataAccess;
-using RendaLinDataLayer.UserControls;
-using RendaLinDataLayer.UserControls.Scheduling;
-using RendaLinDataLayer.RendaLinDataObjects;
-using RendaLinDataLayer.RendaLinDataObjects.ScheduleTaskChildren;
-using RendaLinDataLayer.ReportCreationLayer.DynamicReports;
+using StatChampDataLayer.StandardDataAccess;
+using StatChampDataLayer.Forms;
+using StatChampDataLayer.StatChampDataObjects;
+using StatChampDataLayer.StatChampDataObjects.ScheduleTaskChildren;
 using LanviTec.Properties;
-using RendaLinDataLayer.General_Functions;
 using DevExpress.Utils;
 
 namespace LanviTec.Navigation.SchedulingPane
@@ -64,7 +61,13 @@ namespace LanviTec.Navigation.SchedulingPane
 
         public SchedulerController ScheduleController
         {
-            get { return scheduleController; }
+            get
+            {
+                // The main window may ask for the controller before Load has made it.
+                if (scheduleController == null)
+                    RefreshScheduleController(true);
+                return scheduleController;
+            }
         }
 
         private void schedulerControl1_InitAppointmentDisplayText(object sender, AppointmentDisplayTextEventArgs e)
@@ -74,7 +77,7 @@ namespace LanviTec.Navigation.SchedulingPane
 
         private void schedulerControl1_EditAppointmentFormShowing(object sender, AppointmentFormEventArgs e)
         {
-            CustomAppointmentForm form = new CustomAppointmentForm(schedulerControl1, e.Appointment);
+            CustomEditAppointmentForm form = new CustomEditAppointmentForm(schedulerControl1, e.Appointment, false);
             // The form receives the controller's season.
             form.SeasonOid = scheduleController.SeasonOid;
 
@@ -158,7 +161,7 @@ namespace LanviTec.Navigation.SchedulingPane
                     scheduleController = new SchedulerController(schedulerControl1, schedulerStorage1, new XPCollection<SchedulerTask>(schedulingSession), SchedulerTask.TaskParentTypes.Player, Guid.Empty);
                     break;
                 default:
-                    scheduleController = new SchedulerController(schedulerControl1, schedulerStorage1, new XPCollection<SchedulerTask>(schedulingSession), SchedulerTask.TaskParentTypes.All, Guid.Empty);
+                    scheduleController = new SchedulerController(schedulerControl1, schedulerStorage1, new XPCollection<SchedulerTask>(schedulingSession), SchedulerTask.TaskParentTypes.None, Guid.Empty);
                     break;
             }
         }
@@ -177,7 +180,11 @@ namespace LanviTec.Navigation.SchedulingPane
             // A controller is only created when none exists yet. Calls that pass false rely on one
             // already being there.
             if (createNewController && scheduleController == null)
-                scheduleController = new SchedulerController(schedulerControl1, schedulerStorage1, new XPCollection<SchedulerTask>(schedulingSession), SchedulerTask.TaskParentTypes.All, Guid.Empty);
+            {
+                scheduleController = new SchedulerController(schedulerControl1, schedulerStorage1, new XPCollection<SchedulerTask>(schedulingSession), SchedulerTask.TaskParentTypes.None, Guid.Empty);
+                // The pane shows the current season's events.
+                scheduleController.SetSeason(Settings.Default.CurrentSeason);
+            }
 
             scheduleController.RefreshScheduler();
         }
@@ -200,7 +207,7 @@ namespace LanviTec.Navigation.SchedulingPane
             if (appointment.CustomFields["CustomTaskType"] != null)
             {
                 SchedulerTask.TaskBaseTypes taskType = (SchedulerTask.TaskBaseTypes)appointment.CustomFields["CustomTaskType"];
-                if (taskType != SchedulerTask.TaskBaseTypes.OtherDescription)
+                if (taskType != SchedulerTask.TaskBaseTypes.Other)
                     return appointment.Subject + " [" + SchedulerTask.GetTaskTypeDescription(taskType) + "]";
             }
 
@@ -394,7 +401,7 @@ namespace LanviTec.Navigation.SchedulingPane
         private void LoadOverallSchedule()
         {
             scheduleController.ParentGuid = Guid.Empty;
-            scheduleController.ParentTaskType = SchedulerTask.TaskParentTypes.All;
+            scheduleController.ParentTaskType = SchedulerTask.TaskParentTypes.None;
             
             ScheduleController.RefreshScheduler();
         }
@@ -542,7 +549,7 @@ namespace LanviTec.Navigation.SchedulingPane
             this.schedulerControl1.Views.WorkWeekView.AppointmentDisplayOptions.EndTimeVisibility = DevExpress.XtraScheduler.AppointmentTimeVisibility.Never;
             this.schedulerControl1.Views.WorkWeekView.TimeRulers.Add(timeRuler2);
             this.schedulerControl1.Views.WorkWeekView.TimeScale = System.TimeSpan.Parse("01:00:00");
-            this.schedulerControl1.Views.WorkWeekView.VisibleTime.End = System.TimeSpan.Parse("22.00:00:00");
+            this.schedulerControl1.Views.WorkWeekView.VisibleTime.End = System.TimeSpan.Parse("22:00:00");
             this.schedulerControl1.Views.WorkWeekView.VisibleTime.Start = System.TimeSpan.Parse("06:00:00");
             this.schedulerControl1.ActiveViewChanged += new System.EventHandler(this.schedulerControl1_ActiveViewChanged);
             this.schedulerControl1.InitAppointmentDisplayText += new DevExpress.XtraScheduler.AppointmentDisplayTextEventHandler(this.schedulerControl1_InitAppointmentDisplayText);
@@ -572,11 +579,11 @@ namespace LanviTec.Navigation.SchedulingPane
             // 
             // appointmentsCollection
             // 
-            this.appointmentsCollection.ObjectType = typeof(RendaLinDataLayer.RendaLinDataObjects.SchedulerTask);
+            this.appointmentsCollection.ObjectType = typeof(StatChampDataLayer.StatChampDataObjects.SchedulerTask);
             // 
             // resourcesCollection
             // 
-            this.resourcesCollection.ObjectType = typeof(RendaLinDataLayer.RendaLinDataObjects.ScheduleTaskChildren.SchedulerResource);
+            this.resourcesCollection.ObjectType = typeof(StatChampDataLayer.StatChampDataObjects.ScheduleTaskChildren.SchedulerResource);
             // 
             // layoutControl1
             // 
