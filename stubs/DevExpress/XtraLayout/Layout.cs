@@ -307,10 +307,11 @@ namespace DevExpress.XtraLayout
 
         public TabbedControlGroup()
         {
-            this.TabPages = new List<LayoutControlGroup>();
+            this.TabPages = new LayoutItemCollection();
         }
 
-        public List<LayoutControlGroup> TabPages { get; }
+        /// <summary>The pages: each a LayoutControlGroup.</summary>
+        public LayoutItemCollection TabPages { get; }
 
         public int SelectedTabPageIndex
         {
@@ -324,7 +325,7 @@ namespace DevExpress.XtraLayout
 
         public LayoutControlGroup SelectedTabPage
         {
-            get { return this.SelectedTabPageIndex >= 0 && this.SelectedTabPageIndex < this.TabPages.Count ? this.TabPages[this.SelectedTabPageIndex] : null; }
+            get { return this.SelectedTabPageIndex >= 0 && this.SelectedTabPageIndex < this.TabPages.Count ? (LayoutControlGroup)this.TabPages[this.SelectedTabPageIndex] : null; }
             set { this.SelectedTabPageIndex = this.TabPages.IndexOf(value); }
         }
 
@@ -344,7 +345,7 @@ namespace DevExpress.XtraLayout
             }
             for (int i = 0; i < this.TabPages.Count; i++)
             {
-                LayoutControlGroup page = this.TabPages[i];
+                LayoutControlGroup page = (LayoutControlGroup)this.TabPages[i];
                 page.Owner = this.Owner;
                 this.tabs.TabPages[i].Text = page.Text;
                 foreach (BaseLayoutItem item in page.Items)

@@ -3,11 +3,11 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl
     {
     }
 
-    public class XtraTabPage : TabPage
+    public partial class XtraTabPage : TabPage
     {
     }
 }
