@@ -58,6 +58,7 @@ namespace LanviTec
             this.statusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.panesTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.leaguesPage = new DevExpress.XtraTab.XtraTabPage();
+            this.leaguesListViewer1 = new LanviTec.Navigation.LeaguesPane.LeaguesListViewer();
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
@@ -446,8 +447,14 @@ namespace LanviTec
             // 
             // leaguesPage
             // 
+            this.leaguesPage.Controls.Add(this.leaguesListViewer1);
             this.leaguesPage.Name = "leaguesPage";
             this.leaguesPage.Text = "Leagues";
+            // 
+            // leaguesListViewer1
+            // 
+            this.leaguesListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.leaguesListViewer1.Name = "leaguesListViewer1";
             // 
             // playersPage
             // 
@@ -536,6 +543,7 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabControl panesTabControl;
         internal DevExpress.XtraTab.XtraTabPage leaguesPage;
         internal DevExpress.XtraTab.XtraTabPage playersPage;
+        internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
