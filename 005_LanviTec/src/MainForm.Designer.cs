@@ -61,6 +61,7 @@ namespace LanviTec
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
+            this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
             this.SuspendLayout();
@@ -461,8 +462,14 @@ namespace LanviTec
             // 
             // schedulingPage
             // 
+            this.schedulingPage.Controls.Add(this.schedulingViewer1);
             this.schedulingPage.Name = "schedulingPage";
             this.schedulingPage.Text = "Schedule";
+            // 
+            // schedulingViewer1
+            // 
+            this.schedulingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.schedulingViewer1.Name = "schedulingViewer1";
             // 
             // gamesPage
             // 
@@ -538,6 +545,7 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabPage playersPage;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
+        internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
     }

@@ -11,7 +11,7 @@ namespace DevExpress.Xpo
     /// Holds one object per key (identity map) read through a data layer. A plain session writes on Save and Delete
     /// straight away; a UnitOfWork keeps them until CommitChanges.
     /// </summary>
-    public class Session : IDisposable
+    public class Session : IDisposable, System.ComponentModel.ISupportInitialize
     {
         static Session defaultSession;
         [ThreadStatic] static bool loadingNext;
@@ -28,7 +28,7 @@ namespace DevExpress.Xpo
         readonly HashSet<string> fetching = new HashSet<string>();
 
         /// <summary>A session on XpoDefault.DataLayer, whichever layer that is when it is used.</summary>
-        internal Session() { }
+        public Session() { }
 
         public Session(IDataLayer layer, params IDisposable[] disposeOnDisconnect)
         {
@@ -101,6 +101,11 @@ namespace DevExpress.Xpo
                 scope.Complete();
             }
         }
+
+        /// <summary>A designer-made session: BeginInit/EndInit only bracket the designer's writes.</summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
 
         public void Dispose()
         {

@@ -336,7 +336,7 @@ namespace LanviTec.Navigation.SchedulingPane
                     // An empty list leaves the owner empty, and the controller then keeps
                     // Guid.Empty as its parent.
                     if (leagues.Count > 0)
-                        ownerBox.EditValue = leagues[0];
+                        ownerBox.EditValue = leagues[0].Oid;
                     break;
                 case SchedulerTask.TaskParentTypes.Team:
                     XPCollection<Team> teams = new XPCollection<Team>(schedulingSession);
@@ -345,7 +345,7 @@ namespace LanviTec.Navigation.SchedulingPane
                         new BinaryOperator("SeasonOid", Settings.Default.CurrentSeason), new BinaryOperator("AllSeasons", true)));
                     ownerBox.Properties.DataSource = teams;
                     if (teams.Count > 0)
-                        ownerBox.EditValue = teams[0];
+                        ownerBox.EditValue = teams[0].Oid;
                     break;
                 case SchedulerTask.TaskParentTypes.Player:
                     XPCollection<Player> players = new XPCollection<Player>(schedulingSession);
@@ -354,7 +354,7 @@ namespace LanviTec.Navigation.SchedulingPane
                         new BinaryOperator("SeasonOid", Settings.Default.CurrentSeason), new BinaryOperator("AllSeasons", true)));
                     ownerBox.Properties.DataSource = players;
                     if (players.Count > 0)
-                        ownerBox.EditValue = players[0];
+                        ownerBox.EditValue = players[0].Oid;
                     break;
             }
         }
