@@ -7,6 +7,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using LanviTec.Reporting.Common;
 using LanviTec.Reporting.Players.StatisticsReports.BasicStatisticsByPlayer;
+using LanviTec.Reporting.Players.StatisticsReports.CountBasedStatistics;
 using LanviTec.Reporting.Players.StatisticsReports.PlayerBatting;
 using LanviTec.Reporting.Players.StatisticsReports.PlayerFielding;
 using LanviTec.Reporting.Players.StatisticsReports.PlayerPitching;
@@ -93,10 +94,29 @@ namespace Tests
             }
             if (decided)
             {
+                // Ann homers on 2-1; Dee strikes out on 0-2 after two fouls.
+                var inning = new Inning();
+                game.Innings.Add(inning);
+                inning.AtBats.Add(AtBat("Ann", HitTypes.Homerun, PitchTypes.Ball, PitchTypes.Ball, PitchTypes.Strike, PitchTypes.InPlay));
+                inning.AtBats.Add(AtBat("Dee", HitTypes.Undefined, PitchTypes.Strike, PitchTypes.Foul, PitchTypes.Foul, PitchTypes.Strike));
                 game.WinningPitcherOid = players["Cy"];
                 game.LosingPitcherOid = players["Eve"];
             }
             game.Save();
+        }
+
+        private AtBat AtBat(string name, HitTypes hit, params PitchTypes[] pitches)
+        {
+            var atBat = new AtBat { PlayerOid = players[name], Outcome = new AtBatOutcome() };
+            if (hit != HitTypes.Undefined)
+            {
+                atBat.Outcome.HitDescriptor = new Hit { HitType = hit };
+                atBat.Outcome.HitDescriptor.Save();
+            }
+            atBat.Outcome.Save();
+            foreach (PitchTypes p in pitches)
+                atBat.Pitches.Add(new Pitch { PitchType = p });
+            return atBat;
         }
 
         /// <summary>The texts of each laid-out row of the report, cells joined by "|", from top to bottom.</summary>
@@ -214,7 +234,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CombinedAndTrendReportsFollowEachPlayerGameByGame()
+        public void CombinedCountAndTrendReportsBreakEachPlayersFiguresDown()
         {
             using (var db = new TempDatabase())
             {
@@ -227,6 +247,12 @@ namespace Tests
                     Assert.Equal("Career Combined Player Statistics", rows[0]);
                     Assert.Equal("Dee|1|3|0|0|0|0|0|1|.000|.000|.000|0|0|0|0|0|0|.00", rows[2]);
                     Assert.StartsWith("Eve|0|0|", rows[3]);
+
+                    var counts = new CountBasedPlayerHittingStatisticsReport();
+                    counts.CreateReport(uow, season, ReportSelection.GetPlayers(uow, league, -1, season));
+                    rows = Rows(counts);
+                    Assert.Equal("Ann|2-1|1|1|0|0|1|0|0|1.000|4.000", rows[2]);
+                    Assert.Equal("Dee|0-2|1|0|0|0|0|0|1|.000|.000", rows[3]);
 
                     var trends = new PlayerHittingTrendsReport();
                     trends.CreateReport(uow, -1, ReportSelection.GetPlayers(uow, -1, hawks, -1));

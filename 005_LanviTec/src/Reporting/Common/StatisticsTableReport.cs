@@ -97,6 +97,14 @@ namespace LanviTec.Reporting.Common
             set { this.DataSource = value; }
         }
 
+        /// <summary>
+        /// The row printed once per item.
+        /// </summary>
+        protected XRTableRow StatsRow
+        {
+            get { return statsRow; }
+        }
+
         protected abstract string GetTitle();
 
         /// <summary>

@@ -38,6 +38,8 @@ namespace LanviTec.Reporting.Players.TryoutReports
             for (int i = 0; i < 20; i++)
                 blankRows.Add(i);
             this.Rows = blankRows;
+            // Ruled boxes to write the ratings in.
+            this.StatsRow.Borders = DevExpress.XtraPrinting.BorderSide.All;
         }
 
         protected override string GetTitle()
