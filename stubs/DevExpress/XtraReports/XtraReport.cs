@@ -97,7 +97,7 @@ namespace DevExpress.XtraReports.UI
             get { return this.printingSystem ?? (this.printingSystem = new PrintingSystem()); }
         }
 
-        /// <summary>Reads a member (a dotted path such as "OwningRoster.TeamName") of a row.</summary>
+        /// <summary>Reads a member (a property or field; a dotted path such as "OwningRoster.TeamName") of a row.</summary>
         public static object GetMemberValue(object row, string path)
         {
             object value = row;
@@ -106,7 +106,9 @@ namespace DevExpress.XtraReports.UI
                 if (value == null)
                     return null;
                 PropertyDescriptor p = TypeDescriptor.GetProperties(value)[name];
-                value = p?.GetValue(value);
+                // Persistent references are often public fields.
+                System.Reflection.FieldInfo f = p == null ? value.GetType().GetField(name) : null;
+                value = p != null ? p.GetValue(value) : f?.GetValue(value);
             }
             return value;
         }
