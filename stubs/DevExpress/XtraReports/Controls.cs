@@ -31,7 +31,7 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>Which of the parent's style values a control takes; a value set on the control wins anyway.</summary>
-    public class StyleUsing
+    public partial class StyleUsing
     {
         public bool UseFont { get; set; } = true;
         public bool UseForeColor { get; set; } = true;
@@ -42,7 +42,7 @@ namespace DevExpress.XtraReports.UI
     }
 
     /// <summary>Binds a property of a control (only "Text" is printed) to a member of the report's current row.</summary>
-    public class XRBinding
+    public partial class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
         {
@@ -58,7 +58,7 @@ namespace DevExpress.XtraReports.UI
         public string FormatString { get; private set; }
     }
 
-    public class XRBindingCollection : List<XRBinding>
+    public partial class XRBindingCollection : List<XRBinding>
     {
         public void Add(string propertyName, object dataSource, string dataMember, string formatString)
         {
@@ -66,7 +66,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRControlCollection : List<XRControl>
+    public partial class XRControlCollection : List<XRControl>
     {
         readonly XRControl owner;
 

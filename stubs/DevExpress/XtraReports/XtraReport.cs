@@ -10,7 +10,7 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public class GroupField
+    public partial class GroupField
     {
         public GroupField(string fieldName, XRColumnSortOrder sortOrder)
         {
