@@ -193,7 +193,7 @@ namespace Tests
             }, () => new SchedulePrintingController().PrintSchedule(this.season.Oid, Guid.Empty, null, SchedulerTask.TaskParentTypes.None));
 
             Assert.Equal("Complete Schedule for 2026", title);
-            Assert.Equal(new[] { "PrintScheduleForm", "PrintPreviewDialog" }, this.seen);
+            Assert.Equal(new[] { "PrintScheduleForm", "PreviewForm" }, this.seen);
         }
 
         [Fact]

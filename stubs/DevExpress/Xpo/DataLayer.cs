@@ -46,7 +46,11 @@ namespace DevExpress.Xpo
             this.connection.Open();
             this.updateSchema = option == AutoCreateOption.DatabaseAndSchema || option == AutoCreateOption.SchemaOnly;
             if (this.updateSchema)
-                this.CreateKnownTables();
+                using (TransactionScope scope = this.Transaction())
+                {
+                    this.CreateKnownTables();
+                    scope.Complete();
+                }
         }
 
         public void Dispose()
