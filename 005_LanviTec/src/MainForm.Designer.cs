@@ -62,6 +62,7 @@ namespace LanviTec
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
+            this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportingViewer1 = new ReportingViewer.ReportingViewer();
@@ -469,8 +470,14 @@ namespace LanviTec
             // 
             // schedulingPage
             // 
+            this.schedulingPage.Controls.Add(this.schedulingViewer1);
             this.schedulingPage.Name = "schedulingPage";
             this.schedulingPage.Text = "Schedule";
+            // 
+            // schedulingViewer1
+            // 
+            this.schedulingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.schedulingViewer1.Name = "schedulingViewer1";
             // 
             // gamesPage
             // 
@@ -553,6 +560,7 @@ namespace LanviTec
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
+        internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
         internal ReportingViewer.ReportingViewer reportingViewer1;
