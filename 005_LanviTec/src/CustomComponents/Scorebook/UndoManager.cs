@@ -95,7 +95,8 @@ namespace LanviTec.CustomComponents.Scorebook
 
         public void AddUndoStep(Action.ActionTypes actionType, string caption, string description, StatChampDataLayer.StatChampDataObjects.GameEX gameState)
         {
-            Action newAction = new Action(actionType, caption, description, gameState);
+            // The step holds a copy, so later edits of the live game do not change the history.
+            Action newAction = new Action(actionType, caption, description, CloneGameEX(gameState));
 
             // Adding a step after an undo drops every step that could be redone, so the history
             // stays one line.

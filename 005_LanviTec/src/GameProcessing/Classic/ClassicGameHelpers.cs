@@ -5,7 +5,6 @@ using LanviTec.CustomComponents.Scorebook;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
-using StatChampDataLayer.DalObjects;
 
 namespace LanviTec.GameProcessing.Classic
 {
@@ -208,11 +207,11 @@ namespace LanviTec.GameProcessing.Classic
                     {
                         if (change.PlayerOneOid == playerOid)
                         {
-                            GetPossiblePlayerOneExit(ref items, ref foundAnExitItem, ref foundAnEntryItem, entryItem, change);
+                            GetPossiblePlayerOneExit(ref items, ref foundAnExitItem, ref foundAnEntryItem, ref entryItem, change);
                         }
                         else if (change.PlayerTwoOid == playerOid)
                         {
-                            GetPossiblePlayerTwoExit(ref items, ref foundAnExitItem, ref foundAnEntryItem, entryItem, change);
+                            GetPossiblePlayerTwoExit(ref items, ref foundAnExitItem, ref foundAnEntryItem, ref entryItem, change);
                         }
                     }
                 }
@@ -221,7 +220,7 @@ namespace LanviTec.GameProcessing.Classic
 
         /// <summary>
         /// Player one is the player leaving a change. The only entry recorded for player one is a
-        /// re-entry.
+        /// starter's.
         /// </summary>
         private static void GetPossiblePlayerOneEntry(ref bool foundEntry, ref PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
         {
@@ -229,7 +228,7 @@ namespace LanviTec.GameProcessing.Classic
 
             switch (changeType)
             {
-                case CommonEnumerations.PlayerChangeTypes.Reentry:
+                case CommonEnumerations.PlayerChangeTypes.StartingPlayer:
                     newItem = new PlayerEntranceExitItem();
 
                     newItem.EntryInningNumber = change.InningNumber;
@@ -251,8 +250,8 @@ namespace LanviTec.GameProcessing.Classic
             switch (change.ChangeType)
             {
                 case CommonEnumerations.PlayerChangeTypes.Substitution:
-                case CommonEnumerations.PlayerChangeTypes.PinchHitting:
-                case CommonEnumerations.PlayerChangeTypes.PinchRunning:
+                case CommonEnumerations.PlayerChangeTypes.PinchHitter:
+                case CommonEnumerations.PlayerChangeTypes.PinchRunner:
                     newItem = new PlayerEntranceExitItem();
 
                     newItem.EntryInningNumber = change.InningNumber;
@@ -266,18 +265,18 @@ namespace LanviTec.GameProcessing.Classic
         }
 
         /// <summary>
-        /// The item is passed by value, so setting it to null or to a new item does not change the
-        /// caller's entryItem. Later exits keep closing the window that was open first.
+        /// The caller's entryItem follows: null after the player leaves, or the window a position
+        /// change opens, so a later exit closes that window.
         /// </summary>
-        private static void GetPossiblePlayerOneExit(ref System.Collections.ObjectModel.Collection<PlayerEntranceExitItem> items, ref bool foundExit, ref bool foundEntry, PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
+        private static void GetPossiblePlayerOneExit(ref System.Collections.ObjectModel.Collection<PlayerEntranceExitItem> items, ref bool foundExit, ref bool foundEntry, ref PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
         {
             switch (change.ChangeType)
             {
                 case CommonEnumerations.PlayerChangeTypes.Substitution:
                 case CommonEnumerations.PlayerChangeTypes.PositionChange:
                 case CommonEnumerations.PlayerChangeTypes.PositionSwap:
-                case CommonEnumerations.PlayerChangeTypes.PinchHitting:
-                case CommonEnumerations.PlayerChangeTypes.PinchRunning:
+                case CommonEnumerations.PlayerChangeTypes.PinchHitter:
+                case CommonEnumerations.PlayerChangeTypes.PinchRunner:
                     newItem.ExitInningNumber = change.InningNumber;
                     newItem.ExitOutsBefore = change.OutsBeforeChange;
                     foundExit = true;
@@ -306,7 +305,7 @@ namespace LanviTec.GameProcessing.Classic
         /// For player two only a position change counts as an exit. The old window is closed and a
         /// new one opens at player two's new position.
         /// </summary>
-        private static void GetPossiblePlayerTwoExit(ref System.Collections.ObjectModel.Collection<PlayerEntranceExitItem> items, ref bool foundExit, ref bool foundEntry, PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
+        private static void GetPossiblePlayerTwoExit(ref System.Collections.ObjectModel.Collection<PlayerEntranceExitItem> items, ref bool foundExit, ref bool foundEntry, ref PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
         {
             switch (change.ChangeType)
             {

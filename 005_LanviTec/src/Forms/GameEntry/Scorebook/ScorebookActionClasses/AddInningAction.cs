@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Drawing;
-using LanviTec.Menus.GameEntry.Scorebook;
 using LanviTec.CustomComponents.Scorebook;
 using StatChampDataLayer.StatChampDataObjects;
 using SelsaLio;
-using StatChampDataLayer.ChangeDetector.CustomClasses.ScorebookCell;
 
 namespace LanviTec.Forms.GameEntry.Scorebook.ScorebookActionClasses
 {

@@ -1,8 +1,6 @@
 using SelsaLio;
 using StatChampDataLayer.StatChampDataObjects;
-using LanviTec.Menus.GameEntry.Scorebook;
 using LanviTec.CustomComponents.Scorebook;
-using StatChampDataLayer.ChangeDetector.CustomClasses.ScorebookCell;
 
 namespace LanviTec.Forms.GameEntry.Scorebook.ScorebookActionClasses
 {

@@ -1,5 +1,3 @@
-using StatChampDataLayer.DataEntities;
-using StatChampDataLayer.Scorebook;
 
 namespace LanviTec.Forms.GameEntry.Scorebook.ScorebookActionClasses
 {
