@@ -62,6 +62,7 @@ namespace LanviTec
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
+            this.gamesListViewer1 = new LanviTec.Navigation.GamesPane.GamesListViewer();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
             this.SuspendLayout();
             // 
@@ -466,8 +467,14 @@ namespace LanviTec
             // 
             // gamesPage
             // 
+            this.gamesPage.Controls.Add(this.gamesListViewer1);
             this.gamesPage.Name = "gamesPage";
             this.gamesPage.Text = "Games";
+            // 
+            // gamesListViewer1
+            // 
+            this.gamesListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gamesListViewer1.Name = "gamesListViewer1";
             // 
             // reportsPage
             // 
@@ -539,6 +546,7 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
+        internal LanviTec.Navigation.GamesPane.GamesListViewer gamesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
     }
 }

@@ -216,7 +216,7 @@ namespace LanviTec.Forms.GameEntry.Common
             {
                 // For an unfinalized game, the higher score picks the winner. For example, 5 to 3
                 // preselects away, 2 to 4 selects home, and equal scores select the tie box.
-                if (Convert.ToInt32(awayScoreBox.EditValue) > Convert.ToInt32(homeScoreBox.EditValue) && ScorebookGlobals.CurrentGame.AwayTeamWon == false)
+                if (Convert.ToInt32(awayScoreBox.EditValue) > Convert.ToInt32(homeScoreBox.EditValue))
                 {
                     awayTeamButton.Checked = true;
                     tieGameCheckBox.Checked = false;

@@ -1,0 +1,219 @@
+namespace LanviTec.Navigation.GamesPane
+{
+    using System;
+    using System.Data;
+    using System.Windows.Forms;
+
+    using DevExpress.Data.Filtering;
+    using DevExpress.Xpo;
+
+    using StatChampDataLayer.StatChampDataObjects;
+    using StatChampDataLayer.StatChampDataObjects.TeamChildren;
+    using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+
+    /// <summary>
+    /// The games pane: the games of the current season (all games while no season is chosen) with
+    /// their date, teams, score and whether they are finalized. A double click asks for the game to
+    /// be edited through EditGame; New Game creates a game and asks for it the same way.
+    /// </summary>
+    public partial class GamesListViewer : System.Windows.Forms.UserControl
+    {
+        #region Interfaces
+
+        /// <summary>
+        /// Raised with the Oid of the game to edit.
+        /// </summary>
+        internal delegate void EditGameEvent(int gameId);
+
+        private EditGameEvent editGame;
+
+        /// <summary>
+        /// Set once EditGame has a subscriber, so the main window subscribes only once.
+        /// </summary>
+        internal bool EditGameEventHandled { get; private set; }
+
+        internal event EditGameEvent EditGame
+        {
+            add
+            {
+                this.editGame += value;
+                this.EditGameEventHandled = true;
+            }
+            remove
+            {
+                this.editGame -= value;
+                this.EditGameEventHandled = this.editGame != null;
+            }
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip gamesToolStrip;
+        private System.Windows.Forms.ToolStripButton newGameButton;
+        internal System.Windows.Forms.DataGridView gamesGrid;
+
+        #region Constructors
+
+        public GamesListViewer()
+        {
+            this.InitializeComponent();
+        }
+
+        #endregion
+
+        private void InitializeComponent()
+        {
+            this.gamesToolStrip = new System.Windows.Forms.ToolStrip();
+            this.newGameButton = new System.Windows.Forms.ToolStripButton();
+            this.gamesGrid = new System.Windows.Forms.DataGridView();
+            ((System.ComponentModel.ISupportInitialize)(this.gamesGrid)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gamesToolStrip
+            // 
+            this.gamesToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.gamesToolStrip.Items.Add(this.newGameButton);
+            this.gamesToolStrip.Name = "gamesToolStrip";
+            // 
+            // newGameButton
+            // 
+            this.newGameButton.Name = "newGameButton";
+            this.newGameButton.Text = "New Game...";
+            this.newGameButton.Click += new System.EventHandler(this.newGameButton_Click);
+            // 
+            // gamesGrid
+            // 
+            this.gamesGrid.AllowUserToAddRows = false;
+            this.gamesGrid.AllowUserToDeleteRows = false;
+            this.gamesGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.gamesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gamesGrid.MultiSelect = false;
+            this.gamesGrid.Name = "gamesGrid";
+            this.gamesGrid.ReadOnly = true;
+            this.gamesGrid.RowHeadersVisible = false;
+            this.gamesGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.gamesGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gamesGrid_CellDoubleClick);
+            // 
+            // GamesListViewer
+            // 
+            this.Controls.Add(this.gamesGrid);
+            this.Controls.Add(this.gamesToolStrip);
+            this.Name = "GamesListViewer";
+            this.Size = new System.Drawing.Size(700, 500);
+            ((System.ComponentModel.ISupportInitialize)(this.gamesGrid)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        /// <summary>
+        /// The pane shows the stored games as soon as it is first shown.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!this.DesignMode)
+            {
+                this.RefreshGames();
+            }
+        }
+
+        #region Event Handling
+
+        private void gamesGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && this.editGame != null)
+            {
+                this.editGame(Convert.ToInt32(this.gamesGrid.Rows[e.RowIndex].Cells["Oid"].Value));
+            }
+        }
+
+        private void newGameButton_Click(object sender, EventArgs e)
+        {
+            using (NewGameForm form = new NewGameForm())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+
+                int gameId = CreateNewGame(form.SeasonOid, form.AwayTeam, form.HomeTeam);
+                this.RefreshGames();
+                // Opened the way a double click opens a stored game.
+                this.editGame?.Invoke(gameId);
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Reloads the list from the database, newest game first.
+        /// </summary>
+        internal void RefreshGames()
+        {
+            DataTable games = new DataTable();
+            games.Columns.Add("Oid", typeof(int));
+            games.Columns.Add("Date", typeof(DateTime));
+            games.Columns.Add("Away", typeof(string));
+            games.Columns.Add("Home", typeof(string));
+            games.Columns.Add("Score", typeof(string));
+            games.Columns.Add("Finalized", typeof(bool));
+
+            int seasonOid = LanviTec.Properties.Settings.Default.CurrentSeason;
+            using (Session session = new Session(XpoDefault.DataLayer))
+            {
+                XPCollection<Game> stored = new XPCollection<Game>(session);
+                if (seasonOid > 0)
+                {
+                    stored.Criteria = CriteriaOperator.Parse("SeasonOid = ?", seasonOid);
+                }
+                foreach (Game game in stored)
+                {
+                    int away = game.Finalized ? game.AwayFinalScore : game.GetRuns(true);
+                    int home = game.Finalized ? game.HomeFinalScore : game.GetRuns(false);
+                    games.Rows.Add(game.Oid, game.StartTime, game.AwayTeamName, game.HomeTeamName, away + " - " + home, game.Finalized);
+                }
+            }
+
+            games.DefaultView.Sort = "Date DESC";
+            this.gamesGrid.DataSource = games.DefaultView;
+            this.gamesGrid.Columns["Oid"].Visible = false;
+        }
+
+        /// <summary>
+        /// Creates and stores a game of the season between the two teams, each with a copy of its season
+        /// roster, and returns its Oid.
+        /// </summary>
+        internal static int CreateNewGame(int seasonOid, Team awayTeam, Team homeTeam)
+        {
+            Session session = Session.DefaultSession;
+            Game game = new Game(session);
+            game.SeasonOid = seasonOid;
+            game.AwayTeamOid = awayTeam.Oid;
+            game.HomeTeamOid = homeTeam.Oid;
+            game.RecordingType = Game.GameRecordingTypes.Classic;
+            game.ScheduledInnings = 9;
+            game.StartTime = DateTime.Now;
+            game.BallLimit = LanviTec.Properties.Settings.Default.BallLimit;
+            game.StrikeLimit = LanviTec.Properties.Settings.Default.StrikeLimit;
+            game.TopOfInning = true;
+            game.Save();
+
+            CloneSeasonRoster(game, awayTeam, seasonOid, GameTeamTypes.Away);
+            CloneSeasonRoster(game, homeTeam, seasonOid, GameTeamTypes.Home);
+            game.Save();
+            return game.Oid;
+        }
+
+        private static void CloneSeasonRoster(Game game, Team team, int seasonOid, GameTeamTypes teamType)
+        {
+            foreach (TeamRoster roster in team.Rosters)
+            {
+                if (roster.SeasonOid == seasonOid && !roster.GameRoster)
+                {
+                    roster.CloneForGame(game, teamType);
+                    return;
+                }
+            }
+        }
+    }
+}
