@@ -1728,6 +1728,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
             this.selectedInningLabel.Caption = selectedInning;
 
+            // Undo and redo replace the current game, so the box score follows it each time.
+            this.bsControl.NonPersistantGame = ScorebookGlobals.CurrentGame;
             this.boxScoreImageEditItem.EditValue = this.bsControl.CreateBoxScoreImage();
 
             // The item is made as wide as the box score image. When no image is made it falls back

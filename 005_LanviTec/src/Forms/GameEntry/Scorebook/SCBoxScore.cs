@@ -6,7 +6,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
-using StatChampDataLayer.StatChampDataServices;
 
 using LanviTec.Data.Common;
 using DevExpress.Xpo;
@@ -171,8 +170,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     }
                     else if (nonPersistantGame != null)
                     {
-                        graphics.DrawString(regularGame.GetRuns(true).ToString(), this.ResultsFont, brush, new Point(maxTextXPosition + 4, gridLineHeight + 2));
-                        graphics.DrawString(regularGame.GetRuns(false).ToString(), this.ResultsFont, brush, new Point(maxTextXPosition + 4, 2 * gridLineHeight + 2));
+                        graphics.DrawString(nonPersistantGame.GetRuns(true).ToString(), this.ResultsFont, brush, new Point(maxTextXPosition + 4, gridLineHeight + 2));
+                        graphics.DrawString(nonPersistantGame.GetRuns(false).ToString(), this.ResultsFont, brush, new Point(maxTextXPosition + 4, 2 * gridLineHeight + 2));
                     }
                 }
             }
@@ -249,9 +248,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             homeSize = graphics.MeasureString(this.GetHomeName() + this.GetHomeRecord(), this.TeamNameFont).ToSize();
 
             if (awaySize.Width > homeSize.Width) return awaySize.Width;
-            if (homeSize.Width > awaySize.Width) return homeSize.Width;
-
-            return 0;
+            return homeSize.Width;
         }
 
         /// <summary>
@@ -306,7 +303,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                 // by its Oid, and each paint calls this twice: once to measure and once to draw.
                 Session s = new Session(XpoDefault.DataLayer);
                 Team t = s.GetObjectByKey<Team>(this.nonPersistantGame.AwayTeamOid);
-                rec = t.GetRecordBySeasonOid(this.regularGame.SeasonOid);
+                rec = t.GetRecordBySeasonOid(this.nonPersistantGame.SeasonOid);
                 if (rec != null)
                 {
                     return " (" + rec.Wins.ToString() + "-" + rec.Losses.ToString() + ")";
@@ -331,7 +328,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             {
                 Session s = new Session(XpoDefault.DataLayer);
                 Team t = s.GetObjectByKey<Team>(this.nonPersistantGame.HomeTeamOid);
-                rec = t.GetRecordBySeasonOid(this.regularGame.SeasonOid);
+                rec = t.GetRecordBySeasonOid(this.nonPersistantGame.SeasonOid);
                 if (rec != null)
                 {
                     return " (" + rec.Wins.ToString() + "-" + rec.Losses.ToString() + ")";
