@@ -3,7 +3,7 @@ using System.Drawing;
 using DevExpress.XtraPrinting;
 using LanviTec.Printing.Games;
 using StatChampDataLayer.StatChampDataObjects;
-using StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using System.Collections.ObjectModel;
@@ -124,11 +124,24 @@ namespace LanviTec.Printing.Games
                 return;
             }
 
-            // When both teams are printed, the away sheet comes first. CreateDetail then inserts a
-            // page break after it.
+            // When both teams are printed, the away sheet comes first, then a page break and the
+            // home sheet, drawn one after the other into the same document.
             if (PrintBothTeams)
             {
-                TeamType = TeamTypes.Away;
+                PrintBothTeams = false;
+                try
+                {
+                    TeamType = TeamTypes.Away;
+                    base.CreateDocument(ps);
+                    ps.InsertPageBreak(0);
+                    TeamType = TeamTypes.Home;
+                    base.CreateDocument(ps);
+                }
+                finally
+                {
+                    PrintBothTeams = true;
+                }
+                return;
             }
 
             // Get a reference to the report's graphics object
@@ -425,7 +438,7 @@ namespace LanviTec.Printing.Games
                     {
                         switch (playerChange.ChangeType)
                         {
-                            case PlayerChangeTypes.StarterChange:
+                            case PlayerChangeTypes.StartingPlayer:
                                 if (playerChange.PlayerOneNewPosition == FieldingPositions.Pitcher && 
                                     (!pitchersDrawn.Contains(playerChange.PlayerOneOid)))
                                 {
@@ -433,7 +446,7 @@ namespace LanviTec.Printing.Games
                                     pitcherAdded = true;
                                 }
                                 break;
-                            case PlayerChangeTypes.DefensiveSubstitution:
+                            case PlayerChangeTypes.Substitution:
                             case PlayerChangeTypes.PositionChange:
                                 if (playerChange.PlayerOneNewPosition == FieldingPositions.Pitcher)
                                 {
@@ -450,7 +463,7 @@ namespace LanviTec.Printing.Games
                                     pitcherAdded = true;
                                 }
                                 break;
-                            case PlayerChangeTypes.OffensiveSubstitution:
+                            case PlayerChangeTypes.PinchHitter:
                                 if (playerChange.PlayerTwoNewPosition == FieldingPositions.Pitcher &&
                                     (!pitchersDrawn.Contains(playerChange.PlayerTwoOid)))
                                 {
@@ -617,11 +630,6 @@ namespace LanviTec.Printing.Games
 
                 continuePrinting = DrawStatisticsTotals(gr, columns, sheetTotals, startTotals, totalsRow);
                 totalsRow++;
-            }
-
-            if (PrintBothTeams)
-            {
-                this.PrintingSystem.InsertPageBreak(this.PrintingSystem.PageBounds.Bottom);
             }
         }
 
@@ -850,7 +858,7 @@ namespace LanviTec.Printing.Games
             {
                 foreach (PlayerChangeEX pc in this.nonPersistentGame.PlayerChanges)
                 {
-                    if (pc.ChangeType == PlayerChangeTypes.StarterChange)
+                    if (pc.ChangeType == PlayerChangeTypes.StartingPlayer)
                     {
                         if (this.TeamType == GameLink.TeamTypes.Away)
                         {

@@ -254,7 +254,7 @@ namespace LanviTec.Printing.Games
                 // Caught-stealing outcomes show the out notation; others show the hit type or,
                 // failing that, how the batter got to first. An advancement of
                 // CaughtStealingOrDoublePlay shows no text.
-                if(nonPersistentAB.Outcome.BaseReached != CommonEnumerations.BaseTypes.CaughtStealing)
+                if(nonPersistentAB.Outcome.BaseReached != CommonEnumerations.BaseTypes.Undefined)
                 {
                     if(nonPersistentAB.Outcome.HitDescriptor != null)
                     {
@@ -262,7 +262,7 @@ namespace LanviTec.Printing.Games
                     }
                     else if(nonPersistentAB.Outcome.HomeToFirstAdvancement != null)
                     {
-                        if(nonPersistentAB.Outcome.HomeToFirstAdvancement.AdvancementReason != CommonEnumerations.AdvancementReasons.CaughtStealingOrDoublePlay)
+                        if(nonPersistentAB.Outcome.HomeToFirstAdvancement.AdvancementReason != CommonEnumerations.AdvancementReasons.Undefined)
                         {
                             DrawOutcomeText(g, CommonEnumerations.GetAdvancementAbbreviation(nonPersistentAB.Outcome.HomeToFirstAdvancement.AdvancementReason));
                         }
@@ -313,22 +313,22 @@ namespace LanviTec.Printing.Games
             // types not listed count as a run scored.
             using(Pen baseReachedPen = new Pen(baseReachedColor, 4))
             {
-                if(baseType != CommonEnumerations.BaseTypes.CaughtStealing)
+                if(baseType != CommonEnumerations.BaseTypes.Undefined)
                 {
                     g.DrawLine(baseReachedPen, GraphicsUnitConverter.PixelToDoc(homePlateVertex), GraphicsUnitConverter.PixelToDoc(firstBaseVertex));
                 }
 
-                if(baseType != CommonEnumerations.BaseTypes.CaughtStealing && baseType != CommonEnumerations.BaseTypes.FieldersChoice)
+                if(baseType != CommonEnumerations.BaseTypes.Undefined && baseType != CommonEnumerations.BaseTypes.First)
                 {
                     g.DrawLine(baseReachedPen, GraphicsUnitConverter.PixelToDoc(firstBaseVertex), GraphicsUnitConverter.PixelToDoc(secondBaseVertex));
                 }
 
-                if(baseType != CommonEnumerations.BaseTypes.CaughtStealing && baseType != CommonEnumerations.BaseTypes.FieldersChoice && baseType != CommonEnumerations.BaseTypes.Second)
+                if(baseType != CommonEnumerations.BaseTypes.Undefined && baseType != CommonEnumerations.BaseTypes.First && baseType != CommonEnumerations.BaseTypes.Second)
                 {
                     g.DrawLine(baseReachedPen, GraphicsUnitConverter.PixelToDoc(secondBaseVertex), GraphicsUnitConverter.PixelToDoc(thirdBaseVertex));
                 }
 
-                if(baseType != CommonEnumerations.BaseTypes.CaughtStealing && baseType != CommonEnumerations.BaseTypes.FieldersChoice && baseType != CommonEnumerations.BaseTypes.Second && baseType != CommonEnumerations.BaseTypes.Third)
+                if(baseType != CommonEnumerations.BaseTypes.Undefined && baseType != CommonEnumerations.BaseTypes.First && baseType != CommonEnumerations.BaseTypes.Second && baseType != CommonEnumerations.BaseTypes.Third)
                 {
                     g.DrawLine(baseReachedPen, GraphicsUnitConverter.PixelToDoc(thirdBaseVertex), GraphicsUnitConverter.PixelToDoc(homePlateVertex));
 
@@ -480,19 +480,15 @@ namespace LanviTec.Printing.Games
                             string playerDescriptor = player.Name.Trim();
                             if(playerCount > 1)
                             {
-                                if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.Coach)
-                                {
-                                    playerDescriptor = "PC: " + playerDescriptor;
-                                }
-                                else if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.Courtesy)
+                                if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.CourtesyRunner)
                                 {
                                     playerDescriptor = "PS: " + playerDescriptor;
                                 }
-                                else if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.Pinch)
+                                else if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.PinchHitter)
                                 {
                                     playerDescriptor = "PH: " + playerDescriptor;
                                 }
-                                else if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.Runner)
+                                else if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.PinchRunner)
                                 {
                                     playerDescriptor = "PR: " + playerDescriptor;
                                 }
@@ -514,9 +510,9 @@ namespace LanviTec.Printing.Games
                                new RectangleF(SUBINFO_BRICK_X, yCoord, SUBINFO_BRICK_WIDTH, PLAYER_ROW_HEIGHT),
                                BorderSide.All);
 
-                            // Coach and courtesy entries get their descriptor and sub info drawn,
+                            // Courtesy runners get their descriptor and sub info drawn,
                             // but their stat cells stay blank and add nothing to the team totals.
-                            if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.Courtesy || change.ChangeType == CommonEnumerations.PlayerChangeTypes.Coach)
+                            if(change.ChangeType == CommonEnumerations.PlayerChangeTypes.CourtesyRunner)
                             {
                                 hittingStats = null;
                                 fieldingStats = null;
@@ -587,9 +583,9 @@ namespace LanviTec.Printing.Games
                             gr.DrawString(hittingStats != null ? hittingStats.LeftOnBase.ToString() : "",
                                 new RectangleF(xCoord, yCoord, gameLink.lStatWidth, PLAYER_ROW_HEIGHT));
 
-                            // Rows whose change type is RemovedFromGame are still drawn, but they
-                            // are left out of the team totals.
-                            if(change.ChangeType != CommonEnumerations.PlayerChangeTypes.RemovedFromGame)
+                            // Rows whose change type is undefined are still drawn, but they are left
+                            // out of the team totals.
+                            if(change.ChangeType != CommonEnumerations.PlayerChangeTypes.Undefined)
                             {
                                 totals.Atbats += hittingStats != null ? hittingStats.TotalAtBats : 0;
                                 totals.Errors += fieldingStats != null ? fieldingStats.Errors : 0;
@@ -647,49 +643,48 @@ namespace LanviTec.Printing.Games
         {
             switch(change.ChangeType)
             {
-                // Steal, runner and pinch changes show the incoming player (PlayerTwo) and the
-                // inning; substitution, coach and courtesy show PlayerOne.
-                case CommonEnumerations.PlayerChangeTypes.Steal:
-                {
-                    playerCount++;
-
-                    player = GetPlayer(change.PlayerTwoOid);
-                    member = GetRosterMember(change.PlayerTwoOid, ref gameLink);
-
-                    subInning = change.InningNumber.ToString();
-                    subPosition = Player.GetFieldingPositionAbbreviation(change.PlayerTwoNewPosition).ToString();
-
-                    break;
-                }
-                case CommonEnumerations.PlayerChangeTypes.Runner:
-                case CommonEnumerations.PlayerChangeTypes.Pinch:
-                {
-                    playerCount++;
-
-                    player = GetPlayer(change.PlayerTwoOid);
-                    member = GetRosterMember(change.PlayerTwoOid, ref gameLink);
-
-                    subInning = change.InningNumber.ToString();
-                    subPosition = Player.GetFieldingPositionAbbreviation(change.PlayerTwoNewPosition).ToString();
-
-                    break;
-                }
+                // Substitutes, pinch runners and pinch hitters show the incoming player (PlayerTwo)
+                // and the inning; starters and courtesy runners show PlayerOne.
                 case CommonEnumerations.PlayerChangeTypes.Substitution:
+                {
+                    playerCount++;
+
+                    player = GetPlayer(change.PlayerTwoOid);
+                    member = GetRosterMember(change.PlayerTwoOid, ref gameLink);
+
+                    subInning = change.InningNumber.ToString();
+                    subPosition = Player.GetFieldingPositionAbbreviation(change.PlayerTwoNewPosition).ToString();
+
+                    break;
+                }
+                case CommonEnumerations.PlayerChangeTypes.PinchRunner:
+                case CommonEnumerations.PlayerChangeTypes.PinchHitter:
+                {
+                    playerCount++;
+
+                    player = GetPlayer(change.PlayerTwoOid);
+                    member = GetRosterMember(change.PlayerTwoOid, ref gameLink);
+
+                    subInning = change.InningNumber.ToString();
+                    subPosition = Player.GetFieldingPositionAbbreviation(change.PlayerTwoNewPosition).ToString();
+
+                    break;
+                }
+                case CommonEnumerations.PlayerChangeTypes.StartingPlayer:
                 {
                     playerCount++;
 
                     player = GetPlayer(change.PlayerOneOid);
                     member = GetRosterMember(change.PlayerOneOid, ref gameLink);
 
-                    // Substitution rows show "S" in place of an inning number, giving
+                    // Starter rows show "S" in place of an inning number, giving
                     // "S/<position>" in the sub-info cell.
                     subInning = "S";
                     subPosition = Player.GetFieldingPositionAbbreviation(change.PlayerOneNewPosition).ToString();
 
                     break;
                 }
-                case CommonEnumerations.PlayerChangeTypes.Coach:
-                case CommonEnumerations.PlayerChangeTypes.Courtesy:
+                case CommonEnumerations.PlayerChangeTypes.CourtesyRunner:
                 {
                     playerCount++;
 
