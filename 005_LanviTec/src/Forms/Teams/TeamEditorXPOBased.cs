@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Card;
 using LanviTec.Data.Common;
 using LanviTec.Forms.Common;
+using LanviTec.Forms.Leagues;
 using LanviTec.Navigation.SchedulingPane;
 using StatChampDataLayer.DataCache;
 using StatChampDataLayer.StatChampDataObjects;
@@ -13,15 +14,12 @@ using LanviTec.Properties;
 using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
 using StatChampDataLayer.StatChampDataObjects.PlayerChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
-using LanviTec.Forms.LineupControlPanel;
-using LanviTec.MessageSystem;
-using StatChampNavigationPanel;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using StatChampDataLayer.StatChampDataObjects.SchedulerTask;
+using static StatChampDataLayer.StatChampDataObjects.SchedulerTask;
 using LanviTec.Reporting.Teams.StandardReport;
 
 namespace LanviTec.Forms.Teams {
@@ -486,7 +484,7 @@ namespace LanviTec.Forms.Teams {
         }
 
         private void RefreshLastTeamEditedLabel() {
-            lastTeamEditedLabel.Caption = "Last Team Viewed/Edited: " + Settings.Default.LastTeamEdited;
+            lastTeamEditedLabel.Caption = "Last Team Viewed/Edited: " + Properties.Settings.Default.LastTeamEdited;
         }
 
         private void InitializeVisibilityController() {
@@ -544,9 +542,9 @@ namespace LanviTec.Forms.Teams {
         private void SelectDefaultSeason() {
             // A CurrentSeason of zero or more is a season key. Otherwise the first season in the
             // editor list is used, if there is one.
-            if (Settings.Default.CurrentSeason >= 0) {
+            if (Properties.Settings.Default.CurrentSeason >= 0) {
                 // GetObjectByKey returns null for a missing key, which leaves no season selected.
-                editorSeasonBox.EditValue = uow.GetObjectByKey<Season>(Settings.Default.CurrentSeason);
+                editorSeasonBox.EditValue = uow.GetObjectByKey<Season>(Properties.Settings.Default.CurrentSeason);
             } else {
                 RepositoryItemComboBox seasons = (RepositoryItemComboBox)editorSeasonBox.Edit;
                 if (seasons.Items.Count > 0) {
@@ -571,15 +569,23 @@ namespace LanviTec.Forms.Teams {
             loadingFees = false;
         }
 
+        /// <summary>
+        /// Points the team's schedule at this team and the editor season, so events created here
+        /// belong to the team.
+        /// </summary>
         private void InitializeSchedulerController() {
+            schedulingViewer1.ScheduleController.ParentTaskType = TaskParentTypes.Team;
+            schedulingViewer1.ScheduleController.ParentGuid = editingTeam.SchedulingID;
+            schedulingViewer1.ScheduleController.SetSeason(GetSelectedSeason());
+            schedulingViewer1.ScheduleController.RefreshScheduler();
         }
 
         private void InitiateEditMode() {
             editingTeam = (Team)uow.GetObjectByKey(typeof(Team), EditOid);
 
             if (editingTeam != null) {                
-                Settings.Default.LastTeamEdited = editingTeam.Name;
-                Settings.Default.LastEditedTeamOid = EditOid;
+                Properties.Settings.Default.LastTeamEdited = editingTeam.Name;
+                Properties.Settings.Default.LastEditedTeamOid = EditOid;
                 this.Ribbon.ApplicationCaption = "Editing Team";
                 this.Ribbon.ApplicationDocumentCaption = editingTeam.Name;
                 PopulateFields();
@@ -677,6 +683,7 @@ namespace LanviTec.Forms.Teams {
                 tfs = new TemporaryFeeStructure();
                 tfs.SeasonOid = tr.SeasonOid;
                 tfs.PlayerOriginal = tr.PerPlayerFee;
+                tfs.PlayerRequired = tr.PerPlayerFee;
                 temporaryFees.Add(tfs);
             }
         }
@@ -907,10 +914,6 @@ namespace LanviTec.Forms.Teams {
                 }
 
                 if (!feeFound) {
-                    // teamChanged is written directly rather than through TeamChanged, so the
-                    // loading guard does not apply. Opening a team in a season with no fee
-                    // structure therefore marks it as changed and prompts to save on close.
-                    teamChanged = true;
                     AddNewFeeStructure(seasonOid);
                 }
             } else {
@@ -934,10 +937,15 @@ namespace LanviTec.Forms.Teams {
             fee.PerPlayerFee = 0;
             fee.OwedToLeague = 0;
             EditingTeam.FeeStructures.Add(fee);
-            // The snapshot is rebuilt from the team's fee structures, including the one just
-            // added. This replaces any PlayerRequired values already recorded in the old
-            // collection.
-            FillTemporaryFeeStructures();
+            // The new season joins the snapshot; the values already recorded for other seasons
+            // are kept. A new team gets its snapshot here.
+            if (temporaryFees == null) {
+                FillTemporaryFeeStructures();
+            } else {
+                TemporaryFeeStructure tfs = new TemporaryFeeStructure();
+                tfs.SeasonOid = selectedSeason;
+                temporaryFees.Add(tfs);
+            }
         }
 
         private void UpdateFeeStructure() {
@@ -1052,8 +1060,8 @@ namespace LanviTec.Forms.Teams {
                 // The flags are cleared only after a successful commit.
                 teamChanged = false;
                 contactController.ParentChanged = false;
-                Settings.Default.LastTeamEdited = EditingTeam.Name;
-                Settings.Default.LastEditedTeamOid = EditingTeam.Oid;
+                Properties.Settings.Default.LastTeamEdited = EditingTeam.Name;
+                Properties.Settings.Default.LastEditedTeamOid = EditingTeam.Oid;
                 return true;
             }
             return false;
@@ -1156,14 +1164,14 @@ namespace LanviTec.Forms.Teams {
                         players.Add(uow.GetObjectByKey<Player>(rm.PlayerOid));
                         TemporaryFeeStructure tfs;
                         // players[players.Count - 1] is the player added on the line above. Each
-                        // roster member's fee structures are matched against the snapshot for that
-                        // roster's season.
+                        // roster member's fee structure for that roster's season is matched against
+                        // the snapshot for that season.
                         foreach (PlayerFeeStructure pfs in players[players.Count - 1].FeeStructures) {
                             tfs = GetTemporaryFeeStructure(tr.SeasonOid);
 
                             // A player whose fee was set by hand to something other than the
                             // original team fee is left alone.
-                            if (tfs != null && pfs.OwedToTeam == tfs.PlayerOriginal) {
+                            if (tfs != null && pfs.SeasonOid == tr.SeasonOid && pfs.OwedToTeam == tfs.PlayerOriginal) {
                                 pfs.OwedToTeam = tfs.PlayerRequired;
                             }
                         }

@@ -13,7 +13,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using LanviTec.Forms;
-using LanviTec.EntryForms.Leagues;
 
 namespace LanviTec.Forms.Teams
 {

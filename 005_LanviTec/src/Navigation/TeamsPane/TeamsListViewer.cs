@@ -503,11 +503,11 @@ namespace LanviTec.Navigation.TeamsPane
             // When unchecked, only teams of the season in the CurrentSeason setting are listed.
             if (this.showAllTeamsBox.Checked)
             {
-                this.teamsXPCollection = DataCache.CommonData.GetTeams(this.teamsSession);
+                this.teamsXPCollection = StatChampDataLayer.DataCache.CommonData.GetTeams(this.teamsSession);
             }
             else
             {
-                this.teamsXPCollection = DataCache.CommonData.GetTeams(this.teamsSession, LanviTec.Properties.Settings.Default.CurrentSeason);
+                this.teamsXPCollection = StatChampDataLayer.DataCache.CommonData.GetTeams(this.teamsSession, LanviTec.Properties.Settings.Default.CurrentSeason);
             }
 
             this.teamsGridControl.DataSource = this.teamsXPCollection;
@@ -871,7 +871,7 @@ namespace LanviTec.Navigation.TeamsPane
                 // nothing happens when none matches.
                 foreach (TeamRoster r in team.Rosters)
                 {
-                    if (r.SeasonOid == DataCache.CommonData.CurrentSeason)
+                    if (r.SeasonOid == StatChampDataLayer.DataCache.CommonData.CurrentSeason)
                     {
                         PrintRoster(r.Oid);
                         break;
@@ -888,7 +888,7 @@ namespace LanviTec.Navigation.TeamsPane
 
                 foreach (TeamRoster r in team.Rosters)
                 {
-                    if (r.SeasonOid == DataCache.CommonData.CurrentSeason)
+                    if (r.SeasonOid == StatChampDataLayer.DataCache.CommonData.CurrentSeason)
                     {
                         PrintLineup(r.Oid);
                         break;
@@ -1009,7 +1009,7 @@ namespace LanviTec.Navigation.TeamsPane
 
         private void LoadEmailContactsMenuItems()
         {
-            XPCollection<ContactType> teamContactTypes = DataCache.CommonData.ContactTypes;
+            XPCollection<ContactType> teamContactTypes = StatChampDataLayer.DataCache.CommonData.ContactTypes;
 
             // Links are cleared first so rebuilding after every refresh does not pile up
             // duplicates. Each item's Tag holds the ContactType Oid, which
@@ -1453,8 +1453,8 @@ namespace LanviTec.Navigation.TeamsPane
 
         #region Misc Objects & Variables
 
-        internal event EditTeamEvent EditTeam;
-        internal event EditContactEvent EditContact;
+        internal EditTeamEvent EditTeam;
+        internal EditContactEvent EditContact;
 
         private MainForm parentMainForm;
 
