@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Card;
 using LanviTec.Data.Common;
 using LanviTec.Forms.Common;
 using LanviTec.Forms.Leagues;
