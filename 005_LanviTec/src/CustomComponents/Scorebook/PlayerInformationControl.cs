@@ -5,13 +5,11 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using StatChampDataLayer.StatChampDataObjects;
-using ScorebookEngine;
-using StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 using System.Collections.ObjectModel;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using LanviTec.Forms.GameEntry.Common;
-using StatChampDataLayer.StatChampDataObjects.Common;
 using System.ComponentModel;
 
 namespace LanviTec.CustomComponents.Scorebook
@@ -179,7 +177,7 @@ namespace LanviTec.CustomComponents.Scorebook
       if (rm != null)
       {
         ButtonEdit be = null;
-        if (change.ChangeType == PlayerChangeTypes.StarterIntoGame)
+        if (change.ChangeType == PlayerChangeTypes.StartingPlayer)
         {
           be = CreateButtonEdit(rm.JerseyNumber,
                                 rm.PlayerName, true, change.InningNumber,
@@ -219,7 +217,7 @@ namespace LanviTec.CustomComponents.Scorebook
       if (rm != null)
       {
         ButtonEdit be = null;
-        if (change.ChangeType == PlayerChangeTypes.SubstituteIntoGame)
+        if (change.ChangeType == PlayerChangeTypes.Substitution)
         {
           be = CreateButtonEdit(rm.JerseyNumber,
                                 rm.PlayerName,
@@ -452,7 +450,7 @@ namespace LanviTec.CustomComponents.Scorebook
         Collection<RosterMemberEX> roster = null;
         int playerOid =
           (int)playerCellScrollableArea.Controls[playerCellScrollableArea.Controls.Count - 1].Tag;
-        FieldingPositions playerPosition = FieldingPositions.FinishedGame;
+        FieldingPositions playerPosition = FieldingPositions.Undefined;
         if (ScorebookGlobals.CurrentGame.TopOfInning)
         {
           roster = ScorebookGlobals.AwayRoster.RosterMembers;
@@ -462,7 +460,7 @@ namespace LanviTec.CustomComponents.Scorebook
           roster = ScorebookGlobals.HomeRoster.RosterMembers;
         }
         // The position comes from the roster entry, not the button caption. If no member matches,
-        // FinishedGame is passed to the dialog.
+        // Undefined is passed to the dialog.
         for (int i = 0; i < roster.Count; i++)
         {
           if (roster[i].PlayerOid == playerOid)
@@ -478,12 +476,12 @@ namespace LanviTec.CustomComponents.Scorebook
         // position button. The jersey button never reaches this branch because of its string Tag.
         if (e.Button.Index == 0)
         {
-          lc.ReturnedChange.ChangeType = PlayerChangeTypes.SubstituteIntoGame;
+          lc.ReturnedChange.ChangeType = PlayerChangeTypes.Substitution;
         }
         else
           if (e.Button.Index == 1)
           {
-            lc.ReturnedChange.ChangeType = PlayerChangeTypes.ManualPositionChange;
+            lc.ReturnedChange.ChangeType = PlayerChangeTypes.PositionChange;
           }
         // The dialog can return a change type other than the one preset here, such as a swap or a
         // pinch runner. HandleLineupChange dispatches on whatever type comes back.
@@ -502,13 +500,13 @@ namespace LanviTec.CustomComponents.Scorebook
     {
       switch (change.ChangeType)
       {
-        case PlayerChangeTypes.ManualPositionChange:
+        case PlayerChangeTypes.PositionChange:
           if (PositionChangeMade != null)
           {
             PositionChangeMade(ref change, this, false);
           }
           break;
-        case PlayerChangeTypes.SubstituteIntoGame:
+        case PlayerChangeTypes.Substitution:
           if (SubstitutionMade != null)
           {
             SubstitutionMade(ref change, this, false);
@@ -575,7 +573,7 @@ namespace LanviTec.CustomComponents.Scorebook
       }
       switch (change.ChangeType)
       {
-        case PlayerChangeTypes.SubstituteIntoGame:
+        case PlayerChangeTypes.Substitution:
         case PlayerChangeTypes.PinchRunner:
         case PlayerChangeTypes.PinchHitter:
           ButtonEdit be = CreateButtonEdit(rm2.JerseyNumber, playerTwo.Name,
@@ -600,7 +598,7 @@ namespace LanviTec.CustomComponents.Scorebook
             }
           }
           break;
-        case PlayerChangeTypes.ManualPositionChange:
+        case PlayerChangeTypes.PositionChange:
           ButtonEdit tPositionChange = GetCurrentButtonEdit();
           tPositionChange.Properties.Buttons[1].Caption =
             Convert.ToString(
@@ -615,24 +613,16 @@ namespace LanviTec.CustomComponents.Scorebook
           break;
         case PlayerChangeTypes.PositionSwap:
           ButtonEdit tPositionSwap = GetCurrentButtonEdit();
-          // In a swap, affectsPlayerTwo picks which player's new position this cell shows. The
-          // tooltip line below always uses PlayerOneNewPosition.
-          if (affectsPlayerTwo)
-          {
-            tPositionSwap.Properties.Buttons[1].Caption =
-              Convert.ToString(
-              Player.GetFieldingPositionAbbreviation(change.PlayerTwoNewPosition) +
-              "/" + inningNumber.ToString());
-          }
-          else
-          {
-            tPositionSwap.Properties.Buttons[1].Caption =
-              Convert.ToString(
-              Player.GetFieldingPositionAbbreviation(change.PlayerOneNewPosition) +
-              "/" + inningNumber.ToString());
-          }
+          // In a swap, affectsPlayerTwo picks which player's new position this cell shows, in the
+          // caption and in the one current tooltip line.
+          FieldingPositions swappedTo = affectsPlayerTwo ? change.PlayerTwoNewPosition : change.PlayerOneNewPosition;
+          tPositionSwap.Properties.Buttons[1].Caption =
+            Convert.ToString(
+            Player.GetFieldingPositionAbbreviation(swappedTo) +
+            "/" + inningNumber.ToString());
+          tPositionSwap.SuperTip.Items.RemoveAt(1);
           tPositionSwap.SuperTip.Items.Add("Position changed to " +
-              Player.GetFieldingPositionAbbreviation(change.PlayerOneNewPosition) +
+              Player.GetFieldingPositionAbbreviation(swappedTo) +
               " in inning " + inningNumber.ToString());
           break;
       }
