@@ -95,8 +95,27 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>The look of a gallery's item captions and descriptions; kept, not drawn differently.</summary>
     public partial class GalleryAppearances
     {
-        public DevExpress.Utils.AppearanceObject ItemCaption { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject ItemDescription { get; } = new DevExpress.Utils.AppearanceObject();
+        public GalleryItemAppearance ItemCaption { get; } = new GalleryItemAppearance();
+        public GalleryItemAppearance ItemDescription { get; } = new GalleryItemAppearance();
+    }
+
+    public partial class GalleryItemAppearance
+    {
+        public Font Font { get; set; }
+        public GalleryAppearanceOptions Options { get; } = new GalleryAppearanceOptions();
+        public GalleryTextOptions TextOptions { get; } = new GalleryTextOptions();
+    }
+
+    public partial class GalleryAppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+
+    public partial class GalleryTextOptions
+    {
+        public DevExpress.Utils.HorzAlignment HAlignment { get; set; }
+        public DevExpress.Utils.VertAlignment VAlignment { get; set; }
     }
 
     /// <summary>The groups of items a gallery drop-down lists.</summary>
@@ -127,6 +146,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public DropDownGallery Gallery { get; } = new DropDownGallery();
+        public string Name { get; set; }
         public RibbonControl Ribbon { get; set; }
         public bool ShowCaption { get; set; }
 

@@ -2367,7 +2367,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.pitchDispersionControl1.MaximumSize = new System.Drawing.Size(180, 180);
             this.pitchDispersionControl1.MinimumSize = new System.Drawing.Size(180, 180);
             this.pitchDispersionControl1.Name = "pitchDispersionControl1";
-            this.pitchDispersionControl1.PitchType = StatChampDataLayer.StatChampDataObjects.CommonEnumerations.PitchTypes.Fastball;
+            this.pitchDispersionControl1.PitchType = StatChampDataLayer.StatChampDataObjects.CommonEnumerations.PitchTypes.Ball;
             this.pitchDispersionControl1.ShowHeatMap = true;
             this.pitchDispersionControl1.ShowHeatMapForPitcher = true;
             this.pitchDispersionControl1.ShowPitches = true;

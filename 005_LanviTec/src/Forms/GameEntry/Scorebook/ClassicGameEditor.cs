@@ -32,11 +32,9 @@ using LanviTec.Forms.GameEntry;
 using LanviTec.CustomComponents;
 using LanviTec.Forms.GameEntry.Common;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
-using DevExpress.Xpo.Helpers;
 using DevExpress.Utils;
 using LanviTec.Printing;
 using StatChampDataLayer;
-using ScorebookCustomEditors;
 
 #endregion
 
@@ -474,13 +472,13 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
             // The spin-box maximums start from the saved Settings limits, not the game's own
             // limits. They are brought in line with the game only when a limit box is edited.
-            editableAtbatControl1.strikesNumericBox.Properties.MaxValue = Settings.Default.StrikeLimit;
+            editableAtbatControl1.strikesNumericBox.Properties.MaxValue = LanviTec.Properties.Settings.Default.StrikeLimit;
 
-            editableAtbatControl1.ballsNumericBox.Properties.MaxValue = Settings.Default.BallLimit;
+            editableAtbatControl1.ballsNumericBox.Properties.MaxValue = LanviTec.Properties.Settings.Default.BallLimit;
 
             // The dispersion control gets the same ball and strike maximums as the at-bat editor,
             // so both cap pitch counts the same way.
-            pitchDispersionControl1.SetPitchMaximums(Settings.Default.BallLimit, Settings.Default.StrikeLimit);
+            pitchDispersionControl1.SetPitchMaximums(LanviTec.Properties.Settings.Default.BallLimit, LanviTec.Properties.Settings.Default.StrikeLimit);
 
             showHeatmapForPitcherBox.Checked = true;
 
@@ -539,7 +537,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             // Convert.ToInt32 turns a null EditValue into 0, which then also becomes the stored
             // default limit.
             ScorebookGlobals.CurrentGame.StrikeLimit = Convert.ToInt32(strikeLimitBox.EditValue);
-            Settings.Default.StrikeLimit = ScorebookGlobals.CurrentGame.StrikeLimit;
+            LanviTec.Properties.Settings.Default.StrikeLimit = ScorebookGlobals.CurrentGame.StrikeLimit;
             editableAtbatControl1.strikesNumericBox.Properties.MaxValue = ScorebookGlobals.CurrentGame.StrikeLimit;
         }
 
@@ -549,7 +547,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         void ballLimitBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.BallLimit = Convert.ToInt32(ballLimitBox.EditValue);
-            Settings.Default.BallLimit = ScorebookGlobals.CurrentGame.BallLimit;
+            LanviTec.Properties.Settings.Default.BallLimit = ScorebookGlobals.CurrentGame.BallLimit;
             editableAtbatControl1.ballsNumericBox.Properties.MaxValue = ScorebookGlobals.CurrentGame.BallLimit;
         }
 
@@ -763,7 +761,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
       }
       // This runs after the prompt, so any pitch the scorer adds is already on the plate
       // appearance when the reached-by reason is set.
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.Hit, HitTypes.Double);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterGotHit, HitTypes.Double);
       // The drop-down shows the caption of the menu item that was clicked, so the caption and the
       // stored reason come from the same click.
       reachedByDropDown.Text = e.Item.Caption;
@@ -780,7 +778,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
       //Arrive safe on error
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.ErrorOther);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.FieldingError);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByFieldersChoiceButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -809,7 +807,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.Hit, HitTypes.GroundRuleDouble);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterGotHit, HitTypes.GroundRuleDouble);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByHomeRunButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -823,7 +821,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.Hit, HitTypes.HomeRun);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterGotHit, HitTypes.Homerun);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedBySingleButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -837,7 +835,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.Hit, HitTypes.Single);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterGotHit, HitTypes.Single);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByTripleButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -851,7 +849,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.Hit, HitTypes.Triple);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterGotHit, HitTypes.Triple);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByWalkButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -873,7 +871,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             ScorebookGlobals.CurrentGame.StrikeLimit - editableAtbatControl1.
             CurrentAtBat.Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Walk);
         }
-        editableAtbatControl1.SetReachedBy(AdvancementReasons.Walk);
+        editableAtbatControl1.SetReachedBy(AdvancementReasons.BatterWalked);
         reachedByDropDown.Text = e.Item.Caption;
       }
     }
@@ -888,7 +886,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.StruckOut);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.DroppedThirdStrike);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByInterference_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -902,7 +900,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.CInterference);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.Interference);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByIntentionalWalkButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -921,7 +919,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             ScorebookGlobals.CurrentGame.StrikeLimit - editableAtbatControl1.
             CurrentAtBat.Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Walk);
         }
-        editableAtbatControl1.SetReachedBy(AdvancementReasons.IBB);
+        editableAtbatControl1.SetReachedBy(AdvancementReasons.IntentionalWalk);
         reachedByDropDown.Text = e.Item.Caption;
       }
     }
@@ -936,7 +934,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.HitByPitch, HitTypes.Double);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.HitByPitch);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void reachedByDropped3rdStrikeWP_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -950,14 +948,14 @@ namespace LanviTec.Forms.GameEntry.Scorebook
           CurrentGame.StrikeLimit - editableAtbatControl1.CurrentAtBat.
           Outcome.PitchCount.StrikeCount, 0, 1, AutoIncrementPromptType.Inplay);
       }
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.CWildThrow);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.DroppedThirdStrikeWP);
       reachedByDropDown.Text = e.Item.Caption;
     }
     private void fliedOutButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       // For outs, SetOutBy runs first and its result gates everything else. When it returns false,
       // no pitch is prompted and the drop-down caption is left unchanged.
-      if (editableAtbatControl1.SetOutBy(OutTypes.FlyBall))
+      if (editableAtbatControl1.SetOutBy(OutTypes.FliedOut))
       {
         // The in-play pitch prompt comes after the out is stored, which is the reverse of the
         // reached-by handlers.
@@ -975,14 +973,14 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     private void forcedOutButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       // A force out sets no pitch prompt, so the pitch count stays as entered.
-      if (editableAtbatControl1.SetOutBy(OutTypes.ForceOut))
+      if (editableAtbatControl1.SetOutBy(OutTypes.ForcedOut))
       {
         outByDropDown.Text = e.Item.Caption;
       }
     }
     private void poppedOutButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.PopOut))
+      if (editableAtbatControl1.SetOutBy(OutTypes.PoppedUp))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1004,7 +1002,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
       if (editableAtbatControl1.CurrentAtBat != null &&
         editableAtbatControl1.CurrentAtBat.Outcome != null &&
         editableAtbatControl1.CurrentAtBat.Outcome.PitchCount != null &&
-        editableAtbatControl1.SetOutBy(OutTypes.KLooking))
+        editableAtbatControl1.SetOutBy(OutTypes.StrikeoutLooking))
       {
         // The strike prompt is only offered when the strike limit has not been reached yet. It
         // uses the Strikeout prompt type rather than Inplay.
@@ -1023,7 +1021,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
       if (editableAtbatControl1.CurrentAtBat != null &&
         editableAtbatControl1.CurrentAtBat.Outcome != null &&
         editableAtbatControl1.CurrentAtBat.Outcome.PitchCount != null &&
-        editableAtbatControl1.SetOutBy(OutTypes.KSwinging))
+        editableAtbatControl1.SetOutBy(OutTypes.StrikeoutSwinging))
       {
         // Same rule as called strikeouts: prompt for a strike only while the strike limit is
         // unmet.
@@ -1040,14 +1038,14 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     private void taggedOutButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       // A tag out asks for no pitch entry.
-      if (editableAtbatControl1.SetOutBy(OutTypes.Tagged))
+      if (editableAtbatControl1.SetOutBy(OutTypes.TaggedOut))
       {
         outByDropDown.Text = e.Item.Caption;
       }
     }
     private void groundedOutButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.Grounder))
+      if (editableAtbatControl1.SetOutBy(OutTypes.GroundedOut))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1063,7 +1061,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
     private void groundedDoublePlayButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.GroundDoublePlay))
+      if (editableAtbatControl1.SetOutBy(OutTypes.GroundedDoublePlay))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1080,7 +1078,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     private void interferedButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       // Interference outs ask for no pitch entry.
-      if (editableAtbatControl1.SetOutBy(OutTypes.Interfered))
+      if (editableAtbatControl1.SetOutBy(OutTypes.Interference))
       {
         outByDropDown.Text = e.Item.Caption;
       }
@@ -1119,7 +1117,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
     private void pickedOffByPitcherButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.CaughtStealingPitcher))
+      if (editableAtbatControl1.SetOutBy(OutTypes.PickedOffByPitcher))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1135,7 +1133,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
     private void pickedOffByCatcherButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.CaughtStealingCatcher))
+      if (editableAtbatControl1.SetOutBy(OutTypes.PickedOffByCatcher))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1151,7 +1149,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
     private void hitByBallButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.HitInPlay))
+      if (editableAtbatControl1.SetOutBy(OutTypes.HitByBall))
       {
         //Check for pitch entry
         if (!HasInplayPitch(editableAtbatControl1.CurrentAtBat))
@@ -1453,25 +1451,25 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     // "Not Specified".
                     switch (atBatObject.Outcome.OutDescriptor.OutType)
                     {
-                        case CommonEnumerations.OutTypes.Caught: outByDescriptor = this.fliedOutButton.Caption;
+                        case CommonEnumerations.OutTypes.FliedOut: outByDescriptor = this.fliedOutButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.Forced: outByDescriptor = this.forcedOutButton.Caption;
+                        case CommonEnumerations.OutTypes.ForcedOut: outByDescriptor = this.forcedOutButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.Interfered: outByDescriptor = "Not Specified";
+                        case CommonEnumerations.OutTypes.LinedOut: outByDescriptor = "Not Specified";
                             break;
                         case CommonEnumerations.OutTypes.GroundedDoublePlay: outByDescriptor = this.groundedDoublePlayButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.Grounded: outByDescriptor = this.groundedOutButton.Caption;
+                        case CommonEnumerations.OutTypes.GroundedOut: outByDescriptor = this.groundedOutButton.Caption;
                             break;
                         case CommonEnumerations.OutTypes.HitByBall: outByDescriptor = this.hitByBallButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.Infield: outByDescriptor = "Not Specified";
+                        case CommonEnumerations.OutTypes.InfieldFlyRule: outByDescriptor = "Not Specified";
                             break;
                         case CommonEnumerations.OutTypes.Interference: outByDescriptor = this.interferedButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.None: outByDescriptor = "Not Specified";
+                        case CommonEnumerations.OutTypes.Undefined: outByDescriptor = "Not Specified";
                             break;
-                        case CommonEnumerations.OutTypes.Pop: outByDescriptor = this.poppedOutButton.Caption;
+                        case CommonEnumerations.OutTypes.PoppedUp: outByDescriptor = this.poppedOutButton.Caption;
                             break;
                         case CommonEnumerations.OutTypes.SacrificeBunt: outByDescriptor = this.sacrificeBuntButton.Caption;
                             break;
@@ -1481,11 +1479,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             break;
                         case CommonEnumerations.OutTypes.StrikeoutSwinging: outByDescriptor = this.struckOutSwingingButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.Tagged: outByDescriptor = this.taggedOutButton.Caption;
+                        case CommonEnumerations.OutTypes.TaggedOut: outByDescriptor = this.taggedOutButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.PickoffCS: outByDescriptor = this.pickedOffByCatcherButton.Caption;
+                        case CommonEnumerations.OutTypes.PickedOffByCatcher: outByDescriptor = this.pickedOffByCatcherButton.Caption;
                             break;
-                        case CommonEnumerations.OutTypes.PickoffPitcher: outByDescriptor = this.pickedOffByPitcherButton.Caption;
+                        case CommonEnumerations.OutTypes.PickedOffByPitcher: outByDescriptor = this.pickedOffByPitcherButton.Caption;
                             break;
                         default: outByDescriptor = "Not Specified";
                             break;
@@ -1511,7 +1509,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             break;
                         case CommonEnumerations.HitTypes.Triple: reachedByDescriptor = this.reachedByTripleButton.Caption;
                             break;
-                        case CommonEnumerations.HitTypes.HomeRun: reachedByDescriptor = this.reachedByHomeRunButton.Caption;
+                        case CommonEnumerations.HitTypes.Homerun: reachedByDescriptor = this.reachedByHomeRunButton.Caption;
                             break;  
                         default: reachedByDescriptor = "Not Specified";
                             break;
@@ -1522,23 +1520,19 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     switch (atBatObject.Outcome.HomeToFirstAdvancement.AdvancementReason)
                     {
                         // Reasons with no matching button, and any value not listed, show "N/A".
-                        case CommonEnumerations.AdvancementReasons.CatcherInterference: reachedByDescriptor = "N/A";
+                        case CommonEnumerations.AdvancementReasons.DroppedThirdStrike: reachedByDescriptor = this.reachedByDropped3rdStrike.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.DefensiveIndifference: reachedByDescriptor = "N/A";
+                        case CommonEnumerations.AdvancementReasons.BatterWalked: reachedByDescriptor = this.reachedByWalkButton.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.Sacrifice: reachedByDescriptor = this.sacrificeBuntButton.Caption;
+                        case CommonEnumerations.AdvancementReasons.FieldersChoice: reachedByDescriptor = this.reachedByFieldersChoiceButton.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.StruckOut: reachedByDescriptor = this.reachedByWalkButton.Caption;
+                        case CommonEnumerations.AdvancementReasons.FieldingError: reachedByDescriptor = this.reachedByErrorButton.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.Walk: reachedByDescriptor = this.reachedByFieldersChoiceButton.Caption;
+                        case CommonEnumerations.AdvancementReasons.HitByPitch: reachedByDescriptor = this.reachedByHitByPitch.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.Error: reachedByDescriptor = this.reachedByErrorButton.Caption;
+                        case CommonEnumerations.AdvancementReasons.DroppedThirdStrikeWP: reachedByDescriptor = this.reachedByDropped3rdStrikeWP.Caption;
                             break;
-                        case CommonEnumerations.AdvancementReasons.FairInterference: reachedByDescriptor = "N/A";
-                            break;
-                        case CommonEnumerations.AdvancementReasons.Wild: reachedByDescriptor = this.reachedByDropped3rdStrike.Caption;
-                            break;
-                        case CommonEnumerations.AdvancementReasons.UnfairInterference: reachedByDescriptor = this.reachedByInterference.Caption;
+                        case CommonEnumerations.AdvancementReasons.Interference: reachedByDescriptor = this.reachedByInterference.Caption;
                             break;
                         case CommonEnumerations.AdvancementReasons.IntentionalWalk: reachedByDescriptor = this.reachedByIntentionalWalkButton.Caption;
                             break;
@@ -2109,14 +2103,15 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
 
     /// <summary>
-    /// Null-tolerant check along the whole chain; a missing at-bat, outcome or pitch count counts
-    /// as no in-play pitch.
+    /// Null-tolerant check along the whole chain. A missing at-bat, outcome or pitch count counts
+    /// as having one, since there is no count to prompt for; the callers read the count when this
+    /// is false.
     /// </summary>
     private bool HasInplayPitch(AtBatEX atbat)
     {
-      return (atbat != null &&
-          atbat.Outcome != null &&
-          atbat.Outcome.PitchCount != null &&
+      return (atbat == null ||
+          atbat.Outcome == null ||
+          atbat.Outcome.PitchCount == null ||
           atbat.Outcome.PitchCount.HasInplayPitch);
     }
 
@@ -2280,8 +2275,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
           if (change.TopOfInning == ab.TopOfInning)
           {
-            if (change.ChangeType == PlayerChangeTypes.Advanced ||
-                change.ChangeType == PlayerChangeTypes.PinchRan)
+            if (change.ChangeType == PlayerChangeTypes.CourtesyRunner ||
+                change.ChangeType == PlayerChangeTypes.PinchRunner)
             {
               if (change.InningNumber == inning &&
                   change.PlayerOneOid == ab.PlayerOid && !onBaseList.Contains(change.PlayerTwoOid))
@@ -2410,12 +2405,12 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
     private void outByNotSpecified_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.NotSpecified))
+      if (editableAtbatControl1.SetOutBy(OutTypes.Undefined))
         outByDropDown.Text = e.Item.Caption;
     }
     private void reachedByNotSpecifiedButton_ItemClick(object sender, ItemClickEventArgs e)
     {
-      editableAtbatControl1.SetReachedBy(AdvancementReasons.NotSpecified, HitTypes.NotSpecified);
+      editableAtbatControl1.SetReachedBy(AdvancementReasons.Undefined, HitTypes.Undefined);
       reachedByDropDown.Text = e.Item.Caption;
     }
 
@@ -2507,7 +2502,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
     private void caughtStealingButton_ItemClick(object sender, ItemClickEventArgs e)
     {
-      if (editableAtbatControl1.SetOutBy(OutTypes.RunnerCaught))
+      if (editableAtbatControl1.SetOutBy(OutTypes.CaughtStealing))
         outByDropDown.Text = e.Item.Caption;
     }
 
