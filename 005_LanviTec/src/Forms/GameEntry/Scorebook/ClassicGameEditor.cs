@@ -286,8 +286,6 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             {
                 AddBoxScoreItem();
             }
-
-            classicScoreBookGrid1.SelectedAtBatChanged += SelectedAtBatChanged;
         }
 
         GameCLink cLink;
@@ -426,7 +424,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             // The edit handlers are attached only after RefreshGameSettings has filled the boxes.
             // Attached earlier, that first fill would write every value straight back into the
             // game and overwrite the saved strike and ball limits in Settings.
-            seasonRepositoryComboBox.SelectedValueChanged += seasonRepositoryComboBox_SelectedValueChanged;
+            seasonBox.EditValueChanged += seasonRepositoryComboBox_SelectedValueChanged;
 
             gameIDBox.EditValueChanged += gameIDBox_EditValueChanged;
             scheduledInningsBox.EditValueChanged += scheduledInningsBox_EditValueChanged;
@@ -526,6 +524,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             // Convert.ToDateTime turns a null EditValue into DateTime.MinValue.
             ScorebookGlobals.CurrentGame.StartTime = Convert.ToDateTime(startTimeBox.EditValue);
+            savedGame = false;
         }
 
         /// <summary>
@@ -537,6 +536,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             // Convert.ToInt32 turns a null EditValue into 0, which then also becomes the stored
             // default limit.
             ScorebookGlobals.CurrentGame.StrikeLimit = Convert.ToInt32(strikeLimitBox.EditValue);
+            savedGame = false;
             LanviTec.Properties.Settings.Default.StrikeLimit = ScorebookGlobals.CurrentGame.StrikeLimit;
             editableAtbatControl1.strikesNumericBox.Properties.MaxValue = ScorebookGlobals.CurrentGame.StrikeLimit;
         }
@@ -547,6 +547,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         void ballLimitBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.BallLimit = Convert.ToInt32(ballLimitBox.EditValue);
+            savedGame = false;
             LanviTec.Properties.Settings.Default.BallLimit = ScorebookGlobals.CurrentGame.BallLimit;
             editableAtbatControl1.ballsNumericBox.Properties.MaxValue = ScorebookGlobals.CurrentGame.BallLimit;
         }
@@ -555,26 +556,31 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             // A direct cast, so this expects the check edit to always hold a bool.
             ScorebookGlobals.CurrentGame.NeutralField = (bool)neutralFieldBox.EditValue;
+            savedGame = false;
         }
 
         void weatherConditionsBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.WeatherConditions = Convert.ToString(weatherConditionsBox.EditValue);
+            savedGame = false;
         }
 
         void locationBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.Location = Convert.ToString(locationBox.EditValue);
+            savedGame = false;
         }
 
         void scheduledInningsBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.ScheduledInnings = Convert.ToInt32(scheduledInningsBox.EditValue);
+            savedGame = false;
         }
 
         void gameIDBox_EditValueChanged(object sender, EventArgs e)
         {
             ScorebookGlobals.CurrentGame.GameId = Convert.ToString(gameIDBox.EditValue);
+            savedGame = false;
         }
 
         void seasonRepositoryComboBox_SelectedValueChanged(object sender, EventArgs e)
@@ -583,13 +589,14 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
             try
             {
-                if (sender is Season)
+                if (seasonBox.EditValue is Season)
                 {
-                    season = (Season)sender;
+                    season = (Season)seasonBox.EditValue;
 
                     if (season != null)
                     {
                         ScorebookGlobals.CurrentGame.SeasonOid = season.Oid;
+                        savedGame = false;
                     }
                 }
             }
@@ -1969,6 +1976,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             // A new UndoManager drops all undo history, so the buttons are refreshed right after
             // to turn off.
             this.undoManager = new UndoManager();
+            this.editableAtbatControl1.UndoManager = this.undoManager;
+            this.classicScoreBookGrid1.SetParentObjects(this.undoManager, this.atbatPopupMenu);
+            this.undoManager.AddedUndoStep += this.AddedUndoRedoEvent;
             this.RefreshUndoRedoButtons();
             this.UpdateTitleText();
             this.UpdateStatusBarLabels();
@@ -2120,7 +2130,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
     private void UncheckAllHitTypeButtons()
     {
-
+      reachedByDropDown.Text = "Not Specified";
+      buntHitCheckButton.Checked = false;
+      infieldHitCheckButton.Checked = false;
     }
 
     private void clearHitTypeButton_Click(object sender, EventArgs e)
@@ -2131,7 +2143,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
     private void UncheckAllOutTypeButtons()
     {
-
+      outByDropDown.Text = "Not Specified";
     }
 
     private void clearOutTypeButton_Click(object sender, EventArgs e)
@@ -2434,9 +2446,13 @@ namespace LanviTec.Forms.GameEntry.Scorebook
       try
       {
         Game game = Session.DefaultSession.GetObjectByKey<Game>(editOid);
+        // A game not stored yet is created on its first save.
+        if (game == null)
+          game = new Game(Session.DefaultSession);
         ScorebookGlobals.CurrentGame.TransferGameEXToGame(ref game);
 
         game.Save();
+        editOid = game.Oid;
         savedGame = true;
         Cursor = Cursors.Default;
         return true;
@@ -2579,6 +2595,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     private void commentsBox_EditValueChanged(object sender, EventArgs e)
     {
       ScorebookGlobals.CurrentGame.Comments = Convert.ToString(commentsBox.EditValue);
+      savedGame = false;
     }
 
     private void currentPitcherButton_ItemClick(object sender, ItemClickEventArgs e)
