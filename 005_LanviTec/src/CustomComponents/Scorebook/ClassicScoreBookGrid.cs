@@ -7,6 +7,8 @@ using System.Windows.Forms.Layout;
 using LanviTec.Forms.GameEntry.Scorebook;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
+using StatChampDataLayer.StatChampDataObjects.TeamChildren;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using LanviTec.GameProcessing.Classic;
 
@@ -30,6 +32,8 @@ namespace LanviTec.CustomComponents.Scorebook
         private ScorebookColumn selectedColumn = null;
         private AtbatControl selectedAtbat = null;
         private UndoManager undoManager;
+        private PopupMenu inningHeaderMenu;
+        private PopupMenu atbatMenu;
 
         public ClassicScoreBookGrid()
         {
@@ -78,15 +82,35 @@ namespace LanviTec.CustomComponents.Scorebook
             set { this.selectedColumn = value; }
         }
 
+        /// <summary>
+        /// The undo history shared with the at-bat editor, and the menu of a plate appearance.
+        /// </summary>
+        public void SetParentObjects(UndoManager undoManager, PopupMenu atbatMenu)
+        {
+            this.undoManager = undoManager;
+            this.atbatMenu = atbatMenu;
+        }
+
+        /// <summary>
+        /// The menus shown by a right click on an inning header and on a plate appearance.
+        /// </summary>
+        public void InitializeGrid(PopupMenu inningHeaderMenu, PopupMenu atbatMenu)
+        {
+            this.inningHeaderMenu = inningHeaderMenu;
+            this.atbatMenu = atbatMenu;
+        }
+
         public void SwitchToAwayScorecard()
         {
             this.showingTopOfInning = true;
+            ScorebookGlobals.CurrentGame.TopOfInning = true;
             this.ResetScorebookGrid();
         }
 
         public void SwitchToHomeScorecard()
         {
             this.showingTopOfInning = false;
+            ScorebookGlobals.CurrentGame.TopOfInning = false;
             this.ResetScorebookGrid();
         }
 
@@ -180,6 +204,7 @@ namespace LanviTec.CustomComponents.Scorebook
             }
 
             SortedDictionary<int, List<PlayerChangeEX>> slots = new SortedDictionary<int, List<PlayerChangeEX>>();
+            List<PlayerChangeEX> swaps = new List<PlayerChangeEX>();
             foreach (PlayerChangeEX change in game.PlayerChanges)
             {
                 if (change.TopOfInning == this.showingTopOfInning && change.AssociatedBattingOrder > 0)
@@ -188,7 +213,24 @@ namespace LanviTec.CustomComponents.Scorebook
                     {
                         slots.Add(change.AssociatedBattingOrder, new List<PlayerChangeEX>());
                     }
+                    if (change.ChangeType == CommonEnumerations.PlayerChangeTypes.PositionSwap)
+                    {
+                        swaps.Add(change);
+                    }
                     slots[change.AssociatedBattingOrder].Add(change);
+                }
+            }
+
+            // A swap concerns two slots: the other player's row gets it too, in game order.
+            foreach (PlayerChangeEX swap in swaps)
+            {
+                foreach (List<PlayerChangeEX> changes in slots.Values)
+                {
+                    if (!changes.Contains(swap))
+                    {
+                        changes.Add(swap);
+                        changes.Sort(delegate(PlayerChangeEX a, PlayerChangeEX b) { return game.PlayerChanges.IndexOf(a).CompareTo(game.PlayerChanges.IndexOf(b)); });
+                    }
                 }
             }
 
@@ -377,16 +419,110 @@ namespace LanviTec.CustomComponents.Scorebook
             }
         }
 
+        /// <summary>
+        /// The lineup cell of a batting slot: a row per player who came into it, in order, with
+        /// position changes and swaps written on the current row.
+        /// </summary>
         private void AddLineupCell(int battingSlot, List<PlayerChangeEX> changes, int row)
         {
+            PlayerInformationControl cell = new PlayerInformationControl(this.undoManager);
+            cell.RowIndex = battingSlot;
+            this.AddCell(cell, row, 0);
+
+            for (int i = 0; i < changes.Count; i++)
+            {
+                PlayerChangeEX change = changes[i];
+                cell.PlayerChanges.Add(change);
+                switch (change.ChangeType)
+                {
+                    case CommonEnumerations.PlayerChangeTypes.StartingPlayer:
+                        cell.StarterPlayerChange(ref change, change.InningNumber);
+                        break;
+                    case CommonEnumerations.PlayerChangeTypes.Substitution:
+                        cell.SubstitutionPlayerChange(ref change, change.InningNumber);
+                        break;
+                    case CommonEnumerations.PlayerChangeTypes.PinchHitter:
+                        cell.PinchHitterPlayerChange(ref change, change.InningNumber);
+                        break;
+                    case CommonEnumerations.PlayerChangeTypes.PinchRunner:
+                        cell.PinchRunnerPlayerChange(ref change, change.InningNumber);
+                        break;
+                    case CommonEnumerations.PlayerChangeTypes.PositionChange:
+                    case CommonEnumerations.PlayerChangeTypes.PositionSwap:
+                        if (cell.CurrentPlayer > 0 && (cell.CurrentPlayer == change.PlayerOneOid || cell.CurrentPlayer == change.PlayerTwoOid))
+                        {
+                            cell.AddNewChange(ref change, change.InningNumber, change.PlayerTwoOid == cell.CurrentPlayer);
+                        }
+                        break;
+                }
+            }
+
+            cell.SubstitutionMade += new PlayerInformationControl.SubstitutionMadeEventHandler(this.LineupChangeMade);
+            cell.PositionChangeMade += new PlayerInformationControl.PositionChangeMadeEventHandler(this.LineupChangeMade);
+            cell.PositionSwapMade += new PlayerInformationControl.PositionSwapMadeEventHandler(this.LineupChangeMade);
+            cell.PinchHitterAdded += new PlayerInformationControl.PinchHitterEventHandler(this.LineupChangeMade);
+            cell.PinchRunnerAdded += new PlayerInformationControl.PinchRunnerEventHandler(this.LineupChangeMade);
+        }
+
+        private void LineupChangeMade(ref PlayerChangeEX change, PlayerInformationControl playerInfoControl, bool revolvingLineup, bool preSetChange)
+        {
+            this.LineupChangeMade(ref change, playerInfoControl, preSetChange);
+        }
+
+        /// <summary>
+        /// A change made in a lineup cell joins the game at the selected inning (the first when none
+        /// is selected), before the selected plate appearance; the players' roster entries take
+        /// their new positions and the scorecard is rebuilt.
+        /// </summary>
+        private void LineupChangeMade(ref PlayerChangeEX change, PlayerInformationControl playerInfoControl, bool preSetChange)
+        {
+            GameEX game = ScorebookGlobals.CurrentGame;
+            TeamRosterEX roster = this.showingTopOfInning ? ScorebookGlobals.AwayRoster : ScorebookGlobals.HomeRoster;
+
+            change.TopOfInning = this.showingTopOfInning;
+            change.AssociatedBattingOrder = playerInfoControl.RowIndex;
+            change.InningNumber = this.selectedColumn == null ? 1 : this.selectedColumn.Inning;
+            change.Extension = this.selectedColumn == null ? 0 : this.selectedColumn.Extension;
+            change.OutsBeforeChange = this.selectedAtbat != null && this.selectedAtbat.AtBatObject != null ? ClassicGameHelpers.GetOutsBeforeAtbat(this.selectedAtbat.AtBatObject) : 0;
+            game.PlayerChanges.Add(change);
+
+            RosterMemberEX one = roster.GetRosterMember(change.PlayerOneOid);
+            RosterMemberEX two = change.PlayerTwoOid > 0 ? roster.GetRosterMember(change.PlayerTwoOid) : null;
+            if (one != null)
+            {
+                one.Position = change.PlayerOneNewPosition;
+            }
+            if (two != null)
+            {
+                two.Position = change.PlayerTwoNewPosition;
+                if (change.ChangeType != CommonEnumerations.PlayerChangeTypes.PositionSwap)
+                {
+                    two.BattingOrder = playerInfoControl.RowIndex;
+                }
+            }
+
+            if (this.undoManager != null)
+            {
+                this.undoManager.AddUndoStep(Action.ActionTypes.Undoable, change.GetShortDescription(),
+                    change.GetLongDescription(one, two), game);
+            }
+            this.ResetScorebookGrid();
         }
 
         private void ShowInningHeaderMenu(Control header, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right && this.inningHeaderMenu != null)
+            {
+                this.inningHeaderMenu.ShowPopup(header.PointToScreen(e.Location));
+            }
         }
 
         private void ShowAtbatMenu(Control cell, MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Right && this.atbatMenu != null)
+            {
+                this.atbatMenu.ShowPopup(cell.PointToScreen(e.Location));
+            }
         }
     }
 }
