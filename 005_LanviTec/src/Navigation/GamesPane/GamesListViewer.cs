@@ -200,8 +200,38 @@ namespace LanviTec.Navigation.GamesPane
 
             CloneSeasonRoster(game, awayTeam, seasonOid, GameTeamTypes.Away);
             CloneSeasonRoster(game, homeTeam, seasonOid, GameTeamTypes.Home);
+            AddStarters(game, game.AwayRoster, true);
+            AddStarters(game, game.HomeRoster, false);
+            game.Innings.Add(new StatChampDataLayer.StatChampDataObjects.GameChildren.Inning(session) { InningNumber = 1 });
             game.Save();
             return game.Oid;
+        }
+
+        /// <summary>
+        /// The roster's batting order starts the game: one starting change per member with a
+        /// batting slot, at the member's position (the away team bats in the top halves).
+        /// </summary>
+        private static void AddStarters(Game game, TeamRoster roster, bool topOfInning)
+        {
+            if (roster == null)
+            {
+                return;
+            }
+            foreach (RosterMember member in roster.RosterMembers)
+            {
+                if (member.BattingOrder > 0)
+                {
+                    StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChange starter = new StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChange(game.Session);
+                    starter.ChangeType = PlayerChangeTypes.StartingPlayer;
+                    starter.PlayerOneOid = member.PlayerOid;
+                    starter.PlayerOneIsStarter = true;
+                    starter.PlayerOneNewPosition = member.Position;
+                    starter.AssociatedBattingOrder = member.BattingOrder;
+                    starter.TopOfInning = topOfInning;
+                    starter.InningNumber = 1;
+                    game.PlayerChanges.Add(starter);
+                }
+            }
         }
 
         private static void CloneSeasonRoster(Game game, Team team, int seasonOid, GameTeamTypes teamType)

@@ -197,6 +197,7 @@ namespace DevExpress.XtraBars.Docking
             this.tabStrip.Dock = DockStyle.Bottom;
             this.tabStrip.Height = 26;
             this.tabStrip.Visible = false;
+            this.tabStrip.WrapContents = false;
             this.Controls.Add(this.header);
             this.Controls.Add(this.tabStrip);
         }
@@ -215,6 +216,8 @@ namespace DevExpress.XtraBars.Docking
                 base.Text = value;
                 this.caption.Text = value;
                 if (this.TabButton != null) this.TabButton.Text = value;
+                DockPanel parent = this.Parent as DockPanel;
+                if (parent != null && parent.tabbed && parent.activeChild == this) parent.caption.Text = value;
                 this.hideContainer?.UpdateButton(this);
             }
         }
@@ -249,7 +252,17 @@ namespace DevExpress.XtraBars.Docking
         public bool Tabbed
         {
             get { return this.tabbed; }
-            set { this.tabbed = value; this.tabStrip.Visible = value; }
+            set
+            {
+                // Tabbed, the container's caption is its active panel's and the panels show none.
+                this.tabbed = value;
+                this.tabStrip.Visible = value;
+                foreach (DockPanel child in this.childPanels)
+                {
+                    child.header.Visible = !value;
+                }
+                this.ActiveChild = this.activeChild;
+            }
         }
 
         public DockPanel ActiveChild
@@ -261,6 +274,10 @@ namespace DevExpress.XtraBars.Docking
                 foreach (DockPanel child in this.childPanels)
                 {
                     child.Visible = child.visibility == DockVisibility.Visible && (!this.tabbed || child == value);
+                }
+                if (this.tabbed && value != null)
+                {
+                    this.caption.Text = value.Text;
                 }
             }
         }
@@ -324,6 +341,7 @@ namespace DevExpress.XtraBars.Docking
             {
                 this.childPanels.Add(child);
                 child.Dock = DockingStyle.Fill;
+                child.header.Visible = !this.tabbed;
                 child.TabButton = new Button { Text = child.Text, AutoSize = true };
                 child.TabButton.Click += (sender, args) => this.ActiveChild = child;
                 this.tabStrip.Controls.Add(child.TabButton);
@@ -430,9 +448,9 @@ namespace DevExpress.XtraBars.Docking
             if (!this.buttons.TryGetValue(panel, out button)) return;
             button.Visible = visibility == DockVisibility.AutoHide;
             this.Visible = false;
-            foreach (Button other in this.buttons.Values)
+            foreach (DockPanel other in this.buttons.Keys)
             {
-                this.Visible |= other.Visible;
+                this.Visible |= other.Visibility == DockVisibility.AutoHide;
             }
             Control form = this.Parent;
             if (form == null) return;
