@@ -87,7 +87,8 @@ namespace LanviTec.Printing.Games
             // bitmap.
             RectangleF bitmapRectangle = GraphicsUnitConverter.PixelToDoc(new RectangleF(new PointF(0, 0), backgroundImage.Size));
 
-            int dpi = (int)(GraphicsUnitConverter.PixelToDoc(100) / 100 * backgroundImage.HorizontalResolution);
+            // A new bitmap under Mono reports no resolution; the screen's 96 dpi stands for it there.
+            int dpi = (int)(GraphicsUnitConverter.PixelToDoc(100) / 100 * (backgroundImage.HorizontalResolution > 0 ? backgroundImage.HorizontalResolution : 96));
 
             backgroundImage = new Bitmap((int)bitmapRectangle.Width, (int)bitmapRectangle.Height);
             backgroundImage.SetResolution(dpi, dpi);
