@@ -84,10 +84,6 @@ namespace DevExpress.XtraBars.Docking
                     {
                         if (control is DockPanel) this.AddWithChildren((DockPanel)control, all);
                     }
-                    foreach (DockPanel panel in container.HiddenPanels)
-                    {
-                        this.AddWithChildren(panel, all);
-                    }
                 }
                 return all;
             }
@@ -405,31 +401,26 @@ namespace DevExpress.XtraBars.Docking
     public partial class AutoHideContainer : Panel
     {
         private readonly Dictionary<DockPanel, Button> buttons = new Dictionary<DockPanel, Button>();
-        private readonly List<DockPanel> hiddenPanels = new List<DockPanel>();
 
         public AutoHideContainer()
         {
             this.Width = 22;
         }
 
-        internal IEnumerable<DockPanel> HiddenPanels
-        {
-            get { return this.hiddenPanels.ToArray(); }
-        }
-
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
+            // The panel stays here, hidden, while it is not slid out or pinned.
             DockPanel panel = e.Control as DockPanel;
-            if (panel == null || this.buttons.ContainsKey(panel)) return;
+            if (panel == null) return;
+            panel.Visible = false;
+            if (this.buttons.ContainsKey(panel)) return;
             panel.SetHideContainer(this);
             Button button = new Button { Text = panel.Text, Dock = DockStyle.Top, Height = 120 };
             button.Paint += (sender, args) => PaintVertical(button, args.Graphics);
             button.Click += (sender, args) => this.Slide(panel);
             this.buttons[panel] = button;
-            this.Controls.Remove(panel);
             this.Controls.Add(button);
-            this.hiddenPanels.Add(panel);
         }
 
         internal void UpdateButton(DockPanel panel)
@@ -466,7 +457,7 @@ namespace DevExpress.XtraBars.Docking
             }
             else if (panel.Parent == form)
             {
-                form.Controls.Remove(panel);
+                this.Controls.Add(panel);
             }
         }
 
@@ -476,7 +467,7 @@ namespace DevExpress.XtraBars.Docking
             if (form == null) return;
             if (panel.Parent == form)
             {
-                form.Controls.Remove(panel);
+                this.Controls.Add(panel);
                 return;
             }
             // Slid out beside the strip until its button is pressed again.

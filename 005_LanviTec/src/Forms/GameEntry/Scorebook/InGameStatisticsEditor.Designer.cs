@@ -282,6 +282,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.careerStatsItem = new DevExpress.XtraBars.BarSubItem();
             this.careerStatsAllItem = new DevExpress.XtraBars.BarButtonItem();
             this.careerStatsSelectedItem = new DevExpress.XtraBars.BarButtonItem();
+            ((System.ComponentModel.ISupportInitialize)(this.baseLayoutControl)).BeginInit();
             this.baseLayoutControl.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -445,6 +446,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.Controls.Add(this.baseLayoutControl);
             this.Name = "InGameStatisticsEditor";
             this.Size = new System.Drawing.Size(374, 542);
+            ((System.ComponentModel.ISupportInitialize)(this.baseLayoutControl)).EndInit();
             this.baseLayoutControl.ResumeLayout(false);
             this.ResumeLayout(false);
         }

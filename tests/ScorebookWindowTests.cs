@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraBars;
+using LanviTec.CustomComponents.Scorebook;
+using Action = System.Action;
+using LanviTec.Forms.GameEntry.Common;
+using LanviTec.Forms.GameEntry.Scorebook;
+using LanviTec.Navigation.GamesPane;
+using LanviTec.Printing.Games;
+using LanviTec.Reporting.Games;
+using StatChampDataLayer.StatChampDataObjects;
+using StatChampDataLayer.StatChampDataObjects.GameChildren;
+using StatChampDataLayer.StatChampDataObjects.TeamChildren;
+using Xunit;
+using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
+
+namespace Tests
+{
+    /// <summary>
+    /// The games pane and the scorebook window, driven as a user would: a new game made from the
+    /// pane, plate appearances recorded through the ribbon's commands, undo, save, finalize, close,
+    /// the score sheets and the season report.
+    /// </summary>
+    [Collection("XpoDefault")]
+    public class ScorebookWindowTests
+    {
+        private Season season;
+        private Team hawks;
+        private Team bears;
+
+        /// <summary>A season and two teams of nine with rosters and season records.</summary>
+        private void Seed()
+        {
+            Session s = Session.DefaultSession;
+            this.season = new Season(s) { Name = "2026" };
+            this.season.Save();
+            this.hawks = this.Team("Hawks", 0);
+            this.bears = this.Team("Bears", 9);
+        }
+
+        private Team Team(string name, int first)
+        {
+            Session s = Session.DefaultSession;
+            Team team = new Team(s) { Name = name };
+            team.Save();
+            TeamRoster roster = new TeamRoster(s) { SeasonOid = this.season.Oid, Name = name };
+            team.Rosters.Add(roster);
+            for (int i = 0; i < 9; i++)
+            {
+                Player player = new Player(s) { Name = name + " " + (first + i + 1), PrimaryPosition = (FieldingPositions)(i + 1) };
+                player.Save();
+                roster.RosterMembers.Add(new RosterMember(s) { PlayerOid = player.Oid, BattingOrder = i + 1, Position = (FieldingPositions)(i + 1), JerseyNumber = (i + 1).ToString() });
+            }
+            team.TeamRecords.Add(new TeamRecord(s) { SeasonOid = this.season.Oid });
+            roster.Save();
+            team.Save();
+            return team;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(ClassicGameEditor editor, string item)
+        {
+            Field<BarItem>(editor, item).PerformClick();
+        }
+
+        /// <summary>Selects the plate appearance of a batting slot in an inning, as a click on its cell does.</summary>
+        private static void Select(ClassicGameEditor editor, int slot, int inning)
+        {
+            ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
+            AtbatControl cell = grid.Controls.OfType<AtbatControl>().First(c => c.RowIndex == slot && c.Inning.InningNumber == inning && c.InningExtension == 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+        }
+
+        /// <summary>Opens a new game without the prompts that ask before each plate appearance and pitch.</summary>
+        private ClassicGameEditor OpenNewGame()
+        {
+            int id = GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears);
+            ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
+            ScorebookGlobals.CurrentGame.AlertAtbatCreation = false;
+            ScorebookGlobals.CurrentGame.AlertPitchCounts = false;
+            ScorebookGlobals.CurrentGame.AutoAdjustPitches = false;
+            return editor;
+        }
+
+        /// <summary>Runs action while a timer hands each window that opens to answer.</summary>
+        private static void Answering(Action<Form> answer, Action action)
+        {
+            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (form.Visible && handled.Add(form))
+                        {
+                            form.BeginInvoke(new Action(() => answer(form)));
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        private static GameEX Stored(int gameId)
+        {
+            using (Session session = new Session(XpoDefault.DataLayer))
+            {
+                GameEX game = new GameEX();
+                session.GetObjectByKey<Game>(gameId).TransferToGameEX(ref game);
+                return game;
+            }
+        }
+
+        [Fact]
+        public void NewGameFromThePaneOpensInTheScorebookWithBothLineups()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                GamesListViewer pane = new GamesListViewer();
+                ClassicGameEditor editor = null;
+                pane.EditGame += id => editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
+                Assert.True(pane.EditGameEventHandled);
+
+                Answering(form =>
+                {
+                    NewGameForm dialog = (NewGameForm)form;
+                    dialog.seasonBox.SelectedIndex = 0;
+                    dialog.awayTeamBox.SelectedItem = dialog.awayTeamBox.Items.Cast<Team>().First(t => t.Name == "Hawks");
+                    dialog.homeTeamBox.SelectedItem = dialog.homeTeamBox.Items.Cast<Team>().First(t => t.Name == "Bears");
+                    dialog.okBut.PerformClick();
+                }, () => Field<ToolStripButton>(pane, "newGameButton").PerformClick());
+
+                using (editor)
+                {
+                    Assert.True(editor.Visible);
+                    Assert.Equal(1, pane.gamesGrid.Rows.Count);
+                    Assert.Equal("Hawks", pane.gamesGrid.Rows[0].Cells["Away"].Value);
+                    GameEX game = ScorebookGlobals.CurrentGame;
+                    Assert.Equal(new[] { 9, 9 }, new[] { game.AwayRoster.RosterMembers.Count, game.HomeRoster.RosterMembers.Count });
+                    Assert.Equal(18, game.PlayerChanges.Count(c => c.ChangeType == PlayerChangeTypes.StartingPlayer));
+                    Assert.Single(game.Innings);
+                    Assert.Contains("Hawks vs. Bears", editor.Text);
+                    editor.SavedGame = true;
+                }
+            }
+        }
+
+        [Fact]
+        public void PlateAppearancesRecordedUndoneAndSavedAreThereWhenTheGameIsReopened()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                int batter1 = ScorebookGlobals.AwayRoster.RosterMembers[0].PlayerOid;
+                int batter2 = ScorebookGlobals.AwayRoster.RosterMembers[1].PlayerOid;
+
+                Select(editor, 1, 1);
+                Click(editor, "reachedBySingleButton");
+                Select(editor, 2, 1);
+                Click(editor, "reachedByHitByPitch");
+                Select(editor, 3, 1);
+                Click(editor, "struckOutSwingingButton");
+                // The harmless mistake: out, but no out type given.
+                Select(editor, 4, 1);
+                Click(editor, "outByNotSpecified");
+                Click(editor, "undoButton");
+                Click(editor, "undoButton");
+                Click(editor, "redoButton");
+                Assert.False(editor.SavedGame);
+
+                // A correction typed in the statistics panel: one more single for the first batter.
+                InGameStatisticsEditor stats = Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1");
+                stats.SelectPlayer(batter1);
+                Field<DevExpress.XtraEditors.SpinEdit>(stats, "hittingSinglesBoxEX").EditValue = 1m;
+
+                Click(editor, "saveGameApplicationButton");
+                Assert.True(editor.SavedGame);
+                editor.Close();
+
+                GameEX stored = Stored(editor.EditOid);
+                List<AtBatEX> atbats = stored.Innings[0].AtBats.Cast<AtBatEX>().ToList();
+                Assert.Equal(4, atbats.Count);
+                Assert.Equal(1, stored.GetPlayerHittingStats(ScorebookGlobals.AwayRoster.RosterMembers[2].PlayerOid).Strikeouts);
+                // A batter hit by a pitch reached on the hit by pitch, with no hit recorded.
+                HittingStatsEX hitByPitch = stored.GetPlayerHittingStats(batter2);
+                Assert.Equal(new[] { 1, 0, 0 }, new[] { hitByPitch.HitByPitch, hitByPitch.Doubles, hitByPitch.TotalHits });
+                Assert.Equal(1, stored.GetPlayerHittingStats(batter1).Singles);
+                Assert.Equal(2, stored.HittingStatistics.First(h => h.PlayerOid == batter1).Singles);
+            }
+        }
+
+        [Fact]
+        public void FinalizingAdjustsTheTeamRecordsAndRefinalizingReversesTheOldResult()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                string button = "awayTeamButton";
+                Action<Form> finalize = form =>
+                {
+                    FinalizeGameForm dialog = (FinalizeGameForm)form;
+                    Field<CheckBox>(dialog, button).Checked = true;
+                    Field<Button>(dialog, "okBut").PerformClick();
+                };
+                Answering(finalize, () => Click(editor, "finalizeGameButton"));
+                Func<Team, int[]> record = team =>
+                {
+                    using (Session s = new Session(XpoDefault.DataLayer))
+                    {
+                        TeamRecord r = s.GetObjectByKey<Team>(team.Oid).GetRecordBySeasonOid(this.season.Oid);
+                        return new[] { r.Wins, r.Losses, r.Ties };
+                    }
+                };
+                Assert.Equal(new[] { 1, 0, 0 }, record(this.hawks));
+                Assert.Equal(new[] { 0, 1, 0 }, record(this.bears));
+                Assert.True(Stored(editor.EditOid).Finalized);
+
+                // Finalized again as a tie: the win and the loss are taken back.
+                button = "tieGameCheckBox";
+                Answering(finalize, () => Click(editor, "finalizeGameButton"));
+                Assert.Equal(new[] { 0, 0, 1 }, record(this.hawks));
+                Assert.Equal(new[] { 0, 0, 1 }, record(this.bears));
+                Assert.True(Stored(editor.EditOid).TieGame);
+                editor.Close();
+            }
+        }
+
+        [Fact]
+        public void ClosingAfterChangingAGamePropertyAsksAndYesSavesIt()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                Field<BarEditItem>(editor, "locationBox").EditValue = "Field 9";
+                List<string> asked = new List<string>();
+                Answering(form =>
+                {
+                    asked.Add(form.Text);
+                    form.DialogResult = DialogResult.Yes;
+                }, () => editor.Close());
+
+                Assert.Equal(new[] { "Save Changes?" }, asked);
+                Assert.Equal("Field 9", Stored(editor.EditOid).Location);
+            }
+        }
+
+        [Fact]
+        public void BothScoreSheetsAndTheSeasonReportArePrinted()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                int id = GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears);
+                GameEX game = Stored(id);
+
+                GameLink sheets = new GameLink { NonPersistentGame = game, PrintBothTeams = true };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheets);
+                document.CreateDocument();
+                List<string>[] texts = document.PrintingSystem.Pages.Select(p => p.Bricks.Select(b => b.Text).ToList()).ToArray();
+                Assert.Equal(2, texts.Length);
+                // Starters are named on their team's sheet: the away sheet first, then the home sheet.
+                Assert.Contains("Hawks 1", texts[0]);
+                Assert.Contains("Bears 10", texts[1]);
+
+                PlayerStatsReport report = new PlayerStatsReport { SeasonOid = this.season.Oid };
+                report.DataSource = new XPCollection<Player>(Session.DefaultSession);
+                report.CreateDocument();
+                List<string> reportTexts = report.PrintingSystem.Pages.SelectMany(p => p.Bricks.Select(b => b.Text)).ToList();
+                Assert.Contains("2026 Batting Statistics", reportTexts);
+                Assert.Contains("Bears 18", reportTexts);
+            }
+        }
+    }
+}
