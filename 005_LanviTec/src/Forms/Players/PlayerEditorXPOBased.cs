@@ -359,7 +359,10 @@ namespace LanviTec.Forms.Players
         /// <summary>Previews this player as the players pane prints it.</summary>
         public override void PrintObject()
         {
-            new StandardPlayerReportData().CreateReport(new List<Player> { this.editingPlayer });
+            XPCollection players = new XPCollection(this.Uow, typeof(Player));
+            players.LoadingEnabled = false;
+            players.Add(this.editingPlayer);
+            new StandardPlayerReportData().CreateReport(players);
         }
     }
 }
