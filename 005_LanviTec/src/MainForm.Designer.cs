@@ -60,6 +60,7 @@ namespace LanviTec
             this.leaguesPage = new DevExpress.XtraTab.XtraTabPage();
             this.leaguesListViewer1 = new LanviTec.Navigation.LeaguesPane.LeaguesListViewer();
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
+            this.playersListViewer1 = new LanviTec.Navigation.PlayersPane.PlayersListViewer();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
@@ -459,8 +460,14 @@ namespace LanviTec
             // 
             // playersPage
             // 
+            this.playersPage.Controls.Add(this.playersListViewer1);
             this.playersPage.Name = "playersPage";
             this.playersPage.Text = "Players";
+            // 
+            // playersListViewer1
+            // 
+            this.playersListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.playersListViewer1.Name = "playersListViewer1";
             // 
             // teamsPage
             // 
@@ -551,6 +558,7 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabPage leaguesPage;
         internal DevExpress.XtraTab.XtraTabPage playersPage;
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
+        internal LanviTec.Navigation.PlayersPane.PlayersListViewer playersListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;

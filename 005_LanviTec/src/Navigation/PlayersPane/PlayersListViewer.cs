@@ -14,7 +14,6 @@ namespace LanviTec.Navigation.PlayersPane
   using LanviTec.Forms.Players;
   using StatChampDataLayer.StatChampDataObjects;
   using StatChampDataLayer.StatChampDataObjects.ContactChildren;
-  using LanviTec.Control.TextureEditorControl.GraphicsCommon;
   using LanviTec.Reporting.Players.StandardReport;
   using LanviTec.Reporting.Games;
   using DevExpress.XtraEditors;
