@@ -29,6 +29,8 @@ namespace DevExpress.Utils
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
         }
+
+        public bool Handled { get; set; }
     }
 }
 

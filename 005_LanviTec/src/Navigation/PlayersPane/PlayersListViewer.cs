@@ -169,7 +169,7 @@ namespace LanviTec.Navigation.PlayersPane
       this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
       this.emailSelectedContactsPopupItem = new DevExpress.XtraBars.BarButtonItem();
       this.emailAllContactsPopupItem = new DevExpress.XtraBars.BarSubItem();
-      this.playersSession = new DevExpress.Xpo.Session();
+      this.playersSession = new DevExpress.Xpo.Session(DevExpress.Xpo.XpoDefault.DataLayer);
       this.explorerPreviewPanel1 = new LanviTec.Navigation.Common.ExplorerPreviewPanel();
       this.playsForText = new DevExpress.XtraEditors.LabelControl();
       this.playsForLabel = new DevExpress.XtraEditors.LabelControl();
@@ -1212,7 +1212,7 @@ namespace LanviTec.Navigation.PlayersPane
 
     private void ApplyPlayerFilter(ref XPCollection<Player> playerData)
     {
-      StatChampDataLayer.StatChampDataObjects.CommonEnumerations.FieldingPositions playerFieldingFilter = StatChampDataLayer.StatChampDataObjects.CommonEnumerations.FieldingPositions.Invalid;
+      StatChampDataLayer.StatChampDataObjects.CommonEnumerations.FieldingPositions playerFieldingFilter = StatChampDataLayer.StatChampDataObjects.CommonEnumerations.FieldingPositions.Undefined;
 
       if(this.positionsFilterBox.SelectedIndex > 0)
       {
