@@ -11,7 +11,7 @@ namespace DevExpress.Xpo
     /// Holds one object per key (identity map) read through a data layer. A plain session writes on Save and Delete
     /// straight away; a UnitOfWork keeps them until CommitChanges.
     /// </summary>
-    public class Session : IDisposable
+    public partial class Session : IDisposable
     {
         static Session defaultSession;
         [ThreadStatic] static bool loadingNext;

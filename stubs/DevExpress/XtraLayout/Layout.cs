@@ -116,7 +116,7 @@ namespace DevExpress.XtraLayout
             if (this.arranged) return;
             this.arranged = true;
             this.SuspendLayout();
-            this.root.Arrange(this, Point.Empty, this.root.Size.IsEmpty ? this.ClientSize : this.root.Size);
+            this.root.Arrange(this, Point.Empty, this.root.Size.IsEmpty ? this.ClientSize : this.root.Size, this.root);
             this.ResumeLayout();
         }
     }
@@ -160,19 +160,41 @@ namespace DevExpress.XtraLayout
             get { return this.visibility != LayoutVisibility.Never && this.visibility != LayoutVisibility.OnlyInCustomization; }
         }
 
-        internal abstract void Arrange(Control host, Point offset, Size groupSize);
+        internal abstract void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest);
 
         internal virtual void ShowOrHide(bool shown)
         {
         }
 
-        /// <summary>The anchors that let an item touching its group's far edges grow with the group.</summary>
-        internal AnchorStyles AnchorIn(Size groupSize)
+        /// <summary>
+        /// How an item follows its group's growth: across, an item reaching the right edge grows (or moves
+        /// when its width is fixed); down, the tallest item without a fixed height grows with the items
+        /// beside it, and the items below it move down.
+        /// </summary>
+        internal AnchorStyles AnchorIn(Size groupSize, BaseLayoutItem tallest)
         {
             AnchorStyles anchor = AnchorStyles.Top | AnchorStyles.Left;
-            if (this.Location.X + this.Size.Width >= groupSize.Width) anchor |= AnchorStyles.Right;
-            if (this.Location.Y + this.Size.Height >= groupSize.Height) anchor |= AnchorStyles.Bottom;
+            bool fixedWidth = this.SizeConstraintsType == SizeConstraintsType.Custom && this.MaxSize.Width > 0;
+            if (this.Location.X + this.Size.Width >= groupSize.Width)
+            {
+                anchor = fixedWidth && this.Location.X > 0 ? AnchorStyles.Top | AnchorStyles.Right : anchor | AnchorStyles.Right;
+            }
+            if (tallest != null && this.Location.Y >= tallest.Location.Y + tallest.Size.Height)
+            {
+                anchor = (anchor & ~AnchorStyles.Top) | AnchorStyles.Bottom;
+            }
+            else if (tallest != null && this.Location.Y <= tallest.Location.Y && this.Location.Y + this.Size.Height >= tallest.Location.Y + tallest.Size.Height)
+            {
+                anchor |= AnchorStyles.Bottom;
+            }
             return anchor;
+        }
+
+        /// <summary>The tallest of the items whose height may change.</summary>
+        internal static BaseLayoutItem Tallest(IEnumerable<BaseLayoutItem> items)
+        {
+            return items.Where(i => !(i.SizeConstraintsType == SizeConstraintsType.Custom && i.MaxSize.Height > 0))
+                .OrderByDescending(i => i.Size.Height).FirstOrDefault();
         }
 
         public void BeginInit()
@@ -191,12 +213,12 @@ namespace DevExpress.XtraLayout
 
         public Control Control { get; set; }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
         {
             if (this.Control == null) return;
             Rectangle area = new Rectangle(offset.X + this.Location.X + this.Padding.Left, offset.Y + this.Location.Y + this.Padding.Top,
                 this.Size.Width - this.Padding.Left - this.Padding.Right, this.Size.Height - this.Padding.Top - this.Padding.Bottom);
-            AnchorStyles anchor = this.AnchorIn(groupSize);
+            AnchorStyles anchor = this.AnchorIn(groupSize, tallest);
             if (this.TextVisible && !string.IsNullOrEmpty(this.Text))
             {
                 if (this.label == null)
@@ -239,7 +261,7 @@ namespace DevExpress.XtraLayout
 
     public partial class EmptySpaceItem : BaseLayoutItem
     {
-        internal override void Arrange(Control host, Point offset, Size groupSize)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
         {
         }
     }
@@ -258,7 +280,7 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public LayoutType DefaultLayoutType { get; set; }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
         {
             Control inner = host;
             Point origin = new Point(offset.X + this.Location.X, offset.Y + this.Location.Y);
@@ -271,15 +293,16 @@ namespace DevExpress.XtraLayout
                 }
                 this.box.Text = this.Text;
                 this.box.Bounds = new Rectangle(origin, this.Size);
-                this.box.Anchor = this.AnchorIn(groupSize);
+                this.box.Anchor = this.AnchorIn(groupSize, tallest);
                 this.box.Visible = this.Shown;
                 inner = this.box;
                 origin = new Point(0, -8);
             }
+            BaseLayoutItem tallestItem = Tallest(this.Items);
             foreach (BaseLayoutItem item in this.Items)
             {
                 item.Owner = this.Owner;
-                item.Arrange(inner, origin, this.Size);
+                item.Arrange(inner, origin, this.Size, tallestItem);
             }
         }
 
@@ -329,7 +352,7 @@ namespace DevExpress.XtraLayout
             set { this.SelectedTabPageIndex = this.TabPages.IndexOf(value); }
         }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
         {
             if (this.tabs == null)
             {
@@ -337,7 +360,7 @@ namespace DevExpress.XtraLayout
                 host.Controls.Add(this.tabs);
             }
             this.tabs.Bounds = new Rectangle(offset.X + this.Location.X, offset.Y + this.Location.Y, this.Size.Width, this.Size.Height);
-            this.tabs.Anchor = this.AnchorIn(groupSize);
+            this.tabs.Anchor = this.AnchorIn(groupSize, tallest);
             this.tabs.Visible = this.Shown;
             while (this.tabs.TabPages.Count < this.TabPages.Count)
             {
@@ -348,10 +371,11 @@ namespace DevExpress.XtraLayout
                 LayoutControlGroup page = (LayoutControlGroup)this.TabPages[i];
                 page.Owner = this.Owner;
                 this.tabs.TabPages[i].Text = page.Text;
+                BaseLayoutItem tallestItem = Tallest(page.Items);
                 foreach (BaseLayoutItem item in page.Items)
                 {
                     item.Owner = this.Owner;
-                    item.Arrange(this.tabs.TabPages[i], new Point(-page.Location.X, -page.Location.Y), page.Size);
+                    item.Arrange(this.tabs.TabPages[i], new Point(-page.Location.X, -page.Location.Y), page.Size, tallestItem);
                 }
             }
             if (this.selectedIndex < this.tabs.TabCount) this.tabs.SelectedIndex = this.selectedIndex;

@@ -127,7 +127,7 @@ namespace LanviTec.Forms.Common
         protected Control AddRow(string caption, Control editor)
         {
             editor.Dock = DockStyle.Fill;
-            this.Body.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
+            this.Body.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
             this.Body.Controls.Add(editor);
             return editor;
         }

@@ -123,7 +123,7 @@ namespace LanviTec.Forms.Contacts
             {
                 editor.Height = 48;
             }
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
+            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
             table.Controls.Add(editor);
         }
 
