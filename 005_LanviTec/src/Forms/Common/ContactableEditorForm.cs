@@ -126,7 +126,7 @@ namespace LanviTec.Forms.Common
         /// <summary>Adds a captioned row to the body.</summary>
         protected Control AddRow(string caption, Control editor)
         {
-            editor.Dock = DockStyle.Fill;
+            editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.Body.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
             this.Body.Controls.Add(editor);
             return editor;

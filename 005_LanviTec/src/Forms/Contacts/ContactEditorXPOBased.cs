@@ -118,7 +118,7 @@ namespace LanviTec.Forms.Contacts
 
         private static void AddRow(TableLayoutPanel table, string caption, Control editor)
         {
-            editor.Dock = DockStyle.Fill;
+            editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             if (editor is MemoEdit)
             {
                 editor.Height = 48;

@@ -1729,12 +1729,13 @@ namespace LanviTec.Navigation.PlayersPane
         if(parentPlayer != null)
         {
           // Contacts are taken out of the selected player's Contacts collection; Session.Delete is
-          // not called on them here.
+          // not called on them here. Saving the player stores the removed links.
           foreach(int contactOid in this.GetSelectedContactsIDs())
           {
             contactToDelete = (Contact)this.playersSession.GetObjectByKey(typeof(StatChampDataLayer.StatChampDataObjects.Contact), contactOid);
             parentPlayer.Contacts.Remove(contactToDelete);
           }
+          parentPlayer.Save();
         }
       }
     }
@@ -2028,8 +2029,8 @@ namespace LanviTec.Navigation.PlayersPane
     {
       int selectedContacts = 0;
 
-      // Any view other than playersGrid counts as a contact view.
-      if(this.CurrentlySelectedView != this.playersGrid)
+      // Any view other than playersGrid counts as a contact view; none is current before the grid is used.
+      if(this.CurrentlySelectedView != null && this.CurrentlySelectedView != this.playersGrid)
       {
         // A contact grid has been selected or double clicked
         foreach(int selectedRow in CurrentlySelectedView.GetSelectedRows())
@@ -2079,7 +2080,7 @@ namespace LanviTec.Navigation.PlayersPane
       int playerOid = -1;
       // A contact view is a clone whose ParentView is playersGrid. SourceRowHandle is the player
       // row it hangs under, which may differ from the focused player row. Any other view gives -1.
-      if(this.CurrentlySelectedView.ParentView == this.playersGrid)
+      if(this.CurrentlySelectedView != null && this.CurrentlySelectedView.ParentView == this.playersGrid)
       {
         playerOid = Convert.ToInt32(((GridView)this.CurrentlySelectedView.ParentView).GetRowCellValue(this.CurrentlySelectedView.SourceRowHandle, "Oid"));
       }
