@@ -330,6 +330,7 @@ namespace LanviTec.Forms.Common
             // it was.
             if (sharedContactSelection.ShowDialog() == DialogResult.OK)
             {
+                parentChanged = true;
                 Contact newSharedContact;
                 foreach (int id in sharedContactSelection.contactIDs)
                 {
