@@ -180,6 +180,13 @@ namespace Tests
             Contact pat = North(this.database.NewSession()).Contacts.Cast<Contact>().Single();
             Assert.Equal("Pat", pat.Name);
             Assert.Equal("pat@example.org", pat.EmailAddress1);
+
+            editor = new ContactEditorXPOBased { EditingStandAlone = true, EditOid = pat.Oid, ParentLeague = north };
+            editor.Show();
+            Assert.Equal("Pat", Field<TextEdit>(editor, "nameBox").Text);
+            Field<TextEdit>(editor, "homePhoneBox").Text = "555-0101";
+            Field<SimpleButton>(editor, "okButton").PerformClick();
+            Assert.Equal("555-0101", this.database.NewSession().GetObjectByKey<Contact>(pat.Oid).HomePhone);
         }
 
         [Fact]

@@ -641,7 +641,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridViewRow row = this.FindRow(rowHandle);
             if (row == null || this.Level == null) return;
-            GridCellInfo cell = new GridCellInfo { CellButtonRect = new Rectangle(0, 0, 9, 9) };
+            bool empty = this.OptionsDetail.SmartDetailExpandButtonMode == DetailExpandButtonMode.CheckDefaultDetail && this.IsMasterRowEmpty(rowHandle);
+            GridCellInfo cell = new GridCellInfo { CellButtonRect = empty ? Rectangle.Empty : new Rectangle(0, 0, 9, 9) };
             GridColumn first = this.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault();
             if (first != null)
             {

@@ -169,7 +169,11 @@ namespace LanviTec.Forms.Common
             this.SeasonsCheckBox.ValueMember = "Oid";
             this.VisibleDuringAllSeasonsBox.Checked = true;
             this.visibilitiesController.DeselectAllVisibilities(this.SeasonsCheckBox);
-            this.visibilitiesController.ToggleVisibilities(this.SeasonVisibilities, this.SeasonsCheckBox, this.VisibleDuringAllSeasonsBox);
+            if (this.EditOid >= 0)
+            {
+                // A new object starts visible during all seasons, as in the team editor.
+                this.visibilitiesController.ToggleVisibilities(this.SeasonVisibilities, this.SeasonsCheckBox, this.VisibleDuringAllSeasonsBox);
+            }
             this.SeasonBox.Items.Clear();
             foreach (Season season in new XPCollection<Season>(this.Uow))
             {

@@ -61,6 +61,7 @@ namespace LanviTec.Navigation.LeaguesPane
                 NewColumn("CurrentPlayerCount", "Players", 4),
             });
             this.leaguesGrid.OptionsBehavior.Editable = false;
+            this.leaguesGrid.OptionsDetail.SmartDetailExpandButtonMode = DetailExpandButtonMode.CheckDefaultDetail;
             this.leaguesGrid.OptionsSelection.MultiSelect = true;
             this.xpContactsGrid.Columns.AddRange(new GridColumn[]
             {
