@@ -563,7 +563,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void OnColumnsChanged()
         {
-            if (this.table.Columns.Count > 0) this.RefreshData();
+            if (this.GridControl != null) this.RefreshData();
         }
 
         private void Fill(List<object> selected)
