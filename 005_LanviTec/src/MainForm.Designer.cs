@@ -58,12 +58,14 @@ namespace LanviTec
             this.statusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
             this.panesTabControl = new DevExpress.XtraTab.XtraTabControl();
             this.leaguesPage = new DevExpress.XtraTab.XtraTabPage();
+            this.leaguesListViewer1 = new LanviTec.Navigation.LeaguesPane.LeaguesListViewer();
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesListViewer1 = new LanviTec.Navigation.GamesPane.GamesListViewer();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
+            this.reportingViewer1 = new ReportingViewer.ReportingViewer();
             this.SuspendLayout();
             // 
             // ribbon
@@ -447,8 +449,14 @@ namespace LanviTec
             // 
             // leaguesPage
             // 
+            this.leaguesPage.Controls.Add(this.leaguesListViewer1);
             this.leaguesPage.Name = "leaguesPage";
             this.leaguesPage.Text = "Leagues";
+            // 
+            // leaguesListViewer1
+            // 
+            this.leaguesListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.leaguesListViewer1.Name = "leaguesListViewer1";
             // 
             // playersPage
             // 
@@ -480,6 +488,12 @@ namespace LanviTec
             // 
             this.reportsPage.Name = "reportsPage";
             this.reportsPage.Text = "Reports";
+            this.reportsPage.Controls.Add(this.reportingViewer1);
+            // 
+            // reportingViewer1
+            // 
+            this.reportingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportingViewer1.Name = "reportingViewer1";
             // 
             // MainForm
             // 
@@ -543,10 +557,12 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabControl panesTabControl;
         internal DevExpress.XtraTab.XtraTabPage leaguesPage;
         internal DevExpress.XtraTab.XtraTabPage playersPage;
+        internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal LanviTec.Navigation.GamesPane.GamesListViewer gamesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
+        internal ReportingViewer.ReportingViewer reportingViewer1;
     }
 }
