@@ -233,6 +233,7 @@ namespace LanviTec.Forms.Teams
           int id = (int)lineupGrid.GetRowCellValue(r, "PlayerOid");
           EditingRoster.AdjustBattingOrder(id, 1);
         }
+        DispatchLineupChangedEvent();
       }
     }
 
@@ -245,6 +246,7 @@ namespace LanviTec.Forms.Teams
           int id = (int)lineupGrid.GetRowCellValue(r, "PlayerOid");
           EditingRoster.AdjustBattingOrder(id, -1);
         }
+        DispatchLineupChangedEvent();
       }
     }
 

@@ -127,6 +127,7 @@ namespace LanviTec.Forms.Teams
             lineupEditor.EditingTeam = editingTeam;
             lineupEditor.EditingRoster = workingRoster;
             lineupEditor.RefreshPlayersOnRosterList();
+            lineupEditor.LineupChanged += new LineupEditorXPOBased.LineupChangedEventHandler(lineupEditor.RefreshPlayersOnRosterList);
         }
 
         /// <summary>

@@ -1,0 +1,16 @@
+// A stand-in for DevExpress's DevExpress.XtraEditors (panel initialization), written from this project's calls, not DevExpress's code.
+using System.ComponentModel;
+
+namespace DevExpress.XtraEditors
+{
+    public partial class PanelControl : ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+}
