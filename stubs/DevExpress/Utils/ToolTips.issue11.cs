@@ -1,29 +1,6 @@
-// A stand-in for DevExpress's DevExpress.Utils (tooltip items, wrap and default-boolean values), written from this project's calls, not DevExpress's code.
+// A stand-in for DevExpress's DevExpress.Utils (wrap and default-boolean values; the tooltip items are in ToolTipItem.issue9.cs), written from this project's calls, not DevExpress's code.
 namespace DevExpress.Utils
 {
-    /// <summary>The title line of a SuperToolTip; added to its Items as its text.</summary>
-    public partial class ToolTipTitleItem
-    {
-        public string Text { get; set; }
-
-        public static implicit operator string(ToolTipTitleItem item)
-        {
-            return item.Text;
-        }
-    }
-
-    /// <summary>A body line of a SuperToolTip; added to its Items as its text.</summary>
-    public partial class ToolTipItem
-    {
-        public string Text { get; set; }
-        public int LeftIndent { get; set; }
-
-        public static implicit operator string(ToolTipItem item)
-        {
-            return item.Text;
-        }
-    }
-
     public enum WordWrap
     {
         Default,
