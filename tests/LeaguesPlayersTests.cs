@@ -205,6 +205,25 @@ namespace Tests
         }
 
         [Fact]
+        public void PlayersPaneRemovesTheSelectedContactFromItsPlayerAfterAsking()
+        {
+            Player ann = new XPCollection<Player>(XpoDefault.Session).Single(p => p.Name == "Ann");
+            ann.Contacts.Add(new Contact { Name = "Mom" });
+            ann.Save();
+            PlayersListViewer pane = new PlayersListViewer();
+            pane.LoadPlayers();
+            GridView grid = Field<GridView>(pane, "playersGrid");
+            grid.FocusedRowHandle = 0;
+            grid.ExpandMasterRow(0);
+            ((GridView)grid.GetDetailView(0, 0)).SelectRow(0);
+            MethodInfo delete = typeof(PlayersListViewer).GetMethod("deleteContactsPopupItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            this.Answering(DialogResult.Yes, () => delete.Invoke(pane, new object[] { null, null }));
+
+            Assert.Equal(new[] { "Delete Contact(s)?" }, this.captions);
+            Assert.Empty(this.database.NewSession().GetObjectByKey<Player>(ann.Oid).Contacts);
+        }
+
+        [Fact]
         public void LeaguePrintShowsTheLeagueItsDivisionsAndContacts()
         {
             League north = North(XpoDefault.Session);
