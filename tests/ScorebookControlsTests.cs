@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using LanviTec.CustomComponents.Scorebook;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
@@ -17,16 +18,16 @@ namespace Tests
     /// game sharing one UndoManager with the at-bat editor, on a game of two rosters of nine.
     /// </summary>
     [Collection("XpoDefault")]
-    public class ScorebookControlsTests : IDisposable
+    public class ScorebookControlsTests : IClassFixture<TempDatabase>, IDisposable
     {
-        private readonly TempDatabase db = new TempDatabase();
         private readonly Form form = new Form();
         private readonly ClassicScoreBookGrid grid = new ClassicScoreBookGrid { Dock = DockStyle.Fill };
         private readonly UndoManager undo = new UndoManager();
         private readonly EditableAtbatControl editor = new EditableAtbatControl();
         private readonly PitchDispersionControl pitches = new PitchDispersionControl();
 
-        public ScorebookControlsTests()
+        /// <summary>One database for the class (opening one takes seconds); each test adds its own game.</summary>
+        public ScorebookControlsTests(TempDatabase db)
         {
             ScorebookGlobals.CurrentGame = NewGame();
             this.undo.AddUndoStep(LanviTec.CustomComponents.Scorebook.Action.ActionTypes.Initialization, "Game Loaded", "", ScorebookGlobals.CurrentGame);
@@ -52,7 +53,6 @@ namespace Tests
         {
             this.form.Dispose();
             ScorebookGlobals.CurrentGame = null;
-            this.db.Dispose();
         }
 
         /// <summary>
@@ -216,6 +216,38 @@ namespace Tests
             this.undo.RedoPrevious();
             this.grid.SwitchToAwayScorecard();
             Assert.Equal("", AtbatControl.GetOutcomeText(this.Cell(1, 3).AtBatObject.Outcome));
+        }
+
+        [Fact]
+        public void ASubstitutionThroughLineupChangeAddsTheNewPlayersRow()
+        {
+            PlayerInformationControl cell = this.grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == 1);
+            ButtonEdit row = (ButtonEdit)cell.playerCellScrollableArea.Controls[0];
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    LineupChange dialog = Application.OpenForms.OfType<LineupChange>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        ComboBox players = (ComboBox)typeof(LineupChange).GetField("playerBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                        players.SelectedIndex = players.Items.Count - 1;
+                        ((SimpleButton)typeof(LineupChange).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+                // The row's first button is "Sub".
+                ((Button)row.Controls[0]).PerformClick();
+            }
+
+            cell = this.grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == 1);
+            Assert.Equal(2, cell.playerCellScrollableArea.Controls.Count);
+            Assert.Equal("Hawk 10", cell.playerCellScrollableArea.Controls[1].Text);
+            PlayerChangeEX change = ScorebookGlobals.CurrentGame.PlayerChanges.Last();
+            Assert.Equal(PlayerChangeTypes.Substitution, change.ChangeType);
+            Assert.Equal(FieldingPositions.Pitcher, change.PlayerTwoNewPosition);
+            Assert.Equal(2, this.undo.Actions.Count);
         }
     }
 }
