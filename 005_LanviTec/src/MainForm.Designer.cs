@@ -62,8 +62,10 @@ namespace LanviTec
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
+            this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
+            this.reportingViewer1 = new ReportingViewer.ReportingViewer();
             this.SuspendLayout();
             // 
             // ribbon
@@ -468,8 +470,14 @@ namespace LanviTec
             // 
             // schedulingPage
             // 
+            this.schedulingPage.Controls.Add(this.schedulingViewer1);
             this.schedulingPage.Name = "schedulingPage";
             this.schedulingPage.Text = "Schedule";
+            // 
+            // schedulingViewer1
+            // 
+            this.schedulingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.schedulingViewer1.Name = "schedulingViewer1";
             // 
             // gamesPage
             // 
@@ -480,6 +488,12 @@ namespace LanviTec
             // 
             this.reportsPage.Name = "reportsPage";
             this.reportsPage.Text = "Reports";
+            this.reportsPage.Controls.Add(this.reportingViewer1);
+            // 
+            // reportingViewer1
+            // 
+            this.reportingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.reportingViewer1.Name = "reportingViewer1";
             // 
             // MainForm
             // 
@@ -546,7 +560,9 @@ namespace LanviTec
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
+        internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
+        internal ReportingViewer.ReportingViewer reportingViewer1;
     }
 }
