@@ -688,7 +688,7 @@ namespace LanviTec.CustomComponents.Scorebook
                 {
                     line += "  (last)";
                 }
-                g.DrawString(line, font, text, 20, 200);
+                g.DrawString(line, font, text, 20, 206);
             }
         }
 
