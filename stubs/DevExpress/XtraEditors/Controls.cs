@@ -28,6 +28,7 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             this.Appearance = new AppearanceObject(this);
+            this.AutoSize = true;
         }
 
         public AppearanceObject Appearance { get; }

@@ -4,7 +4,6 @@ using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using LanviTec.Forms.Seasons;
-using LanviTec.Forms.Leagues;
 using System.Windows.Forms;
 using StatChampDataLayer;
 using StatChampDataLayer.StatChampDataObjects.ContactChildren;
