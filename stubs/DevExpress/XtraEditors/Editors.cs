@@ -1,5 +1,6 @@
 // A stand-in for DevExpress's DevExpress.XtraEditors (value editors), written from this project's calls, not DevExpress's code.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -26,16 +27,40 @@ namespace DevExpress.XtraEditors
             return properties;
         }
 
+        private readonly List<Control> buttonViews = new List<Control>();
+
         private void ShowButtons()
         {
-            this.Controls.Clear();
+            foreach (Control view in this.buttonViews)
+            {
+                this.Controls.Remove(view);
+            }
+            this.buttonViews.Clear();
             foreach (EditorButton button in this.Properties.Buttons)
             {
                 EditorButton pressed = button;
-                Button view = new Button { Text = button.Caption, TabStop = false, Dock = button.IsLeft ? DockStyle.Left : DockStyle.Right };
+                Control view = new ButtonView { Text = button.Caption, Dock = button.IsLeft ? DockStyle.Left : DockStyle.Right };
                 view.Width = Math.Max(20, TextRenderer.MeasureText(button.Caption, this.Font).Width + 10);
                 view.Click += (sender, e) => this.ButtonClick?.Invoke(this, new ButtonPressedEventArgs(pressed));
+                this.buttonViews.Add(view);
                 this.Controls.Add(view);
+            }
+        }
+
+        /// <summary>A button drawn by hand: a Button inside a text box shows no caption under Mono.</summary>
+        private class ButtonView : Control
+        {
+            public ButtonView()
+            {
+                this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
+                this.SetStyle(ControlStyles.Selectable, false);
+                this.Cursor = Cursors.Default;
+            }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                ControlPaint.DrawButton(e.Graphics, this.ClientRectangle, ButtonState.Normal);
+                TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }
