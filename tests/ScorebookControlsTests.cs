@@ -238,7 +238,7 @@ namespace Tests
                 };
                 timer.Start();
                 // The row's first button is "Sub".
-                ((Button)row.Controls[0]).PerformClick();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.Controls[0], new object[] { EventArgs.Empty });
             }
 
             cell = this.grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == 1);
