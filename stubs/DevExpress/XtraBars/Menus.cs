@@ -28,6 +28,19 @@ namespace DevExpress.XtraBars
         }
     }
 
+    public partial class BarButtonItem
+    {
+        public BarButtonItem()
+        {
+        }
+
+        public BarButtonItem(BarManager manager, string caption)
+        {
+            this.Manager = manager;
+            this.Caption = caption;
+        }
+    }
+
     /// <summary>A key combination that runs an item.</summary>
     public partial class BarShortcut
     {
