@@ -1,5 +1,6 @@
 // A stand-in for DevExpress's DevExpress.XtraBars (check buttons, item visibility and placement, editor sizes) and DevExpress.XtraBars.Ribbon (page change), written from this project's calls, not DevExpress's code.
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -60,39 +61,44 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>
-    /// A check-style button (ButtonStyle Check) is pressed or released by each click before its
-    /// ItemClick handlers run; Down is its state, shown checked on its views.
+    /// A check-style button (ButtonStyle Check) is pressed or released by each click of its views once
+    /// Down has been set: its views then check on click, before the ItemClick handlers run. Down is
+    /// its state, shown checked on its views; DownChanged follows each change.
     /// </summary>
     public partial class BarButtonItem
     {
+        private readonly HashSet<ToolStripButton> checkViews = new HashSet<ToolStripButton>();
         private bool down;
 
         public event ItemClickEventHandler DownChanged;
-
-        public BarButtonItem()
-        {
-            this.ItemClick += (sender, e) =>
-            {
-                if (this.ButtonStyle == BarButtonStyle.Check)
-                {
-                    this.Down = !this.Down;
-                }
-            };
-        }
 
         public bool Down
         {
             get { return this.down; }
             set
             {
-                if (this.down == value) return;
+                bool changed = this.down != value;
                 this.down = value;
                 foreach (ToolStripItem view in this.Views)
                 {
                     ToolStripButton button = view as ToolStripButton;
-                    if (button != null) button.Checked = value;
+                    if (button == null) continue;
+                    button.CheckOnClick = this.ButtonStyle == BarButtonStyle.Check;
+                    button.Checked = value;
+                    if (this.checkViews.Add(button))
+                    {
+                        button.CheckedChanged += (sender, e) =>
+                        {
+                            if (button.Checked == this.down) return;
+                            this.down = button.Checked;
+                            this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+                        };
+                    }
                 }
-                this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+                if (changed)
+                {
+                    this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+                }
             }
         }
     }

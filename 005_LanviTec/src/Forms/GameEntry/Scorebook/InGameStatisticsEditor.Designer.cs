@@ -367,6 +367,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.AddFigure(this.layoutControlGroup4, "Caught Stealing", this.runningCaughtStealingBox = new DevExpress.XtraEditors.SpinEdit(), this.runningCaughtStealingBoxEX = new DevExpress.XtraEditors.SpinEdit(), running);
             this.AddFigure(this.layoutControlGroup4, "Steal Attempts", this.runningStolenBaseAttemptsBox = new DevExpress.XtraEditors.SpinEdit(), this.runningStolenBaseAttemptsBoxEX = new DevExpress.XtraEditors.SpinEdit(), running);
             this.AddFigure(this.layoutControlGroup4, "Picked Off", this.runningPickedOffBox = new DevExpress.XtraEditors.SpinEdit(), this.runningPickedOffBoxEX = new DevExpress.XtraEditors.SpinEdit(), running);
+            this.FinishPage(this.generalFieldingTabbedGroup);
+            this.FinishPage(this.pitchingTabbedGroup);
+            this.FinishPage(this.catchingTabbedGroup);
+            this.FinishPage(this.layoutControlGroup2);
+            this.FinishPage(this.layoutControlGroup4);
             // 
             // tabs
             // 
@@ -452,6 +457,19 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         }
 
         #endregion
+
+        /// <summary>
+        /// Sizes a tab to its rows, with an empty column beside them as tall as the tab, so the rows
+        /// keep their places when the tab is shown.
+        /// </summary>
+        private void FinishPage(DevExpress.XtraLayout.LayoutControlGroup group)
+        {
+            DevExpress.XtraLayout.EmptySpaceItem filler = new DevExpress.XtraLayout.EmptySpaceItem();
+            filler.Location = new System.Drawing.Point(330, 0);
+            filler.Size = new System.Drawing.Size(5, 440);
+            group.Items.Add(filler);
+            group.Size = new System.Drawing.Size(335, 440);
+        }
 
         /// <summary>Puts a control in the layout at the given place of its group.</summary>
         private void Place(DevExpress.XtraLayout.LayoutControlItem item, System.Windows.Forms.Control control, string text, int x, int y, int width, int height)
