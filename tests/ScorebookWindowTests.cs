@@ -285,5 +285,29 @@ namespace Tests
                 Assert.Contains("Bears 18", reportTexts);
             }
         }
+        [Fact]
+        public void OlderStatisticsEditorKeepsATotalTypedInEditModeAndLocksItsBoxesAfter()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ScorebookGlobals.CurrentGame = Stored(GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears));
+                using (Form host = new Form())
+                {
+                    FieldingEventPicker picker = new FieldingEventPicker();
+                    host.Controls.Add(picker);
+                    host.Show();
+                    int catcher = ScorebookGlobals.AwayRoster.RosterMembers[1].PlayerOid;
+                    picker.SelectPlayer(catcher);
+                    Field<DevExpress.XtraEditors.SpinEdit>(picker, "putoutBox").EditValue = 2m;
+                    FieldingStatsEX stats = ScorebookGlobals.CurrentGame.FieldingStatistics.First(f => f.FielderOid == catcher);
+                    Assert.Equal(new[] { 2, 2 }, new[] { stats.Putouts, stats.PutoutsDiff });
+
+                    // Leaving edit mode locks every box it opened, the steal attempts among them.
+                    Field<Button>(picker, "editStatsButton").PerformClick();
+                    Assert.True(Field<DevExpress.XtraEditors.SpinEdit>(picker, "hittingSBAttemptsBox").ReadOnly);
+                }
+            }
+        }
     }
 }

@@ -147,3 +147,11 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 }
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>A button shown large; here as any bar button.</summary>
+    public partial class BarLargeButtonItem : BarButtonItem
+    {
+    }
+}

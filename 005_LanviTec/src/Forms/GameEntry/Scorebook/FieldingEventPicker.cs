@@ -171,11 +171,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
                 if (currentPlayerStats != null)
                 {
-                    // Failsafe to keeping fouls from being set to 0
-                    stats.FoulStrikes = currentPlayerStats.FoulStrikes;
-
                     if (stats != null)
                     {
+                        // Failsafe to keeping fouls from being set to 0
+                        stats.FoulStrikes = currentPlayerStats.FoulStrikes;
+
                         if (sender == putoutBox)
                         {
                             // Convert.ToInt32 takes the spin editor's EditValue. A null EditValue
@@ -1223,7 +1223,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             ((RepositoryItem)hittingGroundDPBox.Properties).ReadOnly = true;
             ((RepositoryItem)hittingSacrificeBuntBox.Properties).ReadOnly = true;
             ((RepositoryItem)hittingSacrificeFlyBox.Properties).ReadOnly = true;
-            ((RepositoryItem)hittingSBAttemptsBox.Properties).ReadOnly = false;
+            ((RepositoryItem)hittingSBAttemptsBox.Properties).ReadOnly = true;
             ((RepositoryItem)hittingIntentionalWalkBox.Properties).ReadOnly = true;
             ((RepositoryItem)hittingRunsScored.Properties).ReadOnly = true;
             ((RepositoryItem)hittingRBIBox.Properties).ReadOnly = true;
