@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 
@@ -138,9 +139,45 @@ namespace DevExpress.XtraBars
         protected override ToolStripItem CreateViewCore()
         {
             RepositoryItemComboBox combo = this.Edit as RepositoryItemComboBox;
+            if (this.Edit is RepositoryItemCheckEdit)
+            {
+                CheckBox check = new CheckBox { AutoSize = true, BackColor = Color.Transparent };
+                check.CheckedChanged += (sender, e) =>
+                {
+                    if (!object.Equals(this.EditValue ?? false, check.Checked)) this.EditValue = check.Checked;
+                };
+                return new ToolStripControlHost(check);
+            }
+            if (this.Edit is RepositoryItemPictureEdit)
+            {
+                return new ToolStripLabel { AutoSize = true };
+            }
             if (combo == null)
             {
-                return new ToolStripTextBox { Width = this.Width };
+                // The typed text is the value; a spin or date editor's value is the number or date it reads as.
+                ToolStripTextBox text = new ToolStripTextBox { Width = this.Width };
+                text.TextChanged += (sender, e) =>
+                {
+                    decimal number;
+                    DateTime date;
+                    if (text.Text == Convert.ToString(this.editValue))
+                    {
+                        return;
+                    }
+                    if (this.Edit is RepositoryItemSpinEdit)
+                    {
+                        if (decimal.TryParse(text.Text, out number)) this.EditValue = number;
+                    }
+                    else if (this.Edit is RepositoryItemDateEdit)
+                    {
+                        if (DateTime.TryParse(text.Text, out date)) this.EditValue = date;
+                    }
+                    else
+                    {
+                        this.EditValue = text.Text;
+                    }
+                };
+                return text;
             }
             ToolStripComboBox box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = this.Width };
             combo.Items.Changed += (sender, e) =>
@@ -173,11 +210,20 @@ namespace DevExpress.XtraBars
         private void ShowValue(ToolStripItem view)
         {
             ToolStripComboBox box = view as ToolStripComboBox;
+            ToolStripControlHost host = view as ToolStripControlHost;
             if (box != null)
             {
                 box.SelectedIndex = this.editValue == null ? -1 : box.Items.IndexOf(this.editValue);
             }
-            else
+            else if (host != null && host.Control is CheckBox)
+            {
+                ((CheckBox)host.Control).Checked = this.editValue is bool && (bool)this.editValue;
+            }
+            else if (this.Edit is RepositoryItemPictureEdit)
+            {
+                view.Image = this.editValue as Image;
+            }
+            else if (view.Text != Convert.ToString(this.editValue))
             {
                 view.Text = this.editValue == null ? "" : this.editValue.ToString();
             }
