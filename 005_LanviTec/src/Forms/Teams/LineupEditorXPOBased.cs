@@ -475,14 +475,14 @@ namespace LanviTec.Forms.Teams
             "Not a Starter",
             "Pitcher",
             "Catcher",
-            "First Base",
-            "Second Base",
+            "First Baseman",
+            "Second Baseman",
             "Short Stop",
-            "Third Base",
-            "Left Field",
-            "Center Field",
-            "Right Field",
-            "Short Field",
+            "Third Baseman",
+            "Left Fielder",
+            "Center Fielder",
+            "Right Fielder",
+            "Short Fielder",
             "Designated Hitter"});
       this.positionComboEditor.Name = "positionComboEditor";
       this.positionComboEditor.PopupFormMinSize = new System.Drawing.Size(100, 100);

@@ -218,8 +218,14 @@ namespace LanviTec.Forms.Teams
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// The players and the add controls on the left, the lineup editor at the size it lays
+        /// itself out in, OK and Cancel below.
+        /// </summary>
         private void InitializeComponent()
         {
+            this.playersPanel = new System.Windows.Forms.Panel();
+            this.buttonsPanel = new System.Windows.Forms.Panel();
             this.playersLabel = new DevExpress.XtraEditors.LabelControl();
             this.playersList = new DevExpress.XtraEditors.ListBoxControl();
             this.jerseyLabel = new DevExpress.XtraEditors.LabelControl();
@@ -230,13 +236,28 @@ namespace LanviTec.Forms.Teams
             this.lineupEditor = new LanviTec.Forms.Teams.LineupEditorXPOBased();
             this.okButton = new DevExpress.XtraEditors.SimpleButton();
             this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+            this.playersPanel.SuspendLayout();
+            this.buttonsPanel.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // playersPanel
+            // 
+            this.playersPanel.Controls.Add(this.playersLabel);
+            this.playersPanel.Controls.Add(this.playersList);
+            this.playersPanel.Controls.Add(this.jerseyLabel);
+            this.playersPanel.Controls.Add(this.jerseyBox);
+            this.playersPanel.Controls.Add(this.positionLabel);
+            this.playersPanel.Controls.Add(this.positionBox);
+            this.playersPanel.Controls.Add(this.addPlayerButton);
+            this.playersPanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.playersPanel.Name = "playersPanel";
+            this.playersPanel.Size = new System.Drawing.Size(216, 360);
             // 
             // playersLabel
             // 
             this.playersLabel.Location = new System.Drawing.Point(8, 8);
             this.playersLabel.Name = "playersLabel";
-            this.playersLabel.Size = new System.Drawing.Size(200, 13);
+            this.playersLabel.Size = new System.Drawing.Size(200, 16);
             this.playersLabel.Text = "Players:";
             // 
             // playersList
@@ -252,7 +273,7 @@ namespace LanviTec.Forms.Teams
             this.jerseyLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.jerseyLabel.Location = new System.Drawing.Point(8, 277);
             this.jerseyLabel.Name = "jerseyLabel";
-            this.jerseyLabel.Size = new System.Drawing.Size(60, 13);
+            this.jerseyLabel.Size = new System.Drawing.Size(60, 16);
             this.jerseyLabel.Text = "Jersey #:";
             // 
             // jerseyBox
@@ -268,7 +289,7 @@ namespace LanviTec.Forms.Teams
             this.positionLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.positionLabel.Location = new System.Drawing.Point(8, 305);
             this.positionLabel.Name = "positionLabel";
-            this.positionLabel.Size = new System.Drawing.Size(60, 13);
+            this.positionLabel.Size = new System.Drawing.Size(60, 16);
             this.positionLabel.Text = "Position:";
             // 
             // positionBox
@@ -292,16 +313,22 @@ namespace LanviTec.Forms.Teams
             // 
             // lineupEditor
             // 
-            this.lineupEditor.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.lineupEditor.Location = new System.Drawing.Point(216, 8);
+            this.lineupEditor.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lineupEditor.Name = "lineupEditor";
-            this.lineupEditor.Size = new System.Drawing.Size(512, 348);
             this.lineupEditor.TabIndex = 4;
+            // 
+            // buttonsPanel
+            // 
+            this.buttonsPanel.Controls.Add(this.okButton);
+            this.buttonsPanel.Controls.Add(this.cancelButton);
+            this.buttonsPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.buttonsPanel.Name = "buttonsPanel";
+            this.buttonsPanel.Size = new System.Drawing.Size(736, 40);
             // 
             // okButton
             // 
-            this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.okButton.Location = new System.Drawing.Point(566, 366);
+            this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.okButton.Location = new System.Drawing.Point(566, 8);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 24);
             this.okButton.TabIndex = 5;
@@ -310,8 +337,8 @@ namespace LanviTec.Forms.Teams
             // 
             // cancelButton
             // 
-            this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.cancelButton.Location = new System.Drawing.Point(653, 366);
+            this.cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cancelButton.Location = new System.Drawing.Point(653, 8);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 24);
             this.cancelButton.TabIndex = 6;
@@ -322,25 +349,22 @@ namespace LanviTec.Forms.Teams
             // 
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(736, 398);
-            this.Controls.Add(this.playersLabel);
-            this.Controls.Add(this.playersList);
-            this.Controls.Add(this.jerseyLabel);
-            this.Controls.Add(this.jerseyBox);
-            this.Controls.Add(this.positionLabel);
-            this.Controls.Add(this.positionBox);
-            this.Controls.Add(this.addPlayerButton);
+            this.ClientSize = new System.Drawing.Size(this.playersPanel.Width + this.lineupEditor.Width, this.lineupEditor.Height + this.buttonsPanel.Height);
             this.Controls.Add(this.lineupEditor);
-            this.Controls.Add(this.okButton);
-            this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.playersPanel);
+            this.Controls.Add(this.buttonsPanel);
             this.Name = "RosterEditorXPOBased";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Team Roster";
             this.Load += new System.EventHandler(this.RosterEditorXPOBased_Load);
+            this.playersPanel.ResumeLayout(false);
+            this.buttonsPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
+        private System.Windows.Forms.Panel playersPanel;
+        private System.Windows.Forms.Panel buttonsPanel;
         private DevExpress.XtraEditors.LabelControl playersLabel;
         private DevExpress.XtraEditors.ListBoxControl playersList;
         private DevExpress.XtraEditors.LabelControl jerseyLabel;
