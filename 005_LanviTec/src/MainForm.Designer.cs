@@ -62,6 +62,7 @@ namespace LanviTec
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
+            this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
             this.gamesListViewer1 = new LanviTec.Navigation.GamesPane.GamesListViewer();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
@@ -470,8 +471,14 @@ namespace LanviTec
             // 
             // schedulingPage
             // 
+            this.schedulingPage.Controls.Add(this.schedulingViewer1);
             this.schedulingPage.Name = "schedulingPage";
             this.schedulingPage.Text = "Schedule";
+            // 
+            // schedulingViewer1
+            // 
+            this.schedulingViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.schedulingViewer1.Name = "schedulingViewer1";
             // 
             // gamesPage
             // 
@@ -560,6 +567,7 @@ namespace LanviTec
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
+        internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
         internal LanviTec.Navigation.GamesPane.GamesListViewer gamesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
