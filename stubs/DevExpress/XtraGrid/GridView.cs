@@ -29,6 +29,8 @@ namespace DevExpress.Utils
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
         }
+
+        public bool Handled { get; set; }
     }
 }
 
@@ -561,7 +563,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void OnColumnsChanged()
         {
-            if (this.table.Columns.Count > 0) this.RefreshData();
+            if (this.GridControl != null) this.RefreshData();
         }
 
         private void Fill(List<object> selected)
@@ -639,7 +641,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             DataGridViewRow row = this.FindRow(rowHandle);
             if (row == null || this.Level == null) return;
-            GridCellInfo cell = new GridCellInfo { CellButtonRect = new Rectangle(0, 0, 9, 9) };
+            bool empty = this.OptionsDetail.SmartDetailExpandButtonMode == DetailExpandButtonMode.CheckDefaultDetail && this.IsMasterRowEmpty(rowHandle);
+            GridCellInfo cell = new GridCellInfo { CellButtonRect = empty ? Rectangle.Empty : new Rectangle(0, 0, 9, 9) };
             GridColumn first = this.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault();
             if (first != null)
             {
