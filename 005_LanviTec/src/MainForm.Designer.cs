@@ -62,6 +62,7 @@ namespace LanviTec
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
             this.playersListViewer1 = new LanviTec.Navigation.PlayersPane.PlayersListViewer();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
+            this.teamsListViewer1 = new LanviTec.Navigation.TeamsPane.TeamsListViewer();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
@@ -473,8 +474,14 @@ namespace LanviTec
             // 
             // teamsPage
             // 
+            this.teamsPage.Controls.Add(this.teamsListViewer1);
             this.teamsPage.Name = "teamsPage";
             this.teamsPage.Text = "Teams";
+            // 
+            // teamsListViewer1
+            // 
+            this.teamsListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.teamsListViewer1.Name = "teamsListViewer1";
             // 
             // schedulingPage
             // 
@@ -574,6 +581,7 @@ namespace LanviTec
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
         internal LanviTec.Navigation.PlayersPane.PlayersListViewer playersListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
+        internal LanviTec.Navigation.TeamsPane.TeamsListViewer teamsListViewer1;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;

@@ -15,6 +15,7 @@ namespace LanviTec
         {
             InitializeComponent();
             this.databaseStatusItem.Caption = "Database: " + Properties.Settings.Default.CurrentDBLocation;
+            this.teamsListViewer1.SetParentForm(this);
         }
 
         /// <summary>
