@@ -8,7 +8,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
+using DevExpress.XtraScheduler;
 using LanviTec.Forms.Teams;
+using LanviTec.Navigation.SchedulingPane;
 using LanviTec.Navigation.TeamsPane;
 using StatChampDataLayer.DataCache;
 using StatChampDataLayer.StatChampDataObjects;
@@ -37,16 +39,15 @@ namespace Tests
         /// <summary>Two seasons, the first current; a league with a division and a per-team fee of 150.</summary>
         public TeamsTests()
         {
-            Session s = XpoDefault.Session;
-            this.season = new Season(s) { Name = "2026" };
+            this.season = new Season(S) { Name = "2026" };
             this.season.Save();
-            this.other = new Season(s) { Name = "2027" };
+            this.other = new Season(S) { Name = "2027" };
             this.other.Save();
-            this.league = new League(s) { Name = "North" };
-            this.division = new Division(s) { Name = "East", SeasonOid = this.season.Oid };
+            this.league = new League(S) { Name = "North" };
+            this.division = new Division(S) { Name = "East", SeasonOid = this.season.Oid };
             this.league.Divisions.Add(this.division);
-            this.league.FeeStructures.Add(new LeagueFeeStructure(s) { SeasonOid = this.season.Oid, PerTeamFee = 150 });
-            this.league.SeasonVisibilities.Add(new SeasonVisibility(s) { AllSeasons = true });
+            this.league.FeeStructures.Add(new LeagueFeeStructure(S) { SeasonOid = this.season.Oid, PerTeamFee = 150 });
+            this.league.SeasonVisibilities.Add(new SeasonVisibility(S) { AllSeasons = true });
             this.league.Save();
             Settings.Default.CurrentSeason = CommonData.CurrentSeason = this.season.Oid;
         }
@@ -84,6 +85,16 @@ namespace Tests
             }
         }
 
+        /// <summary>Clicks a bar item or button of a window.</summary>
+        private static void Click(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            if (item is BarItem)
+                ((BarItem)item).PerformClick();
+            else
+                ((Button)item).PerformClick();
+        }
+
         private static IEnumerable<BarItem> MenuItems(PopupMenu menu)
         {
             return Field<System.Collections.IEnumerable>(menu.ItemLinks, "Links").Cast<LinkPersistInfo>().Select(l => l.Item);
@@ -99,19 +110,26 @@ namespace Tests
 
         private Team NewTeam(string name, decimal perPlayerFee)
         {
-            Team team = new Team(XpoDefault.Session) { Name = name };
-            team.SeasonVisibilities.Add(new SeasonVisibility(XpoDefault.Session) { AllSeasons = true });
-            team.LeagueMemberships.Add(new LeagueMembership(XpoDefault.Session) { SeasonOid = this.season.Oid, LeagueOid = this.league.Oid, DivisionOid = this.division.Oid });
-            team.TeamRecords.Add(new TeamRecord(XpoDefault.Session) { SeasonOid = this.season.Oid, Wins = 3 });
-            team.FeeStructures.Add(new TeamFeeStructure(XpoDefault.Session) { SeasonOid = this.season.Oid, PerPlayerFee = perPlayerFee });
+            Team team = new Team(S) { Name = name };
+            team.SeasonVisibilities.Add(new SeasonVisibility(S) { AllSeasons = true });
+            team.LeagueMemberships.Add(new LeagueMembership(S) { SeasonOid = this.season.Oid, LeagueOid = this.league.Oid, DivisionOid = this.division.Oid });
+            team.TeamRecords.Add(new TeamRecord(S) { SeasonOid = this.season.Oid, Wins = 3 });
+            team.FeeStructures.Add(new TeamFeeStructure(S) { SeasonOid = this.season.Oid, PerPlayerFee = perPlayerFee });
             team.Save();
             return team;
         }
 
+        private TeamRoster NewRoster(Team team)
+        {
+            TeamRoster roster = new TeamRoster(S) { SeasonOid = this.season.Oid };
+            team.Rosters.Add(roster);
+            return roster;
+        }
+
         private Player NewPlayer(string name)
         {
-            Player player = new Player(XpoDefault.Session) { Name = name };
-            player.SeasonVisibilities.Add(new SeasonVisibility(XpoDefault.Session) { AllSeasons = true });
+            Player player = new Player(S) { Name = name };
+            player.SeasonVisibilities.Add(new SeasonVisibility(S) { AllSeasons = true });
             player.Save();
             return player;
         }
@@ -123,25 +141,31 @@ namespace Tests
             return editor;
         }
 
+        private static Session S
+        {
+            get { return XpoDefault.Session; }
+        }
+
+        private static Session Fresh()
+        {
+            return new Session(XpoDefault.DataLayer);
+        }
+
         private static Team Reload(int oid)
         {
-            return new Session(XpoDefault.DataLayer).GetObjectByKey<Team>(oid);
+            return Fresh().GetObjectByKey<Team>(oid);
         }
 
         [Fact]
         public void PaneListsTheTeamsWithLeagueDivisionAndPlayerCount()
         {
             Team hawks = this.NewTeam("Hawks", 0);
-            TeamRoster roster = new TeamRoster(XpoDefault.Session) { SeasonOid = this.season.Oid };
-            hawks.Rosters.Add(roster);
-            roster.RosterMembers.Add(new RosterMember(XpoDefault.Session) { PlayerOid = this.NewPlayer("Ann").Oid });
+            this.NewRoster(hawks).RosterMembers.Add(new RosterMember(S) { PlayerOid = this.NewPlayer("Ann").Oid });
             hawks.Save();
             this.NewTeam("Owls", 0);
 
-            TeamsListViewer pane = new TeamsListViewer { Dock = DockStyle.Fill };
-            Form host = new Form();
-            host.Controls.Add(pane);
-            host.Show();
+            TeamsListViewer pane = new TeamsListViewer();
+            new Form { Controls = { pane } }.Show();
             pane.LoadTeams();
 
             GridView grid = Field<GridView>(pane, "teamsGrid");
@@ -161,7 +185,7 @@ namespace Tests
             Field<SpinEdit>(editor, "lossesBox").EditValue = 2m;
             Field<CalcEdit>(editor, "perPlayerFeeBox").EditValue = 40m;
             Field<CalcEdit>(editor, "leagueFeesPaidBox").EditValue = 100m;
-            Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick();
+            Click(editor, "saveAndCloseButton");
             Assert.True(editor.IsDisposed);
 
             editor = this.OpenEditor(Settings.Default.LastEditedTeamOid);
@@ -178,9 +202,9 @@ namespace Tests
             TeamEditorXPOBased editor = this.OpenEditor(this.NewTeam("Hawks", 0).Oid);
             CalcEdit required = Field<CalcEdit>(editor, "leagueFeesRequiredBox");
             Assert.Equal(0m, required.Value);
-            Field<SimpleButton>(editor, "refreshLeagueFeesButton").PerformClick();
+            Click(editor, "refreshLeagueFeesButton");
             Assert.Equal(150m, required.Value);
-            Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick();
+            Click(editor, "saveAndCloseButton");
             Assert.Equal(150m, ((TeamFeeStructure)Reload(Settings.Default.LastEditedTeamOid).FeeStructures[0]).OwedToLeague);
         }
 
@@ -192,10 +216,10 @@ namespace Tests
             CheckedListBoxControl seasons = Field<CheckedListBoxControl>(editor, "seasonsCheckBox");
             for (int i = 0; i < seasons.ItemCount; i++)
                 seasons.SetItemChecked(i, (int)seasons.GetItemValue(i) == this.season.Oid);
-            Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick();
+            Click(editor, "saveAndCloseButton");
 
-            Assert.Single(CommonData.GetTeams(new Session(XpoDefault.DataLayer), this.season.Oid));
-            Assert.Empty(CommonData.GetTeams(new Session(XpoDefault.DataLayer), this.other.Oid));
+            Assert.Single(CommonData.GetTeams(Fresh(), this.season.Oid));
+            Assert.Empty(CommonData.GetTeams(Fresh(), this.other.Oid));
         }
 
         [Fact]
@@ -215,28 +239,25 @@ namespace Tests
                     players.SelectedIndex = i;
                     Field<TextEdit>(form, "jerseyBox").Text = (i + 10).ToString();
                     Field<ComboBoxEdit>(form, "positionBox").SelectedIndex = i;
-                    Field<SimpleButton>(form, "addPlayerButton").PerformClick();
+                    Click(form, "addPlayerButton");
                 }
                 LineupEditorXPOBased lineup = Field<LineupEditorXPOBased>(form, "lineupEditor");
                 GridView grid = Field<GridView>(lineup, "lineupGrid");
-                grid.ClearSelection();
-                grid.SelectRow(0);
-                Field<SimpleButton>(lineup, "moveDownInLineupButton").PerformClick();
-                grid.ClearSelection();
-                grid.SelectRow(3);
-                Field<SimpleButton>(lineup, "moveUpInLineupButton").PerformClick();
-                grid.ClearSelection();
-                grid.SelectRow(1);
-                Field<SimpleButton>(lineup, "removeFromLineupButton").PerformClick();
-                Field<SimpleButton>(form, "okButton").PerformClick();
+                foreach (Tuple<int, string> step in new[] { Tuple.Create(0, "moveDownIn"), Tuple.Create(3, "moveUpIn"), Tuple.Create(1, "removeFrom") })
+                {
+                    grid.ClearSelection();
+                    grid.SelectRow(step.Item1);
+                    Click(lineup, step.Item2 + "LineupButton");
+                }
+                Click(form, "okButton");
             }, () => seasonItem.PerformClick());
             this.Answering(form =>
             {
                 Field<ListBoxControl>(form, "playersList").SelectedIndex = 1;
-                Field<SimpleButton>(form, "addPlayerButton").PerformClick();
-                Field<SimpleButton>(form, "cancelButton").PerformClick();
+                Click(form, "addPlayerButton");
+                Click(form, "cancelButton");
             }, () => seasonItem.PerformClick());
-            Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick();
+            Click(editor, "saveAndCloseButton");
 
             TeamRoster roster = (TeamRoster)Reload(team.Oid).Rosters[0];
             Assert.Equal(new[] { "Bea 11 Catcher", "Dee 13 Second Baseman", "Cat 12 First Baseman" },
@@ -247,15 +268,12 @@ namespace Tests
         public void TeamsRosterAndLineupPrintFromThePane()
         {
             Team team = this.NewTeam("Hawks", 0);
-            TeamRoster roster = new TeamRoster(XpoDefault.Session) { SeasonOid = this.season.Oid };
-            team.Rosters.Add(roster);
-            roster.RosterMembers.Add(new RosterMember(XpoDefault.Session) { PlayerOid = this.NewPlayer("Ann").Oid, BattingOrder = 2, JerseyNumber = "7" });
-            roster.RosterMembers.Add(new RosterMember(XpoDefault.Session) { PlayerOid = this.NewPlayer("Bea").Oid, BattingOrder = 1, JerseyNumber = "9" });
+            TeamRoster roster = this.NewRoster(team);
+            roster.RosterMembers.Add(new RosterMember(S) { PlayerOid = this.NewPlayer("Ann").Oid, BattingOrder = 2, JerseyNumber = "7" });
+            roster.RosterMembers.Add(new RosterMember(S) { PlayerOid = this.NewPlayer("Bea").Oid, BattingOrder = 1, JerseyNumber = "9" });
             team.Save();
             TeamsListViewer pane = new TeamsListViewer();
-            Form host = new Form();
-            host.Controls.Add(pane);
-            host.Show();
+            new Form { Controls = { pane } }.Show();
             pane.LoadTeams();
             Field<GridView>(pane, "teamsGrid").SelectRow(0);
 
@@ -269,6 +287,46 @@ namespace Tests
             Assert.Contains("2026 Lineup For Hawks", printed[1]);
             Assert.Equal(new[] { "1", "9", "Bea", "Pitcher", "2", "7", "Ann" }, printed[1].SkipWhile(t => t != "1").Take(7));
             Assert.Equal(new[] { "Hawks", "North", "East", "(3-0-0)" }, printed[2].SkipWhile(t => t != "Hawks").Take(4));
+        }
+
+        [Fact]
+        public void EventScheduledInTheTeamEditorShowsInTheSchedulePaneForTheTeam()
+        {
+            Team team = this.NewTeam("Hawks", 0);
+            TeamEditorXPOBased editor = this.OpenEditor(team.Oid);
+            this.Answering(form =>
+            {
+                Field<TextEdit>(form, "tbSubject").EditValue = "Hawks practice";
+                Field<ComboBoxEdit>(form, "edtResource").EditValue = SchedulerTask.TaskBaseTypes.Practice;
+                Click(form, "btnOk");
+            }, () => Click(editor, "createNewEventButton"));
+            SchedulerTask task = new XPCollection<SchedulerTask>(Fresh()).Single();
+            Assert.Equal(new object[] { team.SchedulingID, SchedulerTask.TaskParentTypes.Team, this.season.Oid }, new object[] { task.ParentGuid, task.ParentType, task.SeasonOid });
+
+            SchedulingViewer pane = new SchedulingViewer();
+            new Form { Controls = { pane } }.Show();
+            Field<CheckEdit>(pane, "specificScheduleBox").Checked = true;
+            Field<ComboBoxEdit>(pane, "ownerTypeBox").SelectedIndex = 1;
+            Assert.Equal(new[] { "Hawks practice" }, Field<SchedulerStorage>(pane, "schedulerStorage1").Appointments.Items.Select(a => a.Subject));
+        }
+
+        [Fact]
+        public void TeamContactIsAddedAndDeleted()
+        {
+            Team team = this.NewTeam("Hawks", 0);
+            TeamEditorXPOBased editor = this.OpenEditor(team.Oid);
+            this.Answering(form =>
+            {
+                Field<TextEdit>(form, "nameBox").Text = "Pat";
+                Click(form, "okButton");
+            }, () => Click(editor, "createNewContactButton"));
+            Click(editor, "saveLeagueButton");
+            Assert.Equal("Pat", ((Contact)Reload(team.Oid).Contacts[0]).Name);
+
+            this.Answering(form => Press(form, "Yes"), () => MenuItems(Field<PopupMenu>(editor, "deleteContactPopupMenu")).Single().PerformClick());
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal(new[] { "New Contact (Hawks)", "Delete Contact?" }, this.seen);
+            Assert.Empty(Reload(team.Oid).Contacts);
         }
 
         [Fact]
@@ -289,56 +347,44 @@ namespace Tests
         {
             TeamEditorXPOBased editor = this.OpenEditor(-1);
             Field<TextEdit>(editor, "nameBox").Text = "   ";
-            this.Answering(form => Press(form, "OK"), () => Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick());
+            this.Answering(form => Press(form, "OK"), () => Click(editor, "saveAndCloseButton"));
             Assert.Equal(new[] { "Team Name is Blank" }, this.seen);
             Assert.False(editor.IsDisposed);
-            Assert.Empty(CommonData.GetTeams(new Session(XpoDefault.DataLayer)));
+            Assert.Empty(CommonData.GetTeams(Fresh()));
         }
 
         /// <summary>
-        /// A per-player fee changed from 50 to 60 moves the players of that season's roster who
-        /// still owe 50 to 60; a player owing 30, and the same player's other season, keep theirs.
+        /// Saving with the per-player fee unchanged moves no player's fee. Changed from 50 to 60, it
+        /// moves the players of that season's roster who still owe 50 to 60; a player owing 30, and
+        /// the same players' other season, keep theirs.
         /// </summary>
         [Fact]
         public void ChangedPlayerFeeMovesOnlyPlayersOwingTheOldFeeForThatSeason()
         {
             Team team = this.NewTeam("Hawks", 50);
-            TeamRoster roster = new TeamRoster(XpoDefault.Session) { SeasonOid = this.season.Oid };
-            team.Rosters.Add(roster);
+            TeamRoster roster = this.NewRoster(team);
             foreach (decimal owed in new[] { 50m, 30m })
             {
                 Player player = this.NewPlayer("P" + owed);
-                player.FeeStructures.Add(new PlayerFeeStructure(XpoDefault.Session) { SeasonOid = this.other.Oid, OwedToTeam = 50 });
-                player.FeeStructures.Add(new PlayerFeeStructure(XpoDefault.Session) { SeasonOid = this.season.Oid, OwedToTeam = owed });
+                player.FeeStructures.Add(new PlayerFeeStructure(S) { SeasonOid = this.other.Oid, OwedToTeam = 50 });
+                player.FeeStructures.Add(new PlayerFeeStructure(S) { SeasonOid = this.season.Oid, OwedToTeam = owed });
                 player.Save();
-                roster.RosterMembers.Add(new RosterMember(XpoDefault.Session) { PlayerOid = player.Oid });
+                roster.RosterMembers.Add(new RosterMember(S) { PlayerOid = player.Oid });
             }
             team.Save();
 
+            Func<IEnumerable<string>> fees = () =>
+            {
+                Session check = Fresh();
+                return new XPCollection<Player>(check).Select(p => string.Join(" ", p.FeeStructures.Cast<PlayerFeeStructure>().Select(f => check.GetObjectByKey<Season>(f.SeasonOid).Name + ":" + f.OwedToTeam.ToString("0")))).ToList();
+            };
+
             TeamEditorXPOBased editor = this.OpenEditor(team.Oid);
+            Click(editor, "saveLeagueButton");
+            Assert.Equal(new[] { "2027:50 2026:50", "2027:50 2026:30" }, fees());
             Field<CalcEdit>(editor, "perPlayerFeeBox").EditValue = 60m;
-            Field<BarButtonItem>(editor, "saveAndCloseButton").PerformClick();
-
-            Session check = new Session(XpoDefault.DataLayer);
-            Assert.Equal(new[] { "2027:50 2026:60", "2027:50 2026:30" }, new XPCollection<Player>(check).Cast<Player>().Select(p =>
-                string.Join(" ", p.FeeStructures.Cast<PlayerFeeStructure>().Select(f => check.GetObjectByKey<Season>(f.SeasonOid).Name + ":" + f.OwedToTeam.ToString("0")))));
-        }
-
-        [Fact]
-        public void SavingAnUnchangedTeamLeavesPlayerFeesAlone()
-        {
-            Team team = this.NewTeam("Hawks", 50);
-            TeamRoster roster = new TeamRoster(XpoDefault.Session) { SeasonOid = this.season.Oid };
-            team.Rosters.Add(roster);
-            Player player = this.NewPlayer("Ann");
-            player.FeeStructures.Add(new PlayerFeeStructure(XpoDefault.Session) { SeasonOid = this.season.Oid, OwedToTeam = 50 });
-            player.Save();
-            roster.RosterMembers.Add(new RosterMember(XpoDefault.Session) { PlayerOid = player.Oid });
-            team.Save();
-
-            Field<BarButtonItem>(this.OpenEditor(team.Oid), "saveAndCloseButton").PerformClick();
-
-            Assert.Equal(50m, ((PlayerFeeStructure)new Session(XpoDefault.DataLayer).GetObjectByKey<Player>(player.Oid).FeeStructures[0]).OwedToTeam);
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal(new[] { "2027:50 2026:60", "2027:50 2026:30" }, fees());
         }
     }
 }

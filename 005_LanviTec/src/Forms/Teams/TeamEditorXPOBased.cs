@@ -1056,9 +1056,11 @@ namespace LanviTec.Forms.Teams {
                 SyncSeasonVisibilities();                
                 SyncFeeStructures();
                 uow.CommitChanges();
-                // The flags are cleared only after a successful commit.
+                // The flags are cleared only after a successful commit. The contact menus are
+                // rebuilt so their items carry the keys the contacts now have.
                 teamChanged = false;
                 contactController.ParentChanged = false;
+                RefreshContactButtons();
                 Properties.Settings.Default.LastTeamEdited = EditingTeam.Name;
                 Properties.Settings.Default.LastEditedTeamOid = EditingTeam.Oid;
                 return true;
