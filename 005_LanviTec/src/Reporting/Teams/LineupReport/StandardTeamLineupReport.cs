@@ -1,8 +1,6 @@
-using System.Collections;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 
 namespace LanviTec.Reporting.Teams.LineupReport {
     /// <summary>
@@ -30,15 +28,6 @@ namespace LanviTec.Reporting.Teams.LineupReport {
         /// </summary>
         public StandardTeamLineupReport() {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// "Season Lineup For Team", from the roster of the first member.
-        /// </summary>
-        private void titleLabel_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
-            IList members = (IList)this.DataSource;
-            TeamRoster roster = members.Count > 0 ? ((RosterMember)members[this.CurrentRowIndex]).OwningRoster : null;
-            this.titleLabel.Text = roster != null ? roster.SeasonName + " Lineup For " + roster.TeamName : "Lineup";
         }
 
         /// <summary>
@@ -114,8 +103,8 @@ namespace LanviTec.Reporting.Teams.LineupReport {
             this.titleLabel.Font = new Font("Tahoma", 18F);
             this.titleLabel.Location = new Point(8, 8);
             this.titleLabel.Size = new Size(634, 42);
+            this.titleLabel.Text = "[OwningRoster.SeasonName] Lineup For [OwningRoster.TeamName]";
             this.titleLabel.TextAlignment = TextAlignment.MiddleCenter;
-            this.titleLabel.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.titleLabel_BeforePrint);
             // 
             // headingRow
             // 
