@@ -34,3 +34,14 @@ namespace DevExpress.Data
         Descending
     }
 }
+
+namespace DevExpress.Utils
+{
+    public enum VertAlignment
+    {
+        Default,
+        Top,
+        Center,
+        Bottom
+    }
+}

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using System.ComponentModel;
 
 namespace DevExpress.XtraEditors
 {
@@ -117,6 +118,20 @@ namespace DevExpress.XtraEditors
         {
             base.OnSizeChanged(e);
             this.ShowItems();
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class CheckedListBoxControl : ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }

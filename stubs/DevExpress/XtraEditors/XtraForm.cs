@@ -1,6 +1,7 @@
 // A stand-in for DevExpress's DevExpress.XtraEditors (forms, containers and message box), written from this project's calls, not DevExpress's code.
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
+using System.ComponentModel;
 
 namespace DevExpress.XtraEditors
 {
@@ -65,6 +66,20 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(text, caption, buttons, icon);
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class PanelControl : ISupportInitialize
+    {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
     }
 }
