@@ -60,10 +60,13 @@ namespace LanviTec
             this.leaguesPage = new DevExpress.XtraTab.XtraTabPage();
             this.leaguesListViewer1 = new LanviTec.Navigation.LeaguesPane.LeaguesListViewer();
             this.playersPage = new DevExpress.XtraTab.XtraTabPage();
+            this.playersListViewer1 = new LanviTec.Navigation.PlayersPane.PlayersListViewer();
             this.teamsPage = new DevExpress.XtraTab.XtraTabPage();
+            this.teamsListViewer1 = new LanviTec.Navigation.TeamsPane.TeamsListViewer();
             this.schedulingPage = new DevExpress.XtraTab.XtraTabPage();
             this.schedulingViewer1 = new LanviTec.Navigation.SchedulingPane.SchedulingViewer();
             this.gamesPage = new DevExpress.XtraTab.XtraTabPage();
+            this.gamesListViewer1 = new LanviTec.Navigation.GamesPane.GamesListViewer();
             this.reportsPage = new DevExpress.XtraTab.XtraTabPage();
             this.reportingViewer1 = new ReportingViewer.ReportingViewer();
             this.SuspendLayout();
@@ -460,13 +463,25 @@ namespace LanviTec
             // 
             // playersPage
             // 
+            this.playersPage.Controls.Add(this.playersListViewer1);
             this.playersPage.Name = "playersPage";
             this.playersPage.Text = "Players";
             // 
+            // playersListViewer1
+            // 
+            this.playersListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.playersListViewer1.Name = "playersListViewer1";
+            // 
             // teamsPage
             // 
+            this.teamsPage.Controls.Add(this.teamsListViewer1);
             this.teamsPage.Name = "teamsPage";
             this.teamsPage.Text = "Teams";
+            // 
+            // teamsListViewer1
+            // 
+            this.teamsListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.teamsListViewer1.Name = "teamsListViewer1";
             // 
             // schedulingPage
             // 
@@ -481,8 +496,14 @@ namespace LanviTec
             // 
             // gamesPage
             // 
+            this.gamesPage.Controls.Add(this.gamesListViewer1);
             this.gamesPage.Name = "gamesPage";
             this.gamesPage.Text = "Games";
+            // 
+            // gamesListViewer1
+            // 
+            this.gamesListViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gamesListViewer1.Name = "gamesListViewer1";
             // 
             // reportsPage
             // 
@@ -558,10 +579,13 @@ namespace LanviTec
         internal DevExpress.XtraTab.XtraTabPage leaguesPage;
         internal DevExpress.XtraTab.XtraTabPage playersPage;
         internal LanviTec.Navigation.LeaguesPane.LeaguesListViewer leaguesListViewer1;
+        internal LanviTec.Navigation.PlayersPane.PlayersListViewer playersListViewer1;
         internal DevExpress.XtraTab.XtraTabPage teamsPage;
+        internal LanviTec.Navigation.TeamsPane.TeamsListViewer teamsListViewer1;
         internal DevExpress.XtraTab.XtraTabPage schedulingPage;
         internal LanviTec.Navigation.SchedulingPane.SchedulingViewer schedulingViewer1;
         internal DevExpress.XtraTab.XtraTabPage gamesPage;
+        internal LanviTec.Navigation.GamesPane.GamesListViewer gamesListViewer1;
         internal DevExpress.XtraTab.XtraTabPage reportsPage;
         internal ReportingViewer.ReportingViewer reportingViewer1;
     }

@@ -2,8 +2,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
@@ -138,9 +140,45 @@ namespace DevExpress.XtraBars
         protected override ToolStripItem CreateViewCore()
         {
             RepositoryItemComboBox combo = this.Edit as RepositoryItemComboBox;
+            if (this.Edit is RepositoryItemCheckEdit)
+            {
+                CheckBox check = new CheckBox { AutoSize = true, BackColor = Color.Transparent };
+                check.CheckedChanged += (sender, e) =>
+                {
+                    if (!object.Equals(this.EditValue ?? false, check.Checked)) this.EditValue = check.Checked;
+                };
+                return new ToolStripControlHost(check);
+            }
+            if (this.Edit is RepositoryItemPictureEdit)
+            {
+                return new ToolStripLabel { AutoSize = true };
+            }
             if (combo == null)
             {
-                return new ToolStripTextBox { Width = this.Width };
+                // The typed text is the value; a spin or date editor's value is the number or date it reads as.
+                ToolStripTextBox text = new ToolStripTextBox { Width = this.Width };
+                text.TextChanged += (sender, e) =>
+                {
+                    decimal number;
+                    DateTime date;
+                    if (text.Text == Convert.ToString(this.editValue))
+                    {
+                        return;
+                    }
+                    if (this.Edit is RepositoryItemSpinEdit)
+                    {
+                        if (decimal.TryParse(text.Text, out number)) this.EditValue = number;
+                    }
+                    else if (this.Edit is RepositoryItemDateEdit)
+                    {
+                        if (DateTime.TryParse(text.Text, out date)) this.EditValue = date;
+                    }
+                    else
+                    {
+                        this.EditValue = text.Text;
+                    }
+                };
+                return text;
             }
             ToolStripComboBox box = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = this.Width };
             combo.Items.Changed += (sender, e) =>
@@ -173,11 +211,20 @@ namespace DevExpress.XtraBars
         private void ShowValue(ToolStripItem view)
         {
             ToolStripComboBox box = view as ToolStripComboBox;
+            ToolStripControlHost host = view as ToolStripControlHost;
             if (box != null)
             {
                 box.SelectedIndex = this.editValue == null ? -1 : box.Items.IndexOf(this.editValue);
             }
-            else
+            else if (host != null && host.Control is CheckBox)
+            {
+                ((CheckBox)host.Control).Checked = this.editValue is bool && (bool)this.editValue;
+            }
+            else if (this.Edit is RepositoryItemPictureEdit)
+            {
+                view.Image = this.editValue as Image;
+            }
+            else if (view.Text != Convert.ToString(this.editValue))
             {
                 view.Text = this.editValue == null ? "" : this.editValue.ToString();
             }
@@ -249,5 +296,157 @@ namespace DevExpress.XtraBars
         {
             return this.items.GetEnumerator();
         }
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility
+    {
+        Always,
+        Never,
+        OnlyInCustomizing,
+        OnlyInRuntime
+    }
+
+    public enum BarItemLinkAlignment
+    {
+        Default,
+        Left,
+        Right
+    }
+
+    /// <summary>An item may be hidden (Visibility Never) and placed at the right end of its bar.</summary>
+    public abstract partial class BarItem
+    {
+        private BarItemVisibility visibility = BarItemVisibility.Always;
+        private BarItemLinkAlignment alignment = BarItemLinkAlignment.Default;
+
+        public BarItemVisibility Visibility
+        {
+            get { return this.visibility; }
+            set
+            {
+                this.visibility = value;
+                foreach (ToolStripItem view in this.Views)
+                {
+                    this.ShowPlacement(view);
+                }
+            }
+        }
+
+        public BarItemLinkAlignment Alignment
+        {
+            get { return this.alignment; }
+            set
+            {
+                this.alignment = value;
+                foreach (ToolStripItem view in this.Views)
+                {
+                    this.ShowPlacement(view);
+                }
+            }
+        }
+
+        protected void ShowPlacement(ToolStripItem view)
+        {
+            view.Visible = this.visibility != BarItemVisibility.Never;
+            view.Alignment = this.alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+        }
+    }
+
+    /// <summary>
+    /// A check-style button (ButtonStyle Check) is pressed or released by each click of its views once
+    /// Down has been set: its views then check on click, before the ItemClick handlers run. Down is
+    /// its state, shown checked on its views; DownChanged follows each change.
+    /// </summary>
+    public partial class BarButtonItem
+    {
+        private readonly HashSet<ToolStripButton> checkViews = new HashSet<ToolStripButton>();
+        private bool down;
+
+        public event ItemClickEventHandler DownChanged;
+
+        public bool Down
+        {
+            get { return this.down; }
+            set
+            {
+                bool changed = this.down != value;
+                this.down = value;
+                foreach (ToolStripItem view in this.Views)
+                {
+                    ToolStripButton button = view as ToolStripButton;
+                    if (button == null) continue;
+                    button.CheckOnClick = this.ButtonStyle == BarButtonStyle.Check;
+                    button.Checked = value;
+                    if (this.checkViews.Add(button))
+                    {
+                        button.CheckedChanged += (sender, e) =>
+                        {
+                            if (button.Checked == this.down) return;
+                            this.down = button.Checked;
+                            this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+                        };
+                    }
+                }
+                if (changed)
+                {
+                    this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
+                }
+            }
+        }
+    }
+
+    public partial class BarStaticItem
+    {
+        public SuperToolTip SuperTip { get; set; }
+
+        protected override void UpdateView(ToolStripItem view)
+        {
+            base.UpdateView(view);
+            this.ShowPlacement(view);
+        }
+    }
+
+    public partial class BarSubItem
+    {
+        public SuperToolTip SuperTip { get; set; }
+    }
+
+    public partial class BarEditItem
+    {
+        public int EditHeight { get; set; }
+        public bool AutoHideEdit { get; set; }
+
+        /// <summary>Shows the item's caption and value again on every view.</summary>
+        public void Refresh()
+        {
+            this.Caption = this.Caption;
+        }
+    }
+}
+
+namespace DevExpress.XtraBars.Ribbon
+{
+    public partial class RibbonControl
+    {
+        public bool TransparentEditors { get; set; }
+        public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
+
+        /// <summary>Raised when another page is shown.</summary>
+        public event EventHandler SelectedPageChanged
+        {
+            add { this.pagesTabs.SelectedIndexChanged += value; }
+            remove { this.pagesTabs.SelectedIndexChanged -= value; }
+        }
+    }
+}
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>A button shown large; here as any bar button.</summary>
+    public partial class BarLargeButtonItem : BarButtonItem
+    {
     }
 }

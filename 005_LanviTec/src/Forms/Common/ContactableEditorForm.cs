@@ -126,8 +126,8 @@ namespace LanviTec.Forms.Common
         /// <summary>Adds a captioned row to the body.</summary>
         protected Control AddRow(string caption, Control editor)
         {
-            editor.Dock = DockStyle.Fill;
-            this.Body.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
+            editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.Body.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
             this.Body.Controls.Add(editor);
             return editor;
         }
@@ -169,7 +169,11 @@ namespace LanviTec.Forms.Common
             this.SeasonsCheckBox.ValueMember = "Oid";
             this.VisibleDuringAllSeasonsBox.Checked = true;
             this.visibilitiesController.DeselectAllVisibilities(this.SeasonsCheckBox);
-            this.visibilitiesController.ToggleVisibilities(this.SeasonVisibilities, this.SeasonsCheckBox, this.VisibleDuringAllSeasonsBox);
+            if (this.EditOid >= 0)
+            {
+                // A new object starts visible during all seasons, as in the team editor.
+                this.visibilitiesController.ToggleVisibilities(this.SeasonVisibilities, this.SeasonsCheckBox, this.VisibleDuringAllSeasonsBox);
+            }
             this.SeasonBox.Items.Clear();
             foreach (Season season in new XPCollection<Season>(this.Uow))
             {

@@ -118,12 +118,12 @@ namespace LanviTec.Forms.Contacts
 
         private static void AddRow(TableLayoutPanel table, string caption, Control editor)
         {
-            editor.Dock = DockStyle.Fill;
+            editor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             if (editor is MemoEdit)
             {
                 editor.Height = 48;
             }
-            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
+            table.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Left, Margin = new Padding(3, 6, 3, 3) });
             table.Controls.Add(editor);
         }
 
