@@ -142,6 +142,7 @@ namespace Tests
         public void ClosingAsksNoKeepsTheWindowAndDoNotShowAgainStopsTheQuestion()
         {
             Settings.Default.PromptOnClose = true;
+            Provider.SetSQLiteProgramDataLayer(this.NewDatabase(), null);
             MainForm main = new MainForm();
             main.Show();
             this.Answering(form => Field<Button>(form, "simpleButton1").PerformClick(), () => main.Close());

@@ -118,97 +118,97 @@ namespace LanviTec
             // 
             this.newDatabaseButton.Caption = "New Database";
             this.newDatabaseButton.Description = "Create a new StatChamp database";
-            this.newDatabaseButton.Enabled = false;
             this.newDatabaseButton.Id = 0;
             this.newDatabaseButton.Name = "newDatabaseButton";
+            this.newDatabaseButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newDatabaseButton_ItemClick);
             // 
             // openDatabaseButton
             // 
             this.openDatabaseButton.Caption = "Open Database";
             this.openDatabaseButton.Description = "Open an existing StatChamp database";
-            this.openDatabaseButton.Enabled = false;
             this.openDatabaseButton.Id = 1;
             this.openDatabaseButton.Name = "openDatabaseButton";
+            this.openDatabaseButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.openDatabaseButton_ItemClick);
             // 
             // backupButton
             // 
             this.backupButton.Caption = "Backup";
             this.backupButton.Description = "Back up the open database";
-            this.backupButton.Enabled = false;
             this.backupButton.Id = 2;
             this.backupButton.Name = "backupButton";
+            this.backupButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.backupButton_ItemClick);
             // 
             // restoreButton
             // 
             this.restoreButton.Caption = "Restore";
             this.restoreButton.Description = "Restore the open database from a backup";
-            this.restoreButton.Enabled = false;
             this.restoreButton.Id = 3;
             this.restoreButton.Name = "restoreButton";
+            this.restoreButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.restoreButton_ItemClick);
             // 
             // newSeasonButton
             // 
             this.newSeasonButton.Caption = "New Season";
             this.newSeasonButton.Description = "Create a new season";
-            this.newSeasonButton.Enabled = false;
             this.newSeasonButton.Id = 4;
             this.newSeasonButton.Name = "newSeasonButton";
+            this.newSeasonButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newSeasonButton_ItemClick);
             // 
             // newLeagueButton
             // 
             this.newLeagueButton.Caption = "New League";
             this.newLeagueButton.Description = "Create a new league";
-            this.newLeagueButton.Enabled = false;
             this.newLeagueButton.Id = 5;
             this.newLeagueButton.Name = "newLeagueButton";
+            this.newLeagueButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newLeagueButton_ItemClick);
             // 
             // newTeamButton
             // 
             this.newTeamButton.Caption = "New Team";
             this.newTeamButton.Description = "Create a new team";
-            this.newTeamButton.Enabled = false;
             this.newTeamButton.Id = 6;
             this.newTeamButton.Name = "newTeamButton";
+            this.newTeamButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newTeamButton_ItemClick);
             // 
             // newPlayerButton
             // 
             this.newPlayerButton.Caption = "New Player";
             this.newPlayerButton.Description = "Create a new player";
-            this.newPlayerButton.Enabled = false;
             this.newPlayerButton.Id = 7;
             this.newPlayerButton.Name = "newPlayerButton";
+            this.newPlayerButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.newPlayerButton_ItemClick);
             // 
             // settingsButton
             // 
             this.settingsButton.Caption = "Settings";
             this.settingsButton.Description = "Change the program's settings";
-            this.settingsButton.Enabled = false;
             this.settingsButton.Id = 8;
             this.settingsButton.Name = "settingsButton";
+            this.settingsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.settingsButton_ItemClick);
             // 
             // aboutButton
             // 
             this.aboutButton.Caption = "About";
             this.aboutButton.Description = "About StatChamp";
-            this.aboutButton.Enabled = false;
             this.aboutButton.Id = 9;
             this.aboutButton.Name = "aboutButton";
+            this.aboutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.aboutButton_ItemClick);
             // 
             // printSelectedLeagueLink
             // 
             this.printSelectedLeagueLink.Caption = "Print League";
             this.printSelectedLeagueLink.Description = "Print the selected league";
-            this.printSelectedLeagueLink.Enabled = false;
             this.printSelectedLeagueLink.Id = 10;
             this.printSelectedLeagueLink.Name = "printSelectedLeagueLink";
+            this.printSelectedLeagueLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedLeagueLink_ItemClick);
             // 
             // deleteSelectedLeagueLink
             // 
             this.deleteSelectedLeagueLink.Caption = "Delete League";
             this.deleteSelectedLeagueLink.Description = "Delete the selected league";
-            this.deleteSelectedLeagueLink.Enabled = false;
             this.deleteSelectedLeagueLink.Id = 11;
             this.deleteSelectedLeagueLink.Name = "deleteSelectedLeagueLink";
+            this.deleteSelectedLeagueLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.deleteSelectedLeagueLink_ItemClick);
             // 
             // editSelectedTeamLink
             // 
@@ -217,6 +217,7 @@ namespace LanviTec
             this.editSelectedTeamLink.Enabled = false;
             this.editSelectedTeamLink.Id = 12;
             this.editSelectedTeamLink.Name = "editSelectedTeamLink";
+            this.editSelectedTeamLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.editSelectedTeamLink_ItemClick);
             // 
             // printSelectedTeamLink
             // 
@@ -225,6 +226,7 @@ namespace LanviTec
             this.printSelectedTeamLink.Enabled = false;
             this.printSelectedTeamLink.Id = 13;
             this.printSelectedTeamLink.Name = "printSelectedTeamLink";
+            this.printSelectedTeamLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedTeamLink_ItemClick);
             // 
             // deleteSelectedTeamLink
             // 
@@ -233,6 +235,7 @@ namespace LanviTec
             this.deleteSelectedTeamLink.Enabled = false;
             this.deleteSelectedTeamLink.Id = 14;
             this.deleteSelectedTeamLink.Name = "deleteSelectedTeamLink";
+            this.deleteSelectedTeamLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.deleteSelectedTeamLink_ItemClick);
             // 
             // printTeamScheduleLink
             // 
@@ -241,6 +244,7 @@ namespace LanviTec
             this.printTeamScheduleLink.Enabled = false;
             this.printTeamScheduleLink.Id = 15;
             this.printTeamScheduleLink.Name = "printTeamScheduleLink";
+            this.printTeamScheduleLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printTeamScheduleLink_ItemClick);
             // 
             // printSelectedTeamLineup
             // 
@@ -249,6 +253,7 @@ namespace LanviTec
             this.printSelectedTeamLineup.Enabled = false;
             this.printSelectedTeamLineup.Id = 16;
             this.printSelectedTeamLineup.Name = "printSelectedTeamLineup";
+            this.printSelectedTeamLineup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedTeamLineup_ItemClick);
             // 
             // printSelectedTeamRosterLink
             // 
@@ -257,6 +262,7 @@ namespace LanviTec
             this.printSelectedTeamRosterLink.Enabled = false;
             this.printSelectedTeamRosterLink.Id = 17;
             this.printSelectedTeamRosterLink.Name = "printSelectedTeamRosterLink";
+            this.printSelectedTeamRosterLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedTeamRosterLink_ItemClick);
             // 
             // printSelectedTeamContactLink
             // 
@@ -265,6 +271,7 @@ namespace LanviTec
             this.printSelectedTeamContactLink.Enabled = false;
             this.printSelectedTeamContactLink.Id = 18;
             this.printSelectedTeamContactLink.Name = "printSelectedTeamContactLink";
+            this.printSelectedTeamContactLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedTeamContactLink_ItemClick);
             // 
             // editSelectedPlayerLink
             // 
@@ -273,6 +280,7 @@ namespace LanviTec
             this.editSelectedPlayerLink.Enabled = false;
             this.editSelectedPlayerLink.Id = 19;
             this.editSelectedPlayerLink.Name = "editSelectedPlayerLink";
+            this.editSelectedPlayerLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.editSelectedPlayerLink_ItemClick);
             // 
             // printSelectedPlayerLink
             // 
@@ -281,6 +289,7 @@ namespace LanviTec
             this.printSelectedPlayerLink.Enabled = false;
             this.printSelectedPlayerLink.Id = 20;
             this.printSelectedPlayerLink.Name = "printSelectedPlayerLink";
+            this.printSelectedPlayerLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedPlayerLink_ItemClick);
             // 
             // deleteSelectedPlayerLink
             // 
@@ -289,6 +298,7 @@ namespace LanviTec
             this.deleteSelectedPlayerLink.Enabled = false;
             this.deleteSelectedPlayerLink.Id = 21;
             this.deleteSelectedPlayerLink.Name = "deleteSelectedPlayerLink";
+            this.deleteSelectedPlayerLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.deleteSelectedPlayerLink_ItemClick);
             // 
             // printPlayerScheduleLink
             // 
@@ -297,6 +307,7 @@ namespace LanviTec
             this.printPlayerScheduleLink.Enabled = false;
             this.printPlayerScheduleLink.Id = 22;
             this.printPlayerScheduleLink.Name = "printPlayerScheduleLink";
+            this.printPlayerScheduleLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printPlayerScheduleLink_ItemClick);
             // 
             // printSelectedCareerStatsLink
             // 
@@ -305,6 +316,7 @@ namespace LanviTec
             this.printSelectedCareerStatsLink.Enabled = false;
             this.printSelectedCareerStatsLink.Id = 23;
             this.printSelectedCareerStatsLink.Name = "printSelectedCareerStatsLink";
+            this.printSelectedCareerStatsLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedCareerStatsLink_ItemClick);
             // 
             // printSelectedSeasonStatsLink
             // 
@@ -313,6 +325,7 @@ namespace LanviTec
             this.printSelectedSeasonStatsLink.Enabled = false;
             this.printSelectedSeasonStatsLink.Id = 24;
             this.printSelectedSeasonStatsLink.Name = "printSelectedSeasonStatsLink";
+            this.printSelectedSeasonStatsLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedSeasonStatsLink_ItemClick);
             // 
             // printSelectedPlayerContactLink
             // 
@@ -321,14 +334,15 @@ namespace LanviTec
             this.printSelectedPlayerContactLink.Enabled = false;
             this.printSelectedPlayerContactLink.Id = 25;
             this.printSelectedPlayerContactLink.Name = "printSelectedPlayerContactLink";
+            this.printSelectedPlayerContactLink.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.printSelectedPlayerContactLink_ItemClick);
             // 
             // seasonBarItem
             // 
             this.seasonBarItem.Caption = "Season";
             this.seasonBarItem.Edit = this.seasonsComboBox;
-            this.seasonBarItem.Enabled = false;
             this.seasonBarItem.Id = 26;
             this.seasonBarItem.Name = "seasonBarItem";
+            this.seasonBarItem.EditValueChanged += new System.EventHandler(this.seasonBarItem_EditValueChanged);
             this.seasonBarItem.Width = 160;
             // 
             // seasonsComboBox
@@ -442,6 +456,7 @@ namespace LanviTec
             // 
             this.panesTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panesTabControl.Name = "panesTabControl";
+            this.panesTabControl.SelectedIndexChanged += new System.EventHandler(this.panesTabControl_SelectedIndexChanged);
             this.panesTabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.leaguesPage,
             this.playersPage,

@@ -250,7 +250,7 @@ namespace LanviTec.Forms.MainForm
         private void GamePaneEditEvent(int gameId)
         {
             LanviTec.Forms.GameEntry.Common.GameManager gm = new LanviTec.Forms.GameEntry.Common.GameManager();
-            gm.OpenExistingGame(StatChampDataLayer.StatChampDataObjects.Game.GameRecordingTypes.Prime, gameId);
+            gm.OpenExistingGame(StatChampDataLayer.StatChampDataObjects.Game.GameRecordingTypes.Classic, gameId);
 
         }
         #endregion

@@ -8,7 +8,8 @@ namespace LanviTec.Forms.SetupForms
 {
     /// <summary>
     /// Backs the open database up into a chosen folder as a .statchampbackup file; the folder offered
-    /// first is the default backup folder of the settings.
+    /// first is the default backup folder of the settings. A backup keeps its folder as that default,
+    /// and the box's choice of backing up there when the program closes (AutoBackupEnabled).
     /// </summary>
     public partial class BackupForm : XtraForm
     {
@@ -16,6 +17,7 @@ namespace LanviTec.Forms.SetupForms
         {
             InitializeComponent();
             this.folderBox.Text = Properties.Settings.Default.DefaultBackupPath;
+            this.autoBackupBox.Checked = Properties.Settings.Default.AutoBackupEnabled;
         }
 
         private void browseButton_Click(object sender, EventArgs e)
@@ -42,6 +44,9 @@ namespace LanviTec.Forms.SetupForms
             {
                 if (Provider.BackupSQLiteDataFile(folder, Properties.Settings.Default.CurrentDBLocation))
                 {
+                    Properties.Settings.Default.DefaultBackupPath = folder;
+                    Properties.Settings.Default.AutoBackupEnabled = this.autoBackupBox.Checked;
+                    Properties.Settings.Default.Save();
                     XtraMessageBox.Show("Backup completed successfully!", "Backup Complete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.DialogResult = DialogResult.OK;
                     this.Close();
