@@ -343,6 +343,19 @@ namespace Tests
         }
 
         [Fact]
+        public void UntouchedNewTeamClosesWithoutAskingButAChangedRecordAsks()
+        {
+            TeamEditorXPOBased editor = this.OpenEditor(-1);
+            this.Answering(form => Press(form, "Cancel"), () => Click(editor, "closeButton"));
+            Assert.True(editor.IsDisposed);
+            Assert.Empty(this.seen);
+            editor = this.OpenEditor(-1);
+            Field<SpinEdit>(editor, "winsBox").EditValue = 4m;
+            this.Answering(form => Press(form, "No"), () => Click(editor, "closeButton"));
+            Assert.Equal(new[] { "Save Changes?" }, this.seen);
+        }
+
+        [Fact]
         public void BlankTeamNameIsRefusedWithTheCodesMessage()
         {
             TeamEditorXPOBased editor = this.OpenEditor(-1);

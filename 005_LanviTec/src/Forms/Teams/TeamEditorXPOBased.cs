@@ -118,10 +118,10 @@ namespace LanviTec.Forms.Teams {
          /// <param name="sender"></param>
          /// <param name="e"></param>
          private void TeamEditorXPOBased_FormClosing(object sender, FormClosingEventArgs e) {
-             // There are three sources of unsaved work: edits flagged on the team, contact
-             // changes, and a transaction open on the shared unit of work, which rosters write
-             // through.
-             if (teamChanged || contactController.ParentChanged || rosterController.parentUOW.InTransaction) {
+             // There are two sources of unsaved work: edits flagged on the team (records,
+             // memberships and rosters included) and contact changes. The unit of work is not
+             // asked: viewing a season adds a record and a fee structure to it.
+             if (teamChanged || contactController.ParentChanged) {
                  DialogResult userChoice = DialogResult.None;
 
                  userChoice = XtraMessageBox.Show("Do you want to save the changes you made to this team?", "Save Changes?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -313,7 +313,7 @@ namespace LanviTec.Forms.Teams {
         /// <returns></returns>
         private bool CreateNewTeamMidEdit() {
             // Returns true when the caller should abort: the user cancelled, or the save failed.
-            if (teamChanged || contactController.ParentChanged || rosterController.parentUOW.InTransaction) {
+            if (teamChanged || contactController.ParentChanged) {
                 DialogResult userChoice = DialogResult.None;
 
                 userChoice = XtraMessageBox.Show("Do you want to save the changes you made to this team?", "Save Changes?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -494,6 +494,7 @@ namespace LanviTec.Forms.Teams {
             rosterController = new TeamRostersController();
             rosterController.RostersChanged += new TeamRostersController.RostersChangedEventHandler(RefreshRosterButton);
             rosterController.parentUOW = uow;
+            rosterController.RostersChanged += delegate { teamChanged = true; };
             rosterController.editingTeam = editingTeam;
             RefreshRosterButton();
         }
@@ -785,6 +786,7 @@ namespace LanviTec.Forms.Teams {
             if (editingTeam != null && !loadingMembership && IsSeasonSelected()) {
                 int selectedSeason = GetSelectedSeason();
                 bool foundMembership = false;
+                TeamChanged = true;
 
                 // Every membership for the selected season is updated; if there are duplicates,
                 // all of them receive the same league and division.
@@ -876,6 +878,7 @@ namespace LanviTec.Forms.Teams {
             if (IsSeasonSelected() && editingTeam != null && !loadingRecord) {
                 TeamRecord csRecord = EditingTeam.GetRecordBySeasonOid(GetSelectedSeason());
                 SetTeamRecordValues(csRecord);
+                TeamChanged = true;
             }
         }
 

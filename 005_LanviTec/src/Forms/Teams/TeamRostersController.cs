@@ -74,8 +74,9 @@ namespace LanviTec.Forms.Teams
                     }
                 }
 
-                // Modal, so the editor shares parentUOW with the caller until it closes.
-                rosterEntry.ShowDialog();
+                // Modal, so the editor shares parentUOW with the caller until it closes; OK tells
+                // the caller the rosters changed.
+                if (rosterEntry.ShowDialog() == DialogResult.OK && RostersChanged != null) RostersChanged();
             }
         }
 
