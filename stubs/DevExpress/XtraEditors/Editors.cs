@@ -22,7 +22,8 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItemTextEdit CreateProperties()
         {
-            RepositoryItemButtonEdit properties = new RepositoryItemButtonEdit();
+            Registrator.EditorClassInfo info = Registrator.EditorRegistrationInfo.Default.Editors[this.EditorTypeName];
+            RepositoryItemButtonEdit properties = (info == null ? null : info.CreateRepositoryItem() as RepositoryItemButtonEdit) ?? new RepositoryItemButtonEdit();
             properties.Buttons.Changed += (sender, e) => this.ShowButtons();
             return properties;
         }
