@@ -70,12 +70,13 @@ namespace DevExpress.XtraLayout
 
     /// <summary>
     /// A panel whose Root group places the controls: each item puts its control (and its caption as a
-    /// label) at the item's Location and Size. Items reaching the group's right or bottom edge grow with it.
+    /// label) at the item's Location and Size, scaled as the form's font scaling scaled the panel.
+    /// Items reaching the group's right or bottom edge grow with it. Placed again at each layout.
     /// </summary>
     public partial class LayoutControl : Panel, ISupportInitialize
     {
         private LayoutControlGroup root;
-        private bool arranged;
+        private bool arranging;
 
         public LayoutControl()
         {
@@ -104,20 +105,32 @@ namespace DevExpress.XtraLayout
             this.Arrange();
         }
 
-        protected override void OnHandleCreated(EventArgs e)
+        /// <summary>How much the form's scaling has scaled the designer's sizes, across and down.</summary>
+        internal SizeF Scaled { get; private set; } = new SizeF(1, 1);
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
         {
-            base.OnHandleCreated(e);
+            base.ScaleControl(factor, specified);
+            this.Scaled = new SizeF(this.Scaled.Width * factor.Width, this.Scaled.Height * factor.Height);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
             this.Arrange();
         }
 
-        /// <summary>Places every item's control once, at the size the designer gave.</summary>
+        /// <summary>Places every item's control, scaled, grown by what the panel has beyond the scaled root.</summary>
         internal void Arrange()
         {
-            if (this.arranged) return;
-            this.arranged = true;
+            if (this.arranging) return;
+            this.arranging = true;
             this.SuspendLayout();
-            this.root.Arrange(this, Point.Empty, this.root.Size.IsEmpty ? this.ClientSize : this.root.Size, this.root);
-            this.ResumeLayout();
+            Size size = this.root.Size.IsEmpty ? this.ClientSize : this.root.Size;
+            Size growth = new Size(this.ClientSize.Width - (int)Math.Round(size.Width * this.Scaled.Width), this.ClientSize.Height - (int)Math.Round(size.Height * this.Scaled.Height));
+            this.root.Arrange(this, Point.Empty, size, this.root, growth);
+            this.ResumeLayout(false);
+            this.arranging = false;
         }
     }
 
@@ -160,7 +173,34 @@ namespace DevExpress.XtraLayout
             get { return this.visibility != LayoutVisibility.Never && this.visibility != LayoutVisibility.OnlyInCustomization; }
         }
 
-        internal abstract void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest);
+        /// <summary>Places the item; growth is how much its group has grown beyond the scaled designer size.</summary>
+        internal abstract void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest, Size growth);
+
+        /// <summary>A designer rectangle scaled as the panel was, then moved or grown by growth as anchor says.</summary>
+        internal Rectangle Fit(Rectangle r, AnchorStyles anchor, Size growth)
+        {
+            SizeF s = this.Owner == null ? new SizeF(1, 1) : this.Owner.Scaled;
+            int left = (int)Math.Round(r.Left * s.Width), top = (int)Math.Round(r.Top * s.Height);
+            int right = (int)Math.Round(r.Right * s.Width), bottom = (int)Math.Round(r.Bottom * s.Height);
+            if ((anchor & AnchorStyles.Right) != 0)
+            {
+                right += growth.Width;
+                if ((anchor & AnchorStyles.Left) == 0) left += growth.Width;
+            }
+            if ((anchor & AnchorStyles.Bottom) != 0)
+            {
+                bottom += growth.Height;
+                if ((anchor & AnchorStyles.Top) == 0) top += growth.Height;
+            }
+            return Rectangle.FromLTRB(left, top, Math.Max(left + 1, right), Math.Max(top + 1, bottom));
+        }
+
+        /// <summary>How much an item anchored so grows, out of its group's growth.</summary>
+        internal static Size Grown(AnchorStyles anchor, Size growth)
+        {
+            return new Size((anchor & (AnchorStyles.Left | AnchorStyles.Right)) == (AnchorStyles.Left | AnchorStyles.Right) ? growth.Width : 0,
+                (anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == (AnchorStyles.Top | AnchorStyles.Bottom) ? growth.Height : 0);
+        }
 
         internal virtual void ShowOrHide(bool shown)
         {
@@ -213,7 +253,7 @@ namespace DevExpress.XtraLayout
 
         public Control Control { get; set; }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest, Size growth)
         {
             if (this.Control == null) return;
             Rectangle area = new Rectangle(offset.X + this.Location.X + this.Padding.Left, offset.Y + this.Location.Y + this.Padding.Top,
@@ -231,15 +271,13 @@ namespace DevExpress.XtraLayout
                 int width = this.TextSize.Width > 0 ? this.TextSize.Width : TextRenderer.MeasureText(this.Text, this.label.Font).Width;
                 if (this.TextLocation == Locations.Top)
                 {
-                    this.label.Bounds = new Rectangle(area.X, area.Y, area.Width, 16);
+                    this.label.Bounds = this.Fit(new Rectangle(area.X, area.Y, area.Width, 16), Beside(anchor, false), growth);
                     area = new Rectangle(area.X, area.Y + 16 + this.TextToControlDistance, area.Width, Math.Max(1, area.Height - 16 - this.TextToControlDistance));
-                    this.label.Anchor = anchor & ~AnchorStyles.Bottom;
                 }
                 else
                 {
-                    this.label.Bounds = new Rectangle(area.X, area.Y, width, Math.Min(area.Height, 20));
+                    this.label.Bounds = this.Fit(new Rectangle(area.X, area.Y, width, Math.Min(area.Height, 20)), Beside(anchor, true), growth);
                     area = new Rectangle(area.X + width + this.TextToControlDistance, area.Y, Math.Max(1, area.Width - width - this.TextToControlDistance), area.Height);
-                    this.label.Anchor = anchor & ~AnchorStyles.Right & ~AnchorStyles.Bottom;
                 }
                 this.label.Visible = this.Shown;
             }
@@ -247,9 +285,16 @@ namespace DevExpress.XtraLayout
             {
                 host.Controls.Add(this.Control);
             }
-            this.Control.Bounds = area;
-            this.Control.Anchor = anchor;
+            this.Control.Bounds = this.Fit(area, anchor, growth);
             this.Control.Visible = this.Shown;
+        }
+
+        /// <summary>A caption moves with its control but does not grow down (nor across when before it).</summary>
+        private static AnchorStyles Beside(AnchorStyles anchor, bool before)
+        {
+            if ((anchor & AnchorStyles.Top) != 0) anchor &= ~AnchorStyles.Bottom;
+            if (before && (anchor & AnchorStyles.Left) != 0) anchor &= ~AnchorStyles.Right;
+            return anchor;
         }
 
         internal override void ShowOrHide(bool shown)
@@ -261,7 +306,7 @@ namespace DevExpress.XtraLayout
 
     public partial class EmptySpaceItem : BaseLayoutItem
     {
-        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest, Size growth)
         {
         }
     }
@@ -280,9 +325,10 @@ namespace DevExpress.XtraLayout
         public bool GroupBordersVisible { get; set; } = true;
         public LayoutType DefaultLayoutType { get; set; }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest, Size growth)
         {
             Control inner = host;
+            AnchorStyles anchor = this.AnchorIn(groupSize, tallest);
             Point origin = new Point(offset.X + this.Location.X, offset.Y + this.Location.Y);
             if (this.GroupBordersVisible && this.TextVisible && this.Owner != null && this != this.Owner.Root)
             {
@@ -292,8 +338,7 @@ namespace DevExpress.XtraLayout
                     host.Controls.Add(this.box);
                 }
                 this.box.Text = this.Text;
-                this.box.Bounds = new Rectangle(origin, this.Size);
-                this.box.Anchor = this.AnchorIn(groupSize, tallest);
+                this.box.Bounds = this.Fit(new Rectangle(origin, this.Size), anchor, growth);
                 this.box.Visible = this.Shown;
                 inner = this.box;
                 origin = new Point(0, -8);
@@ -302,7 +347,7 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem item in this.Items)
             {
                 item.Owner = this.Owner;
-                item.Arrange(inner, origin, this.Size, tallestItem);
+                item.Arrange(inner, origin, this.Size, tallestItem, this == this.Owner.Root ? growth : Grown(anchor, growth));
             }
         }
 
@@ -352,15 +397,15 @@ namespace DevExpress.XtraLayout
             set { this.SelectedTabPageIndex = this.TabPages.IndexOf(value); }
         }
 
-        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest)
+        internal override void Arrange(Control host, Point offset, Size groupSize, BaseLayoutItem tallest, Size growth)
         {
+            AnchorStyles anchor = this.AnchorIn(groupSize, tallest);
             if (this.tabs == null)
             {
                 this.tabs = new TabControl();
                 host.Controls.Add(this.tabs);
             }
-            this.tabs.Bounds = new Rectangle(offset.X + this.Location.X, offset.Y + this.Location.Y, this.Size.Width, this.Size.Height);
-            this.tabs.Anchor = this.AnchorIn(groupSize, tallest);
+            this.tabs.Bounds = this.Fit(new Rectangle(offset.X + this.Location.X, offset.Y + this.Location.Y, this.Size.Width, this.Size.Height), anchor, growth);
             this.tabs.Visible = this.Shown;
             while (this.tabs.TabPages.Count < this.TabPages.Count)
             {
@@ -375,7 +420,7 @@ namespace DevExpress.XtraLayout
                 foreach (BaseLayoutItem item in page.Items)
                 {
                     item.Owner = this.Owner;
-                    item.Arrange(this.tabs.TabPages[i], new Point(-page.Location.X, -page.Location.Y), page.Size, tallestItem);
+                    item.Arrange(this.tabs.TabPages[i], new Point(-page.Location.X, -page.Location.Y), page.Size, tallestItem, Grown(anchor, growth));
                 }
             }
             if (this.selectedIndex < this.tabs.TabCount) this.tabs.SelectedIndex = this.selectedIndex;
