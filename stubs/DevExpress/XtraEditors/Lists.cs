@@ -40,6 +40,12 @@ namespace DevExpress.XtraEditors
             get { return this.Items.Count; }
         }
 
+        /// <summary>Selects or deselects an item; an index outside the list selects nothing.</summary>
+        public new void SetSelected(int index, bool value)
+        {
+            if (index >= 0 && index < this.Items.Count) base.SetSelected(index, value);
+        }
+
         public object GetItemValue(int index)
         {
             return this.FilterItemOnProperty(this.Items[index], this.ValueMember);
