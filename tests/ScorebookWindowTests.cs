@@ -157,6 +157,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AGameOfTeamsWithNoSeasonRosterOpensWithEmptyRosters()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                Team owls = new Team(Session.DefaultSession) { Name = "Owls" };
+                owls.Save();
+                using (ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, GamesListViewer.CreateNewGame(this.season.Oid, owls, this.hawks)))
+                {
+                    Assert.Empty(ScorebookGlobals.AwayRoster.RosterMembers);
+                    Assert.Equal(9, ScorebookGlobals.HomeRoster.RosterMembers.Count);
+                    Assert.Equal(this.season.Oid, ((TeamRoster)owls.Rosters[0]).SeasonOid);
+                }
+            }
+        }
+
+        [Fact]
         public void PlateAppearancesRecordedUndoneAndSavedAreThereWhenTheGameIsReopened()
         {
             using (new TempDatabase())

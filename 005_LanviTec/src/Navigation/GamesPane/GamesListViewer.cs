@@ -244,6 +244,13 @@ namespace LanviTec.Navigation.GamesPane
                     return;
                 }
             }
+
+            // A team with no roster for the season gets an empty one, made as the roster editor makes it.
+            TeamRoster seasonRoster = new TeamRoster(game.Session);
+            seasonRoster.SeasonOid = seasonOid;
+            team.Rosters.Add(seasonRoster);
+            seasonRoster.Save();
+            seasonRoster.CloneForGame(game, teamType);
         }
     }
 }
