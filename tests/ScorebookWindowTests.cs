@@ -262,7 +262,12 @@ namespace Tests
             {
                 this.Seed();
                 ClassicGameEditor editor = this.OpenNewGame();
-                Field<BarEditItem>(editor, "locationBox").EditValue = "Field 9";
+                // Showing the Game Properties page changes nothing; typing a location does.
+                Field<DevExpress.XtraBars.Ribbon.RibbonControl>(editor, "ribbon").SelectedPage = Field<DevExpress.XtraBars.Ribbon.RibbonPage>(editor, "viewRibbonPage");
+                Assert.True(editor.SavedGame);
+                BarEditItem location = Field<BarEditItem>(editor, "locationBox");
+                ((ToolStripTextBox)((List<ToolStripItem>)typeof(BarItem).GetField("views", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(location))[0]).TextBox.Text = "Field 9";
+                Assert.False(editor.SavedGame);
                 List<string> asked = new List<string>();
                 Answering(form =>
                 {

@@ -116,6 +116,7 @@ namespace DevExpress.XtraBars
     public partial class BarEditItem : BarItem
     {
         private object editValue;
+        private bool showingText;
 
         public event EventHandler EditValueChanged;
 
@@ -161,7 +162,7 @@ namespace DevExpress.XtraBars
                 {
                     decimal number;
                     DateTime date;
-                    if (text.Text == Convert.ToString(this.editValue))
+                    if (this.showingText || text.Text == Convert.ToString(this.editValue))
                     {
                         return;
                     }
@@ -203,7 +204,10 @@ namespace DevExpress.XtraBars
 
         protected override void UpdateView(ToolStripItem view)
         {
+            // The caption and the value shown pass through a text box's text; neither is a value typed.
+            this.showingText = true;
             base.UpdateView(view);
+            this.showingText = false;
             // The editor's text is its value; the caption is a label beside it.
             this.ShowValue(view);
         }
@@ -226,7 +230,9 @@ namespace DevExpress.XtraBars
             }
             else if (view.Text != Convert.ToString(this.editValue))
             {
+                this.showingText = true;
                 view.Text = this.editValue == null ? "" : this.editValue.ToString();
+                this.showingText = false;
             }
         }
     }

@@ -28,9 +28,10 @@ namespace LanviTec.Forms.GameEntry.Common
             ClassicGameEditor editor = new ClassicGameEditor();
             editor.EditOid = gameId;
             editor.Uow = new UnitOfWork(XpoDefault.DataLayer);
-            // A game just loaded is the stored game, so closing it untouched asks nothing.
-            editor.SavedGame = true;
             editor.Show();
+            // A game just loaded is the stored game, so closing it untouched asks nothing (set once the
+            // editor's load has filled its boxes, the comments box's handler among them).
+            editor.SavedGame = true;
             return editor;
         }
     }
