@@ -230,6 +230,8 @@ namespace Tests
                 {
                     FinalizeGameForm dialog = (FinalizeGameForm)form;
                     Field<CheckBox>(dialog, button).Checked = true;
+                    // Typed, and OK pressed without Enter.
+                    Field<DevExpress.XtraEditors.SpinEdit>(dialog, "awayScoreBox").Text = "1";
                     Field<Button>(dialog, "okBut").PerformClick();
                 };
                 Answering(finalize, () => Click(editor, "finalizeGameButton"));
@@ -244,6 +246,7 @@ namespace Tests
                 Assert.Equal(new[] { 1, 0, 0 }, record(this.hawks));
                 Assert.Equal(new[] { 0, 1, 0 }, record(this.bears));
                 Assert.True(Stored(editor.EditOid).Finalized);
+                Assert.Equal(1, Stored(editor.EditOid).AwayFinalScore);
 
                 // Finalized again as a tie: the win and the loss are taken back.
                 button = "tieGameCheckBox";

@@ -89,6 +89,7 @@ namespace DevExpress.XtraEditors
     public partial class SpinEdit : NumericUpDown
     {
         internal const decimal Unbounded = 1000000000m;
+        private bool announcing;
 
         public SpinEdit()
         {
@@ -105,15 +106,23 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return this.Value; }
+            get
+            {
+                // A number typed but not yet taken in (Mono takes it only on Enter) is the value read;
+                // while a new value is announced, the text still shows the old one.
+                if (!this.announcing) this.ValidateEditText();
+                return this.Value;
+            }
             set { this.Value = Math.Min(this.Maximum, Math.Max(this.Minimum, value == null ? 0m : Convert.ToDecimal(value))); }
         }
 
         protected override void OnValueChanged(EventArgs e)
         {
+            this.announcing = true;
             base.OnValueChanged(e);
             this.EditValueChanged?.Invoke(this, e);
             this.Properties.RaiseEditValueChanged(e);
+            this.announcing = false;
         }
     }
 
