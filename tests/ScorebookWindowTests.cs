@@ -157,6 +157,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AGameOfTeamsWithNoSeasonRosterOpensWithEmptyRosters()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                Team owls = new Team(Session.DefaultSession) { Name = "Owls" };
+                owls.Save();
+                using (ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, GamesListViewer.CreateNewGame(this.season.Oid, owls, this.hawks)))
+                {
+                    Assert.Empty(ScorebookGlobals.AwayRoster.RosterMembers);
+                    Assert.Equal(9, ScorebookGlobals.HomeRoster.RosterMembers.Count);
+                    Assert.Equal(this.season.Oid, ((TeamRoster)owls.Rosters[0]).SeasonOid);
+                }
+            }
+        }
+
+        [Fact]
         public void PlateAppearancesRecordedUndoneAndSavedAreThereWhenTheGameIsReopened()
         {
             using (new TempDatabase())
@@ -213,6 +230,8 @@ namespace Tests
                 {
                     FinalizeGameForm dialog = (FinalizeGameForm)form;
                     Field<CheckBox>(dialog, button).Checked = true;
+                    // Typed, and OK pressed without Enter.
+                    Field<DevExpress.XtraEditors.SpinEdit>(dialog, "awayScoreBox").Text = "1";
                     Field<Button>(dialog, "okBut").PerformClick();
                 };
                 Answering(finalize, () => Click(editor, "finalizeGameButton"));
@@ -227,6 +246,7 @@ namespace Tests
                 Assert.Equal(new[] { 1, 0, 0 }, record(this.hawks));
                 Assert.Equal(new[] { 0, 1, 0 }, record(this.bears));
                 Assert.True(Stored(editor.EditOid).Finalized);
+                Assert.Equal(1, Stored(editor.EditOid).AwayFinalScore);
 
                 // Finalized again as a tie: the win and the loss are taken back.
                 button = "tieGameCheckBox";
@@ -245,7 +265,12 @@ namespace Tests
             {
                 this.Seed();
                 ClassicGameEditor editor = this.OpenNewGame();
-                Field<BarEditItem>(editor, "locationBox").EditValue = "Field 9";
+                // Showing the Game Properties page changes nothing; typing a location does.
+                Field<DevExpress.XtraBars.Ribbon.RibbonControl>(editor, "ribbon").SelectedPage = Field<DevExpress.XtraBars.Ribbon.RibbonPage>(editor, "viewRibbonPage");
+                Assert.True(editor.SavedGame);
+                BarEditItem location = Field<BarEditItem>(editor, "locationBox");
+                ((ToolStripTextBox)((List<ToolStripItem>)typeof(BarItem).GetField("views", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(location))[0]).TextBox.Text = "Field 9";
+                Assert.False(editor.SavedGame);
                 List<string> asked = new List<string>();
                 Answering(form =>
                 {
