@@ -158,6 +158,8 @@ namespace DevExpress.XtraBars
             {
                 // The typed text is the value; a spin or date editor's value is the number or date it reads as.
                 ToolStripTextBox text = new ToolStripTextBox { Width = this.Width };
+                // Under Mono a bar text box is only as wide as its text unless it has a minimum width.
+                text.TextBox.MinimumSize = new Size(this.Width, 0);
                 text.TextChanged += (sender, e) =>
                 {
                     decimal number;

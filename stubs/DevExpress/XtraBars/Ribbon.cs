@@ -114,7 +114,27 @@ namespace DevExpress.XtraBars.Ribbon
             this.AutoSize = false;
             this.Height = 80;
             this.ItemLinks = new BarItemLinkCollection(this.strip);
-            this.strip.ItemAdded += (sender, e) => this.Width = this.strip.PreferredSize.Width + 12;
+            this.strip.ItemAdded += (sender, e) => this.FitItems();
+        }
+
+        /// <summary>
+        /// As wide as its items; a long group of editors stands in two rows, as a ribbon stacks its editors.
+        /// </summary>
+        private void FitItems()
+        {
+            int width = 0;
+            int editors = 0;
+            foreach (ToolStripItem item in this.strip.Items)
+            {
+                width += item.GetPreferredSize(Size.Empty).Width + item.Margin.Horizontal;
+                if (item is ToolStripControlHost) editors++;
+            }
+            if (editors > 2 && width > 500)
+            {
+                this.strip.LayoutStyle = ToolStripLayoutStyle.Flow;
+                width = width / 2 + 100;
+            }
+            this.Width = width + 12;
         }
 
         public BarItemLinkCollection ItemLinks { get; }
