@@ -17,6 +17,7 @@ using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
 using StatChampDataLayer.StatChampDataObjects.PlayerChildren;
 using Xunit;
+using static Tests.FormDriver;
 using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 
 namespace Tests
@@ -64,34 +65,10 @@ namespace Tests
             return new XPCollection<League>(session).Single(l => l.Name == "North");
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new ArgumentException(name);
-        }
-
         /// <summary>Runs action while every message box that opens is answered with answer; its caption is kept.</summary>
         private void Answering(DialogResult answer, Action action)
         {
-            HashSet<Form> open = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && open.Add(f)).ToList())
-                    {
-                        this.captions.Add(form.Text);
-                        form.BeginInvoke(new Action(() => form.DialogResult = answer));
-                    }
-                };
-                timer.Start();
-                action();
-            }
+            FormDriver.Answering(form => this.captions.Add(form.Text), form => form.DialogResult = answer, action);
         }
 
         private static Button ButtonOf(Control parent, string text)

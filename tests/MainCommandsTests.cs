@@ -13,6 +13,7 @@ using StatChampDataLayer.Forms;
 using StatChampDataLayer.Setup;
 using StatChampDataLayer.StatChampDataObjects;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -43,28 +44,7 @@ namespace Tests
         /// <summary>Runs action while a timer hands every window it opens to answer.</summary>
         private void Answering(Action<Form> answer, Action action)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form.Visible && handled.Add(form))
-                        {
-                            this.seen.Add(form.GetType().Name);
-                            form.BeginInvoke(new Action(() => answer(form)));
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            FormDriver.Answering(form => this.seen.Add(form.GetType().Name), answer, action);
         }
 
         /// <summary>A new database holding the named seasons and a league shown in every season, made the open one.</summary>

@@ -11,6 +11,7 @@ using LanviTec.Printing.Scheduling;
 using LanviTec.Properties;
 using StatChampDataLayer.StatChampDataObjects;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -44,33 +45,15 @@ namespace Tests
             this.db.Dispose();
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         private void Answering(Action<Form> answer, Action action)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
+            FormDriver.Answering(form => this.seen.Add(form.GetType().Name), answer, () =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form.Visible && handled.Add(form))
-                        {
-                            this.seen.Add(form.GetType().Name);
-                            form.BeginInvoke(new Action(() => answer(form)));
-                        }
-                    }
-                };
-                timer.Start();
                 action();
                 DateTime until = DateTime.Now.AddSeconds(10);
                 while ((this.seen.Count == 0 || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f != this.host)) && DateTime.Now < until)
                     Application.DoEvents();
-            }
+            });
         }
 
         private SchedulerStorage Storage

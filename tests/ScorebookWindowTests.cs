@@ -16,6 +16,7 @@ using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using Xunit;
+using static Tests.FormDriver;
 using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 
 namespace Tests
@@ -61,11 +62,6 @@ namespace Tests
             return team;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Click(ClassicGameEditor editor, string item)
         {
             Field<BarItem>(editor, item).PerformClick();
@@ -93,22 +89,7 @@ namespace Tests
         /// <summary>Runs action while a timer hands each window that opens to answer.</summary>
         private static void Answering(Action<Form> answer, Action action)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form.Visible && handled.Add(form))
-                        {
-                            form.BeginInvoke(new Action(() => answer(form)));
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+            FormDriver.Answering(form => { }, answer, action);
         }
 
         private static GameEX Stored(int gameId)

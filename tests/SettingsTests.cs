@@ -32,23 +32,7 @@ namespace Tests
         /// <summary>Shows form modally while a timer hands every window it opens to answer.</summary>
         private void Answering(Form form, Action<Form> answer)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (open.Visible && handled.Add(open))
-                        {
-                            this.seen.Add(open is XtraForm ? open.GetType().Name : "question");
-                            open.BeginInvoke(new Action(() => answer(open)));
-                        }
-                    }
-                };
-                timer.Start();
-                form.ShowDialog();
-            }
+            FormDriver.Answering(open => this.seen.Add(open is XtraForm ? open.GetType().Name : "question"), answer, () => form.ShowDialog());
         }
 
         /// <summary>Brings the button's tab to the front (a hidden button takes no click) and clicks it.</summary>

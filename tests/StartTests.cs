@@ -13,6 +13,7 @@ using StatChampDataLayer.Forms;
 using StatChampDataLayer.Setup;
 using StatChampDataLayer.StatChampDataObjects;
 using Xunit;
+using static Tests.FormDriver;
 
 namespace Tests
 {
@@ -40,28 +41,7 @@ namespace Tests
         /// <summary>Runs action while a timer hands every window it opens to answer.</summary>
         private void Answering(Action<Form> answer, Action action)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (form.Visible && handled.Add(form))
-                        {
-                            this.seen.Add(form.GetType().Name);
-                            form.BeginInvoke(new Action(() => answer(form)));
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            FormDriver.Answering(form => this.seen.Add(form.GetType().Name), answer, action);
         }
 
         private static void RunProgram()

@@ -18,6 +18,7 @@ using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
 using StatChampDataLayer.StatChampDataObjects.PlayerChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using Xunit;
+using static Tests.FormDriver;
 using Settings = LanviTec.Properties.Settings;
 
 namespace Tests
@@ -60,29 +61,10 @@ namespace Tests
             this.db.Dispose();
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>Runs action while a timer hands every window it opens to answer.</summary>
         private void Answering(Action<Form> answer, Action action)
         {
-            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        if (form.Visible && handled.Add(form))
-                        {
-                            this.seen.Add(form.Text);
-                            form.BeginInvoke(new Action(() => answer(form)));
-                        }
-                };
-                timer.Start();
-                action();
-            }
+            FormDriver.Answering(form => this.seen.Add(form.Text), answer, action);
         }
 
         /// <summary>Clicks a bar item or button of a window.</summary>
