@@ -86,22 +86,23 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A number box; EditValue is its decimal Value (null reads as 0).</summary>
-    public partial class SpinEdit : NumericUpDown
+    /// <summary>
+    /// What the number boxes share: EditValue is the decimal Value (null reads as 0), and a change
+    /// raises EditValueChanged on the box and on its Properties.
+    /// </summary>
+    public abstract partial class NumberEdit : NumericUpDown
     {
         internal const decimal Unbounded = 1000000000m;
         private bool announcing;
 
-        public SpinEdit()
+        protected NumberEdit()
         {
             this.Maximum = Unbounded;
             this.Minimum = -Unbounded;
-            this.Properties = new RepositoryItemSpinEdit { OwnerEdit = this };
         }
 
         public event EventHandler EditValueChanged;
 
-        public RepositoryItemSpinEdit Properties { get; }
         public SuperToolTip SuperTip { get; set; }
         public object StyleController { get; set; }
 
@@ -114,7 +115,15 @@ namespace DevExpress.XtraEditors
                 if (!this.announcing) this.ValidateEditText();
                 return this.Value;
             }
-            set { this.Value = Math.Min(this.Maximum, Math.Max(this.Minimum, value == null ? 0m : Convert.ToDecimal(value))); }
+            set { this.Value = this.ToValue(value == null ? 0m : Convert.ToDecimal(value)); }
+        }
+
+        protected abstract RepositoryItem EditProperties { get; }
+
+        /// <summary>The value that EditValue sets for number.</summary>
+        protected virtual decimal ToValue(decimal number)
+        {
+            return number;
         }
 
         protected override void OnValueChanged(EventArgs e)
@@ -122,39 +131,46 @@ namespace DevExpress.XtraEditors
             this.announcing = true;
             base.OnValueChanged(e);
             this.EditValueChanged?.Invoke(this, e);
-            this.Properties.RaiseEditValueChanged(e);
+            this.EditProperties.RaiseEditValueChanged(e);
             this.announcing = false;
         }
     }
 
-    /// <summary>A money/number box with two decimals; EditValue is its decimal Value.</summary>
-    public partial class CalcEdit : NumericUpDown
+    /// <summary>A number box; a value set through EditValue is kept within Minimum and Maximum.</summary>
+    public partial class SpinEdit : NumberEdit
+    {
+        public SpinEdit()
+        {
+            this.Properties = new RepositoryItemSpinEdit { OwnerEdit = this };
+        }
+
+        public RepositoryItemSpinEdit Properties { get; }
+
+        protected override RepositoryItem EditProperties
+        {
+            get { return this.Properties; }
+        }
+
+        protected override decimal ToValue(decimal number)
+        {
+            return Math.Min(this.Maximum, Math.Max(this.Minimum, number));
+        }
+    }
+
+    /// <summary>A money/number box with two decimals.</summary>
+    public partial class CalcEdit : NumberEdit
     {
         public CalcEdit()
         {
-            this.Maximum = SpinEdit.Unbounded;
-            this.Minimum = -SpinEdit.Unbounded;
             this.DecimalPlaces = 2;
             this.Properties = new RepositoryItemCalcEdit { OwnerEdit = this };
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemCalcEdit Properties { get; }
-        public SuperToolTip SuperTip { get; set; }
-        public object StyleController { get; set; }
 
-        public object EditValue
+        protected override RepositoryItem EditProperties
         {
-            get { return this.Value; }
-            set { this.Value = value == null ? 0m : Convert.ToDecimal(value); }
-        }
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            this.EditValueChanged?.Invoke(this, e);
-            this.Properties.RaiseEditValueChanged(e);
+            get { return this.Properties; }
         }
     }
 

@@ -42,13 +42,13 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue
         {
             get { return this.maxValue; }
-            set { this.maxValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Maximum = value != 0 ? value : SpinEdit.Unbounded; }
+            set { this.maxValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Maximum = value != 0 ? value : NumberEdit.Unbounded; }
         }
 
         public decimal MinValue
         {
             get { return this.minValue; }
-            set { this.minValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Minimum = value != 0 ? value : -SpinEdit.Unbounded; }
+            set { this.minValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Minimum = value != 0 ? value : -NumberEdit.Unbounded; }
         }
     }
 
