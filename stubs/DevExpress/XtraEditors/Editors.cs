@@ -174,8 +174,41 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>
+    /// What the date and time pickers share: EditValue is the date (a value that is no DateTime is
+    /// ignored, one outside MinDate and MaxDate is brought within), and a change raises
+    /// EditValueChanged on the picker and on its Properties.
+    /// </summary>
+    public abstract partial class DateTimeEdit : DateTimePicker
+    {
+        public event EventHandler EditValueChanged;
+
+        public SuperToolTip SuperTip { get; set; }
+        public object StyleController { get; set; }
+
+        public object EditValue
+        {
+            get { return this.Value; }
+            set { if (value is DateTime) this.SetDate((DateTime)value); }
+        }
+
+        protected abstract RepositoryItem EditProperties { get; }
+
+        protected void SetDate(DateTime value)
+        {
+            this.Value = value < this.MinDate ? this.MinDate : value > this.MaxDate ? this.MaxDate : value;
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            base.OnValueChanged(e);
+            this.EditValueChanged?.Invoke(this, e);
+            this.EditProperties.RaiseEditValueChanged(e);
+        }
+    }
+
     /// <summary>A date picker; EditValue and DateTime are its date.</summary>
-    public partial class DateEdit : DateTimePicker
+    public partial class DateEdit : DateTimeEdit
     {
         public DateEdit()
         {
@@ -183,34 +216,22 @@ namespace DevExpress.XtraEditors
             this.Properties = new RepositoryItemDateEdit { OwnerEdit = this };
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemDateEdit Properties { get; }
-        public SuperToolTip SuperTip { get; set; }
-        public object StyleController { get; set; }
 
-        public object EditValue
+        protected override RepositoryItem EditProperties
         {
-            get { return this.Value; }
-            set { if (value is DateTime) this.DateTime = (DateTime)value; }
+            get { return this.Properties; }
         }
 
         public DateTime DateTime
         {
             get { return this.Value; }
-            set { this.Value = value < this.MinDate ? this.MinDate : value > this.MaxDate ? this.MaxDate : value; }
-        }
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            this.EditValueChanged?.Invoke(this, e);
-            this.Properties.RaiseEditValueChanged(e);
+            set { this.SetDate(value); }
         }
     }
 
     /// <summary>A time picker; EditValue and Time are its date and time.</summary>
-    public partial class TimeEdit : DateTimePicker
+    public partial class TimeEdit : DateTimeEdit
     {
         public TimeEdit()
         {
@@ -219,29 +240,17 @@ namespace DevExpress.XtraEditors
             this.Properties = new RepositoryItemTimeEdit { OwnerEdit = this };
         }
 
-        public event EventHandler EditValueChanged;
-
         public RepositoryItemTimeEdit Properties { get; }
-        public SuperToolTip SuperTip { get; set; }
-        public object StyleController { get; set; }
 
-        public object EditValue
+        protected override RepositoryItem EditProperties
         {
-            get { return this.Value; }
-            set { if (value is DateTime) this.Time = (DateTime)value; }
+            get { return this.Properties; }
         }
 
         public DateTime Time
         {
             get { return this.Value; }
-            set { this.Value = value < this.MinDate ? this.MinDate : value > this.MaxDate ? this.MaxDate : value; }
-        }
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            this.EditValueChanged?.Invoke(this, e);
-            this.Properties.RaiseEditValueChanged(e);
+            set { this.SetDate(value); }
         }
     }
 
