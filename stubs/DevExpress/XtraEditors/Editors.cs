@@ -126,6 +126,13 @@ namespace DevExpress.XtraEditors
             return number;
         }
 
+        protected override void OnLostFocus(EventArgs e)
+        {
+            // Mono takes a typed number only on Enter; leaving the box takes it too.
+            this.ValidateEditText();
+            base.OnLostFocus(e);
+        }
+
         protected override void OnValueChanged(EventArgs e)
         {
             this.announcing = true;
