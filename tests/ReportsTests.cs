@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.Reflection;
 using DevExpress.Xpo;
+using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
+using LanviTec.CustomComponents.Scorebook;
+using LanviTec.Forms.GameEntry.Scorebook;
 using LanviTec.Reporting.Common;
 using LanviTec.Reporting.Players.StatisticsReports.BasicStatisticsByPlayer;
 using LanviTec.Reporting.Players.StatisticsReports.CountBasedStatistics;
@@ -20,6 +24,7 @@ using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 using StatChampDataLayer.StatChampDataObjects.TeamChildren;
 using Xunit;
+using static Tests.FormDriver;
 using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 
 namespace Tests
@@ -123,8 +128,84 @@ namespace Tests
         private static List<string> Rows(XtraReport report)
         {
             report.CreateDocument();
-            return report.PrintingSystem.Pages.SelectMany(p => p.Bricks.Where(b => !string.IsNullOrEmpty(b.Text) && b.Info == null)
+            return Rows(report.PrintingSystem, false);
+        }
+
+        /// <summary>The rows of the pages, the page number and date among them if asked.</summary>
+        private static List<string> Rows(PrintingSystem ps, bool pageInfo)
+        {
+            return ps.Pages.SelectMany(p => p.Bricks.Where(b => !string.IsNullOrEmpty(b.Text) && (pageInfo || b.Info == null))
                 .GroupBy(b => b.Rect.Top).OrderBy(g => g.Key).Select(g => string.Join("|", g.OrderBy(b => b.Rect.Left).Select(b => b.Text)))).ToList();
+        }
+
+        /// <summary>
+        /// A game scored in the scorebook and finalized. Top of the first, the Hawks against the
+        /// Bears' pitcher: the first batter singles after a ball, a strike and a foul (the pitch
+        /// buttons and the pitch zone), the second flies out to the center fielder, the third
+        /// homers, the fourth walks, the fifth and sixth strike out. The statistics panel is shown
+        /// the Bears' pitcher and center fielder, which makes their game records as it does the
+        /// batters'. The Bears win, their pitcher the winner.
+        /// </summary>
+        private static void ScoreAGame()
+        {
+            var scorebook = new ScorebookWindowTests();
+            scorebook.Seed();
+            ClassicGameEditor editor = scorebook.OpenNewGame();
+            ScorebookWindowTests.Select(editor, 1, 1);
+            PitchDispersionControl zone = Field<PitchDispersionControl>(editor, "pitchDispersionControl1");
+            foreach (string button in new[] { "ballButton", "strikeButton", "foulButton" })
+            {
+                Field<CheckButton>(editor, button).Checked = true;
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zone, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 40, 40, 0) });
+            }
+            ScorebookWindowTests.Click(editor, "reachedBySingleButton");
+            ScorebookWindowTests.Select(editor, 2, 1);
+            Answering(form => { }, form =>
+            {
+                ComboBox putout = form.Controls.OfType<ComboBox>().First();
+                putout.SelectedItem = putout.Items.Cast<object>().First(i => i.ToString().StartsWith("CF"));
+                ((Button)form.AcceptButton).PerformClick();
+            }, () => ScorebookWindowTests.Click(editor, "fliedOutButton"));
+            string[] outcomes = { "reachedByHomeRunButton", "reachedByWalkButton", "struckOutSwingingButton", "struckOutLookingButton" };
+            for (int slot = 3; slot <= 6; slot++)
+            {
+                ScorebookWindowTests.Select(editor, slot, 1);
+                ScorebookWindowTests.Click(editor, outcomes[slot - 3]);
+            }
+            InGameStatisticsEditor stats = Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1");
+            stats.homeTeamCheckEdit.Checked = true;
+            stats.SelectPlayer(ScorebookGlobals.HomeRoster.RosterMembers[0].PlayerOid);
+            stats.SelectPlayer(ScorebookGlobals.HomeRoster.RosterMembers[7].PlayerOid);
+            Answering(form => { }, form =>
+            {
+                Field<CheckBox>(form, "homeTeamButton").Checked = true;
+                ComboBoxEdit winner = Field<ComboBoxEdit>(form, "winningPitcherBox");
+                winner.EditValue = winner.Properties.Items[0];
+                Field<Button>(form, "okBut").PerformClick();
+            }, () => ScorebookWindowTests.Click(editor, "finalizeGameButton"));
+            editor.Close();
+        }
+
+        /// <summary>
+        /// The rows of the preview that the report's form, opened as the reports pane opens it,
+        /// shows for its first season and the choices choose makes.
+        /// </summary>
+        private static List<string> Preview(StatisticsReportForm form, bool pageInfo = false, System.Action choose = null)
+        {
+            using (var uow = new UnitOfWork())
+            using (form)
+            {
+                form.SetUnitOfWork(uow);
+                Answering(opened => { }, opened =>
+                {
+                    if (opened != form)
+                        return;
+                    choose?.Invoke();
+                    form.previewButton.PerformClick();
+                }, () => form.ShowDialog());
+                using (PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last())
+                    return Rows(Field<PrintingSystem>(preview, "ps"), pageInfo);
+            }
         }
 
         [Fact]
@@ -278,6 +359,67 @@ namespace Tests
                 batting.CreateDocument();
                 Assert.Single(batting.PrintingSystem.Pages);
                 Assert.Equal("Career Batting Statistics for All Players", Rows(batting)[0]);
+            }
+        }
+            [Fact]
+        public void BattingReportsShowABattersSingleAndHisTeamsSumAfterAScoredGame()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Batting });
+                Assert.Contains(rows, r => r.EndsWith("|Hawks 1|Hawks|1|1|0|1|0|0|0|1|0|0|0|0|0|1.000|1.000|1.000|2.000"));
+                Assert.Contains(rows, r => r.EndsWith("|Hawks 3|Hawks|1|1|1|1|0|0|1|4|0|0|0|0|0|1.000|1.000|4.000|5.000"));
+
+                // Six batters: 5 AB (the walk is none), 1 run, a single and a homer (5 bases), a walk, two strikeouts.
+                rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Batting });
+                Assert.Contains("1|Hawks|1|5|1|2|0|0|1|5|0|1|2|0|0|.400|.500|1.000|1.500", rows);
+            }
+        }
+
+        [Fact]
+        public void PitchingReportsListTheWinningPitcherWithTheGamesFigures()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                // Three outs make one inning; a single and a homer, a walk, two strikeouts: 18 K/9, WHIP 3.
+                List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Pitching });
+                Assert.Equal("1|Bears 10|Bears|1|1|1|0|0|2|0|1|2|18.00|3.00|.00", rows[2]);
+                Assert.Equal(3, rows.Count - 1);
+
+                // The team line adds the run and the homer given up and three pitches in one start.
+                rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Pitching });
+                Assert.Contains("2|Bears|1|1|1|0|0|2|0|1|1|1|2|18.00|3.00|3.00|.000", rows);
+            }
+        }
+
+        [Fact]
+        public void PlayerFieldingShowsThePutoutOfAFlyOut()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Fielding });
+                Assert.Equal("1|Bears 17|Bears|1|1|1|0|0|0|0|0|1.000", rows[2]);
+            }
+        }
+
+        [Fact]
+        public void AReportForATeamWithNoGamesPrintsItsHeaderAndNoFigures()
+        {
+            using (new TempDatabase())
+            {
+                var scorebook = new ScorebookWindowTests();
+                scorebook.Seed();
+                scorebook.Team("Owls", 18);
+                var form = new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Pitching };
+                List<string> rows = Preview(form, false, () =>
+                {
+                    form.teamBox.Checked = true;
+                    form.filterObjectBox.SelectedItem = form.filterObjectBox.Items.Cast<Team>().First(t => t.Name == "Owls");
+                });
+                Assert.Equal(new[] { "2026 Pitching Statistics for Owls", "RK|Name|Team|G|IP|W|L|Sv|H|ER|BB|SO|K/9|WHIP|ERA", "Printed with StatChamp for Baseball" }, rows);
             }
         }
     }

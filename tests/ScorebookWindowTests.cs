@@ -34,7 +34,7 @@ namespace Tests
         private Team bears;
 
         /// <summary>A season and two teams of nine with rosters and season records.</summary>
-        private void Seed()
+        internal void Seed()
         {
             Session s = Session.DefaultSession;
             this.season = new Season(s) { Name = "2026" };
@@ -43,7 +43,7 @@ namespace Tests
             this.bears = this.Team("Bears", 9);
         }
 
-        private Team Team(string name, int first)
+        internal Team Team(string name, int first)
         {
             Session s = Session.DefaultSession;
             Team team = new Team(s) { Name = name };
@@ -62,13 +62,13 @@ namespace Tests
             return team;
         }
 
-        private static void Click(ClassicGameEditor editor, string item)
+        internal static void Click(ClassicGameEditor editor, string item)
         {
             Field<BarItem>(editor, item).PerformClick();
         }
 
         /// <summary>Selects the plate appearance of a batting slot in an inning, as a click on its cell does.</summary>
-        private static void Select(ClassicGameEditor editor, int slot, int inning)
+        internal static void Select(ClassicGameEditor editor, int slot, int inning)
         {
             ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
             AtbatControl cell = grid.Controls.OfType<AtbatControl>().First(c => c.RowIndex == slot && c.Inning.InningNumber == inning && c.InningExtension == 0);
@@ -76,7 +76,7 @@ namespace Tests
         }
 
         /// <summary>Opens a new game without the prompts that ask before each plate appearance and pitch.</summary>
-        private ClassicGameEditor OpenNewGame()
+        internal ClassicGameEditor OpenNewGame()
         {
             int id = GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears);
             ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);

@@ -350,6 +350,11 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
             // result.
             s.TotalPitches = (TotalPitches < prev.TotalPitches) ? prev.TotalPitches : totalPitches;
             s.InplayPitches = (inplayPitches < prev.InplayPitches) ? prev.InplayPitches : inplayPitches;
+            // Runs and homeruns given up and the start are not kept on this record, so the game's
+            // own figures stand.
+            s.PitchingRunsGivenUp = prev.PitchingRunsGivenUp;
+            s.PitchingHRGivenUp = prev.PitchingHRGivenUp;
+            s.GamesStarted = prev.GamesStarted;
 
             if (prev != null)
             {

@@ -67,7 +67,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.PlayerFielding
                 case 2: return seasonOid > 0 ? players[s.FielderOid].GetPlaysForString(seasonOid) : "";
                 case 3: return s.GamesPlayed.ToString();
                 case 4: return s.TotalChances.ToString();
-                case 5: return (s.Putouts + s.UAPutouts).ToString();
+                case 5: return s.Putouts.ToString();
                 case 6: return s.Assists.ToString();
                 case 7: return s.Errors.ToString();
                 case 8: return s.PassedBalls.ToString();

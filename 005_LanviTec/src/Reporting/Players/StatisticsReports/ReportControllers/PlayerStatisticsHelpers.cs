@@ -6,8 +6,10 @@ using StatChampDataLayer.StatChampDataObjects.GameChildren;
 namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
 {
     /// <summary>
-    /// Adds up a player's statistics from the games stored for him. A season Oid of -1 (or any
-    /// non-positive one) takes every season, a team Oid of -1 every team.
+    /// Adds up a player's statistics from the games stored for him, each game's record merged with
+    /// what the game works out from its plate appearances (TransferToHittingStatsEX and
+    /// TransferToFieldingStatsEX). A season Oid of -1 (or any non-positive one) takes every season,
+    /// a team Oid of -1 every team.
     /// </summary>
     public static class PlayerStatisticsHelpers
     {
@@ -30,7 +32,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
                 {
                     if (Counts(gameStats.Game, seasonOid, teamOid))
                     {
-                        Add(stats, gameStats);
+                        Add(stats, gameStats.TransferToHittingStatsEX());
                         stats.GamesPlayedIn++;
                     }
                 }
@@ -54,7 +56,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
                     Game game = gameStats.Game;
                     if (Counts(game, seasonOid, teamOid))
                     {
-                        Add(stats, gameStats);
+                        Add(stats, gameStats.TransferToFieldingStatsEX());
                         stats.GamesPlayed++;
                         if (game.WinningPitcherOid == playerOid)
                             stats.PitchingWins++;

@@ -58,7 +58,7 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamFielding
                 case 1: return teamNames[s.TeamOid];
                 case 2: return s.GamesPlayed.ToString();
                 case 3: return s.TotalChances.ToString();
-                case 4: return (s.Putouts + s.UAPutouts).ToString();
+                case 4: return s.Putouts.ToString();
                 case 5: return s.Assists.ToString();
                 case 6: return s.Errors.ToString();
                 case 7: return s.PassedBalls.ToString();
