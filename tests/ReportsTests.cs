@@ -378,7 +378,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PitchingReportsListTheWinningPitcherWithTheGamesFigures()
+        public void PitchingReportsListTheWinningPitcherWithTheGamesFiguresAndPrintPageAndDateOnce()
         {
             using (new TempDatabase())
             {
@@ -389,8 +389,10 @@ namespace Tests
                 Assert.Equal(3, rows.Count - 1);
 
                 // The team line adds the run and the homer given up and three pitches in one start.
-                rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Pitching });
+                rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Pitching }, true);
                 Assert.Contains("2|Bears|1|1|1|0|0|2|0|1|1|1|2|18.00|3.00|3.00|.000", rows);
+                Assert.Single(rows, r => r.Contains("Page :"));
+                Assert.Single(rows, r => r.Contains("Date & Time:"));
             }
         }
 

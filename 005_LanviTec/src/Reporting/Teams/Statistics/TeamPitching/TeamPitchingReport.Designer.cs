@@ -324,7 +324,6 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
             // 
             this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrPageInfo4, 
-            this.xrPageInfo3, 
             this.reportTitleLabel, 
             this.xrTable1}) ;
             this.PageHeader.Height = 83;
@@ -557,8 +556,7 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
             // 
             this.PageFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
             this.xrPageInfo2, 
-            this.xrLabel5, 
-            this.xrPageInfo1}) ;
+            this.xrLabel5}) ;
             this.PageFooter.Height = 52;
             this.PageFooter.Name = "PageFooter";
             // 
