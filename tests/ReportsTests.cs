@@ -408,6 +408,19 @@ namespace Tests
         }
 
         [Fact]
+        public void CountBasedHittingShowsThePitchesRecordedWithTheBallStrikeAndFoulButtons()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                // A ball, a strike and a foul make 1-2; the single then came on the next pitch.
+                List<string> rows = Preview(new CountBasedPlayerHittingStatisticsForm());
+                Assert.Equal("Hawks 1|1-2|1|1|0|0|0|0|0|1.000|1.000", rows[2]);
+                Assert.Equal(3, rows.Count - 1);
+            }
+        }
+
+        [Fact]
         public void AReportForATeamWithNoGamesPrintsItsHeaderAndNoFigures()
         {
             using (new TempDatabase())

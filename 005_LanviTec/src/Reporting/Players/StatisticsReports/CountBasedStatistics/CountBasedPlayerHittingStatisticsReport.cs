@@ -9,9 +9,10 @@ using static StatChampDataLayer.StatChampDataObjects.CommonEnumerations;
 namespace LanviTec.Reporting.Players.StatisticsReports.CountBasedStatistics
 {
     /// <summary>
-    /// Each player's at-bats grouped by the count ("balls-strikes") before their last pitch, one
-    /// row per player and count, for a season or (season -1) the career. A fourth ball is a walk,
-    /// a third strike a strikeout; every other at-bat counts as an at-bat, its hit by type.
+    /// Each player's at-bats grouped by the count ("balls-strikes") before the pitch that ended
+    /// them, one row per player and count, for a season or (season -1) the career. A fourth ball
+    /// is a walk, a third strike a strikeout; every other at-bat counts as an at-bat, its hit by
+    /// type.
     /// </summary>
     public class CountBasedPlayerHittingStatisticsReport : StatisticsTableReport
     {
@@ -60,9 +61,16 @@ namespace LanviTec.Reporting.Players.StatisticsReports.CountBasedStatistics
             if (atBat.Pitches.Count == 0)
                 return;
             int balls = 0, strikes = 0;
-            for (int i = 0; i < atBat.Pitches.Count - 1; i++)
+            PitchTypes last = atBat.Pitches[atBat.Pitches.Count - 1].PitchType;
+            bool ended = false;
+            for (int i = 0; i < atBat.Pitches.Count; i++)
             {
                 PitchTypes type = atBat.Pitches[i].PitchType;
+                // The last pitch is not part of the count when it ended the plate appearance.
+                ended = i == atBat.Pitches.Count - 1 && (type == PitchTypes.InPlay
+                    || (type == PitchTypes.Ball && balls >= 3) || (type == PitchTypes.Strike && strikes >= 2));
+                if (ended)
+                    break;
                 if (type == PitchTypes.Ball)
                     balls++;
                 else if (type == PitchTypes.Strike || (type == PitchTypes.Foul && strikes < 2))
@@ -79,17 +87,16 @@ namespace LanviTec.Reporting.Players.StatisticsReports.CountBasedStatistics
                 stats.CountName = name;
                 counts.Add(name, stats);
             }
-            PitchTypes last = atBat.Pitches[atBat.Pitches.Count - 1].PitchType;
-            if (last == PitchTypes.Ball && balls == 3)
+            if (ended && last == PitchTypes.Ball)
             {
                 stats.Walks++;
                 return;
             }
             stats.TotalAtBats++;
-            if (last == PitchTypes.Strike && strikes == 2)
+            if (ended && last == PitchTypes.Strike)
                 stats.Strikeouts++;
             Hit hit = atBat.Outcome == null ? null : atBat.Outcome.HitDescriptor;
-            if (hit == null || last != PitchTypes.InPlay)
+            if (hit == null)
                 return;
             switch (hit.HitType)
             {
