@@ -1779,6 +1779,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     }
 
                     this.RefreshUndoRedoButtons();
+                    this.UpdateBoxScoreData();
 
                     if (inning >= 0 && ext >= 0)
                     {
@@ -1867,6 +1868,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     }
 
                     this.RefreshUndoRedoButtons();
+                    this.UpdateBoxScoreData();
                 }
             }
         }
