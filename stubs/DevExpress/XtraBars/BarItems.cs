@@ -152,7 +152,7 @@ namespace DevExpress.XtraBars
             }
             if (this.Edit is RepositoryItemPictureEdit)
             {
-                return new ToolStripLabel { AutoSize = true };
+                return new ToolStripLabel { AutoSize = true, ImageScaling = ToolStripItemImageScaling.None };
             }
             if (combo == null)
             {
@@ -229,6 +229,8 @@ namespace DevExpress.XtraBars
             else if (this.Edit is RepositoryItemPictureEdit)
             {
                 view.Image = this.editValue as Image;
+                // A group is as wide as its items were when added; a picture set later widens it.
+                (view.Owner?.Parent as DevExpress.XtraBars.Ribbon.RibbonPageGroup)?.FitItems();
             }
             else if (view.Text != Convert.ToString(this.editValue))
             {

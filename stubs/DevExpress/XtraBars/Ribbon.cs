@@ -120,7 +120,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>
         /// As wide as its items; a long group of editors stands in two rows, as a ribbon stacks its editors.
         /// </summary>
-        private void FitItems()
+        internal void FitItems()
         {
             int width = 0;
             int editors = 0;
