@@ -199,6 +199,106 @@ namespace Tests
             }
         }
 
+        /// <summary>Answers the base advancement dialog with the reason at that position of its list.</summary>
+        private static Action<Form> Reason(int position)
+        {
+            return form =>
+            {
+                Field<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = position;
+                Field<DevExpress.XtraEditors.SimpleButton>(form, "okBut").PerformClick();
+            };
+        }
+
+        [Fact]
+        public void RunnersMovedOnScoreRunsAndTheBattersWhosePlayScoredThemAreCreditedWithRunsBattedIn()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                Action<Form> batterHit = Reason(3);
+                Select(editor, 1, 1);
+                Click(editor, "reachedBySingleButton");
+                Select(editor, 2, 1);
+                Click(editor, "reachedByDoubleButton");
+                // The runner from first scores on the double in two moves.
+                Select(editor, 1, 1);
+                Answering(batterHit, () => Click(editor, "advanceRunnerToThirdButton"));
+                Answering(batterHit, () => Click(editor, "advanceRunnerHomeButton"));
+                Select(editor, 3, 1);
+                Click(editor, "reachedByHomeRunButton");
+                Select(editor, 2, 1);
+                Answering(batterHit, () => Click(editor, "advanceRunnerHomeButton"));
+
+                Func<int[]> rbis = () => ScorebookGlobals.CurrentGame.Innings[0].AtBats.Cast<AtBatEX>().OrderBy(a => a.OrderIndex).Select(a => a.Outcome.RBICredited).ToArray();
+                BarItem score = Field<BarItem>(editor, "currentScoreLabel");
+                Assert.Equal("Hawks 3, Bears 0", score.Caption);
+                Assert.Equal(3, ScorebookGlobals.CurrentGame.Innings[0].GetInningRuns(true));
+                Assert.Equal(new[] { 0, 1, 2 }, rbis());
+
+                // Undo takes back the last move, its run and its run batted in.
+                Click(editor, "undoButton");
+                Assert.Equal("Hawks 2, Bears 0", score.Caption);
+                Assert.Equal(new[] { 0, 1, 1 }, rbis());
+                Click(editor, "redoButton");
+                Click(editor, "saveGameApplicationButton");
+                editor.Close();
+
+                GameEX stored = Stored(editor.EditOid);
+                Assert.Equal(3, stored.GetRuns(true));
+                Assert.Equal(new[] { 1, 2 }, new[] { 1, 2 }.Select(i => stored.GetPlayerHittingStats(ScorebookGlobals.AwayRoster.RosterMembers[i].PlayerOid).RBIs).ToArray());
+                Assert.Equal(BaseTypes.Home, stored.Innings[0].AtBats.Cast<AtBatEX>().First(a => a.OrderIndex == 1).Outcome.BaseReached);
+
+                GameLink sheet = new GameLink { NonPersistentGame = stored };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheet);
+                document.CreateDocument();
+                Assert.Contains("R:3", document.PrintingSystem.Pages[0].Bricks.Select(b => b.Text));
+                // The score sheet's cells of the first inning, one per batter: the leg from third
+                // to home is drawn in black for the three who scored, not for the fourth.
+                List<System.Drawing.Bitmap> cells = document.PrintingSystem.Pages[0].Bricks.Where(b => b.Image != null).Select(b => (System.Drawing.Bitmap)b.Image).ToList();
+                Assert.Equal(new[] { true, true, true, false }, cells.Take(4).Select(c => c.GetPixel(64, 81).GetBrightness() < 0.2f).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ABatterWhoMadeAnOutIsNotMovedOnAndARunOnAWildPitchCreditsNoRunBattedIn()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                Select(editor, 1, 1);
+                Click(editor, "reachedByWalkButton");
+                Select(editor, 2, 1);
+                Click(editor, "struckOutSwingingButton");
+                // The harmless mistake: the batter who struck out is told he is not on base.
+                List<string> told = new List<string>();
+                Answering(form =>
+                {
+                    told.Add(form.Text);
+                    form.DialogResult = DialogResult.OK;
+                }, () => Click(editor, "advanceRunnerHomeButton"));
+                Assert.Equal(new[] { "Advance Runner" }, told);
+                InningEX inning = ScorebookGlobals.CurrentGame.Innings[0];
+                Assert.Equal(0, inning.GetInningRuns(true));
+
+                Select(editor, 1, 1);
+                Answering(Reason(8), () => Click(editor, "advanceRunnerHomeButton"));
+                inning = ScorebookGlobals.CurrentGame.Innings[0];
+                Assert.Equal(1, inning.GetInningRuns(true));
+                Assert.All(inning.AtBats.Cast<AtBatEX>(), a => Assert.Equal(0, a.Outcome.RBICredited));
+                AtBatOutcomeEX runner = inning.AtBats.Cast<AtBatEX>().First(a => a.OrderIndex == 1).Outcome;
+                Assert.Equal(AdvancementReasons.WildPitch, runner.ThirdToHomeAdvancement.AdvancementReason);
+
+                // Taken back, he stands on third again and the run is gone.
+                Click(editor, "takeBackAdvanceButton");
+                Assert.Equal(new object[] { 0, BaseTypes.Third, null }, new object[] { inning.GetInningRuns(true), runner.BaseReached, runner.ThirdToHomeAdvancement });
+                editor.SavedGame = true;
+                editor.Close();
+            }
+        }
+
         [Fact]
         public void FinalizingAdjustsTheTeamRecordsAndRefinalizingReversesTheOldResult()
         {

@@ -15,8 +15,9 @@ namespace LanviTec.CustomComponents.Scorebook
     /// The selected plate appearance, large and editable: how the batter reached base or got out,
     /// bunt and infield hit, hitting side, the ball and strike counts, the hit location chosen by
     /// clicking on the field (with the batter's earlier hit locations as a heat map or as lines),
-    /// the putout and assist of an out, clearing and deleting it, and marking the last one of the
-    /// inning. Every change is an undo step (UndoEventAdded) and the score is kept (GameScoreChanged).
+    /// the putout and assist of an out, clearing and deleting it, marking the last one of the
+    /// inning, and moving its runner on base by base. Every change is an undo step (UndoEventAdded)
+    /// and the score is kept (GameScoreChanged).
     /// </summary>
     public class EditableAtbatControl : XtraUserControl
     {
@@ -168,10 +169,7 @@ namespace LanviTec.CustomComponents.Scorebook
 
             AtBatOutcomeEX outcome = this.currentAtBat.Outcome;
             ClearOut(outcome);
-            outcome.HomeToFirstAdvancement = null;
-            outcome.HitDescriptor = null;
-            outcome.BaseReached = CommonEnumerations.BaseTypes.Undefined;
-            outcome.PlayerScored = false;
+            this.ClearBatterReached(outcome);
 
             if (reason != CommonEnumerations.AdvancementReasons.Undefined)
             {
@@ -198,6 +196,8 @@ namespace LanviTec.CustomComponents.Scorebook
                     case CommonEnumerations.HitTypes.Homerun:
                         outcome.BaseReached = CommonEnumerations.BaseTypes.Home;
                         outcome.PlayerScored = true;
+                        // The batter drove in his own run.
+                        outcome.RBICredited++;
                         break;
                     default:
                         outcome.BaseReached = CommonEnumerations.BaseTypes.First;
@@ -229,10 +229,7 @@ namespace LanviTec.CustomComponents.Scorebook
             }
 
             int outNumber = outcome.OutNumber > 0 ? outcome.OutNumber : outs + 1;
-            outcome.HitDescriptor = null;
-            outcome.HomeToFirstAdvancement = null;
-            outcome.BaseReached = CommonEnumerations.BaseTypes.Undefined;
-            outcome.PlayerScored = false;
+            this.ClearBatterReached(outcome);
             outcome.OutDescriptor = new OutEX();
             outcome.OutDescriptor.OutType = outType;
             outcome.OutDescriptor.OutNumber = outNumber;
@@ -287,6 +284,30 @@ namespace LanviTec.CustomComponents.Scorebook
             return outs;
         }
 
+        /// <summary>
+        /// Drops how the batter reached and every later move of his on the bases, with the runs
+        /// batted in they credited (a home run's own run among them).
+        /// </summary>
+        private void ClearBatterReached(AtBatOutcomeEX outcome)
+        {
+            while (this.TakeBackMove(outcome))
+            {
+            }
+            if (IsHomerun(outcome) && outcome.RBICredited > 0)
+            {
+                outcome.RBICredited--;
+            }
+            outcome.HomeToFirstAdvancement = null;
+            outcome.HitDescriptor = null;
+            outcome.BaseReached = CommonEnumerations.BaseTypes.Undefined;
+            outcome.PlayerScored = false;
+        }
+
+        private static bool IsHomerun(AtBatOutcomeEX outcome)
+        {
+            return outcome.HitDescriptor != null && outcome.HitDescriptor.HitType == CommonEnumerations.HitTypes.Homerun;
+        }
+
         private static void ClearOut(AtBatOutcomeEX outcome)
         {
             outcome.OutDescriptor = null;
@@ -321,10 +342,7 @@ namespace LanviTec.CustomComponents.Scorebook
         {
             if (this.currentAtBat != null)
             {
-                this.currentAtBat.Outcome.HomeToFirstAdvancement = null;
-                this.currentAtBat.Outcome.HitDescriptor = null;
-                this.currentAtBat.Outcome.BaseReached = CommonEnumerations.BaseTypes.Undefined;
-                this.currentAtBat.Outcome.PlayerScored = false;
+                this.ClearBatterReached(this.currentAtBat.Outcome);
                 this.AddUndoStep("Did Not Reach", this.BatterName() + " did not reach base", false);
             }
         }
@@ -333,6 +351,10 @@ namespace LanviTec.CustomComponents.Scorebook
         {
             if (this.currentAtBat != null && this.currentAtBat.Outcome.HitDescriptor != null)
             {
+                if (IsHomerun(this.currentAtBat.Outcome) && this.currentAtBat.Outcome.RBICredited > 0)
+                {
+                    this.currentAtBat.Outcome.RBICredited--;
+                }
                 this.currentAtBat.Outcome.HitDescriptor = null;
                 this.AddUndoStep("Cleared Hit", "Cleared the hit of " + this.BatterName(), false);
             }
@@ -430,6 +452,222 @@ namespace LanviTec.CustomComponents.Scorebook
             {
                 this.currentAtBat.HittingSide = side;
                 this.AddUndoStep("Hitting Side", this.BatterName() + " hit from the " + side.ToString().ToLower() + " side", false);
+            }
+        }
+
+        #endregion
+
+        #region Runners
+
+        /// <summary>
+        /// The runner of the selected plate appearance moves on from the base he holds to the base
+        /// given (Second, Third or Home) for the reason asked through baseAdvancementReasonForm.
+        /// Each base passed gets its advancement, naming the batter at the plate. Reaching home
+        /// scores the run and, when the reason is the batter's play, credits that batter's plate
+        /// appearance with a run batted in. False (and no change) when the runner is not on base,
+        /// is already there or the scorer cancels.
+        /// </summary>
+        public bool AdvanceRunner(CommonEnumerations.BaseTypes toBase)
+        {
+            if (this.currentAtBat == null)
+            {
+                return false;
+            }
+
+            AtBatOutcomeEX outcome = this.currentAtBat.Outcome;
+            if (outcome.OutNumber > 0 || outcome.BaseReached == CommonEnumerations.BaseTypes.Undefined || outcome.BaseReached == CommonEnumerations.BaseTypes.Home)
+            {
+                XtraMessageBox.Show(this.BatterName() + " is not on base.", "Advance Runner", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+            if (toBase <= outcome.BaseReached)
+            {
+                XtraMessageBox.Show(this.BatterName() + " is already on " + outcome.BaseReached.ToString().ToLower() + ".", "Advance Runner", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            CommonEnumerations.AdvancementReasons reason;
+            using (LanviTec.Forms.GameEntry.Scorebook.baseAdvancementReasonForm form = new LanviTec.Forms.GameEntry.Scorebook.baseAdvancementReasonForm())
+            {
+                if (form.ShowDialog(this) != DialogResult.OK)
+                {
+                    return false;
+                }
+                reason = form.Advancement;
+            }
+
+            AtBatEX batter = this.BatterAtThePlate();
+            for (CommonEnumerations.BaseTypes reached = outcome.BaseReached + 1; reached <= toBase; reached++)
+            {
+                BaseAdvancementEX advancement = new BaseAdvancementEX();
+                advancement.BatterOid = batter == null ? -1 : batter.PlayerOid;
+                advancement.AdvancementReason = reason;
+                advancement.DestinationBase = reached;
+                SetAdvancement(outcome, reached, advancement);
+            }
+            outcome.BaseReached = toBase;
+
+            if (toBase == CommonEnumerations.BaseTypes.Home)
+            {
+                outcome.PlayerScored = true;
+                if (batter != null && CreditsRunBattedIn(reason))
+                {
+                    batter.Outcome.RBICredited++;
+                }
+            }
+
+            this.RedrawScorecard();
+            this.AddUndoStep("Runner Advanced", this.BatterName() + " advanced to " + toBase.ToString().ToLower() + " (" + CommonEnumerations.GetAdvancementDescription(reason) + ")", false);
+            return true;
+        }
+
+        /// <summary>
+        /// Takes back the runner's last base gained after his own plate appearance; a run taken
+        /// back takes back the run batted in it credited. False when he made no such move.
+        /// </summary>
+        public bool TakeBackAdvance()
+        {
+            if (this.currentAtBat == null || !this.TakeBackMove(this.currentAtBat.Outcome))
+            {
+                return false;
+            }
+
+            this.RedrawScorecard();
+            this.AddUndoStep("Advance Taken Back", this.BatterName() + " back to " + this.currentAtBat.Outcome.BaseReached.ToString().ToLower(), false);
+            return true;
+        }
+
+        private bool TakeBackMove(AtBatOutcomeEX outcome)
+        {
+            BaseAdvancementEX advancement = GetAdvancement(outcome, outcome.BaseReached);
+            if (advancement == null)
+            {
+                return false;
+            }
+
+            if (outcome.BaseReached == CommonEnumerations.BaseTypes.Home)
+            {
+                outcome.PlayerScored = false;
+                AtBatEX batter = null;
+                foreach (AtBatEX atbat in this.HalfInningAtBats())
+                {
+                    if (atbat.PlayerOid == advancement.BatterOid && atbat.Outcome.RBICredited > 0)
+                    {
+                        batter = atbat;
+                    }
+                }
+                if (batter != null && CreditsRunBattedIn(advancement.AdvancementReason))
+                {
+                    batter.Outcome.RBICredited--;
+                }
+            }
+
+            SetAdvancement(outcome, outcome.BaseReached, null);
+            outcome.BaseReached--;
+            return true;
+        }
+
+        /// <summary>
+        /// A run scored for one of these reasons is batted in by the batter; one scored on a stolen
+        /// base, a wild pitch, a passed ball, a balk, an error, a throw or a dropped third strike
+        /// is not.
+        /// </summary>
+        private static bool CreditsRunBattedIn(CommonEnumerations.AdvancementReasons reason)
+        {
+            switch (reason)
+            {
+                case CommonEnumerations.AdvancementReasons.BatterGotHit:
+                case CommonEnumerations.AdvancementReasons.BatterWalked:
+                case CommonEnumerations.AdvancementReasons.IntentionalWalk:
+                case CommonEnumerations.AdvancementReasons.HitByPitch:
+                case CommonEnumerations.AdvancementReasons.FieldersChoice:
+                case CommonEnumerations.AdvancementReasons.BatterSacrificed:
+                case CommonEnumerations.AdvancementReasons.BatterGroundedOut:
+                case CommonEnumerations.AdvancementReasons.Interference:
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The advancement that brought the runner to the base given (Second, Third or Home).
+        /// </summary>
+        private static BaseAdvancementEX GetAdvancement(AtBatOutcomeEX outcome, CommonEnumerations.BaseTypes reached)
+        {
+            switch (reached)
+            {
+                case CommonEnumerations.BaseTypes.Second:
+                    return outcome.FirstToSecondAdvancement;
+                case CommonEnumerations.BaseTypes.Third:
+                    return outcome.SecondToThirdAdvancement;
+                case CommonEnumerations.BaseTypes.Home:
+                    return outcome.ThirdToHomeAdvancement;
+            }
+            return null;
+        }
+
+        private static void SetAdvancement(AtBatOutcomeEX outcome, CommonEnumerations.BaseTypes reached, BaseAdvancementEX advancement)
+        {
+            switch (reached)
+            {
+                case CommonEnumerations.BaseTypes.Second:
+                    outcome.FirstToSecondAdvancement = advancement;
+                    break;
+                case CommonEnumerations.BaseTypes.Third:
+                    outcome.SecondToThirdAdvancement = advancement;
+                    break;
+                case CommonEnumerations.BaseTypes.Home:
+                    outcome.ThirdToHomeAdvancement = advancement;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The batter whose play moves the runners: the latest plate appearance of the half-inning
+        /// with a result (on base or out); null when there is none.
+        /// </summary>
+        private AtBatEX BatterAtThePlate()
+        {
+            AtBatEX batter = null;
+            foreach (AtBatEX atbat in this.HalfInningAtBats())
+            {
+                if (atbat.Outcome.BaseReached != CommonEnumerations.BaseTypes.Undefined || atbat.Outcome.OutNumber > 0)
+                {
+                    batter = atbat;
+                }
+            }
+            return batter;
+        }
+
+        /// <summary>
+        /// The plate appearances (with an outcome) of the selected one's half-inning, in the order
+        /// they were made.
+        /// </summary>
+        private List<AtBatEX> HalfInningAtBats()
+        {
+            List<AtBatEX> atbats = new List<AtBatEX>();
+            InningEX inning = this.currentAtBatControl != null ? this.currentAtBatControl.Inning : ScorebookGlobals.CurrentGame.GetAtbatInning(this.currentAtBat);
+            if (inning != null)
+            {
+                foreach (AtBatEX atbat in inning.AtBats)
+                {
+                    if (atbat.TopOfInning == this.currentAtBat.TopOfInning && atbat.Outcome != null)
+                    {
+                        atbats.Add(atbat);
+                    }
+                }
+            }
+            return atbats;
+        }
+
+        /// <summary>
+        /// Repaints every cell of the scorecard, since a run can credit another batter's cell.
+        /// </summary>
+        private void RedrawScorecard()
+        {
+            if (this.currentAtBatControl != null && this.currentAtBatControl.Parent != null)
+            {
+                this.currentAtBatControl.Parent.Invalidate(true);
             }
         }
 

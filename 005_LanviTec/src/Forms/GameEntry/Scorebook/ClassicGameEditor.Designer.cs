@@ -197,6 +197,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.causedThirdOutButton = new DevExpress.XtraBars.BarButtonItem();
             this.caused3rdOutCheckItem = new DevExpress.XtraBars.BarCheckItem();
             this.assignRunningStatsSubMenu = new DevExpress.XtraBars.BarSubItem();
+            this.advanceRunnerSubMenu = new DevExpress.XtraBars.BarSubItem();
+            this.advanceRunnerToSecondButton = new DevExpress.XtraBars.BarButtonItem();
+            this.advanceRunnerToThirdButton = new DevExpress.XtraBars.BarButtonItem();
+            this.advanceRunnerHomeButton = new DevExpress.XtraBars.BarButtonItem();
+            this.takeBackAdvanceButton = new DevExpress.XtraBars.BarButtonItem();
             this.videoTutorial = new DevExpress.XtraBars.BarButtonItem();
             this.autoShowOutAssistWindow = new DevExpress.XtraBars.BarEditItem();
             this.repositoryItemCheckEdit8 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
@@ -457,10 +462,15 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.causedThirdOutButton,
             this.caused3rdOutCheckItem,
             this.assignRunningStatsSubMenu,
+            this.advanceRunnerSubMenu,
+            this.advanceRunnerToSecondButton,
+            this.advanceRunnerToThirdButton,
+            this.advanceRunnerHomeButton,
+            this.takeBackAdvanceButton,
             this.videoTutorial,
             this.autoShowOutAssistWindow});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
-            this.ribbon.MaxItemId = 135;
+            this.ribbon.MaxItemId = 140;
             this.ribbon.Name = "ribbon";
             this.ribbon.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
             this.commonRibbonPage,
@@ -1476,6 +1486,44 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.assignRunningStatsSubMenu.Id = 130;
             this.assignRunningStatsSubMenu.Name = "assignRunningStatsSubMenu";
             // 
+            // advanceRunnerSubMenu
+            // 
+            this.advanceRunnerSubMenu.Caption = "Advance Runner to";
+            this.advanceRunnerSubMenu.Id = 135;
+            this.advanceRunnerSubMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.advanceRunnerToSecondButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.advanceRunnerToThirdButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.advanceRunnerHomeButton)});
+            this.advanceRunnerSubMenu.Name = "advanceRunnerSubMenu";
+            // 
+            // advanceRunnerToSecondButton
+            // 
+            this.advanceRunnerToSecondButton.Caption = "Second";
+            this.advanceRunnerToSecondButton.Id = 136;
+            this.advanceRunnerToSecondButton.Name = "advanceRunnerToSecondButton";
+            this.advanceRunnerToSecondButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.advanceRunnerToSecondButton_ItemClick);
+            // 
+            // advanceRunnerToThirdButton
+            // 
+            this.advanceRunnerToThirdButton.Caption = "Third";
+            this.advanceRunnerToThirdButton.Id = 137;
+            this.advanceRunnerToThirdButton.Name = "advanceRunnerToThirdButton";
+            this.advanceRunnerToThirdButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.advanceRunnerToThirdButton_ItemClick);
+            // 
+            // advanceRunnerHomeButton
+            // 
+            this.advanceRunnerHomeButton.Caption = "Home";
+            this.advanceRunnerHomeButton.Id = 138;
+            this.advanceRunnerHomeButton.Name = "advanceRunnerHomeButton";
+            this.advanceRunnerHomeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.advanceRunnerHomeButton_ItemClick);
+            // 
+            // takeBackAdvanceButton
+            // 
+            this.takeBackAdvanceButton.Caption = "Take Back Runner's Advance";
+            this.takeBackAdvanceButton.Id = 139;
+            this.takeBackAdvanceButton.Name = "takeBackAdvanceButton";
+            this.takeBackAdvanceButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.takeBackAdvanceButton_ItemClick);
+            // 
             // videoTutorial
             // 
             this.videoTutorial.Caption = "Online Video Tutorial";
@@ -1563,6 +1611,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.ribbonPageGroup1.ItemLinks.Add(this.selectHitLocationButton, true);
             this.ribbonPageGroup1.ItemLinks.Add(this.clearHitLocationButton);
             this.ribbonPageGroup1.ItemLinks.Add(this.clearAtBatButton);
+            this.ribbonPageGroup1.ItemLinks.Add(this.advanceRunnerSubMenu, true);
+            this.ribbonPageGroup1.ItemLinks.Add(this.takeBackAdvanceButton);
             this.ribbonPageGroup1.KeyTip = "";
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.ShowCaptionButton = false;
@@ -2408,6 +2458,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             this.atbatPopupMenu.ItemLinks.Add(this.assignAtbatToButton, true);
             this.atbatPopupMenu.ItemLinks.Add(this.hittingSideMenuItem);
             this.atbatPopupMenu.ItemLinks.Add(this.assignRunningStatsSubMenu);
+            this.atbatPopupMenu.ItemLinks.Add(this.advanceRunnerSubMenu, true);
+            this.atbatPopupMenu.ItemLinks.Add(this.takeBackAdvanceButton);
             this.atbatPopupMenu.ItemLinks.Add(this.selectHitLocationButton, true);
             this.atbatPopupMenu.ItemLinks.Add(this.clearHitLocationButton);
             this.atbatPopupMenu.ItemLinks.Add(this.caused3rdOutCheckItem, true);

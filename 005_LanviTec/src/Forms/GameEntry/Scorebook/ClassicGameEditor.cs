@@ -265,6 +265,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         private DevExpress.XtraBars.BarButtonItem causedThirdOutButton;
         private DevExpress.XtraBars.BarCheckItem caused3rdOutCheckItem;
         private DevExpress.XtraBars.BarSubItem assignRunningStatsSubMenu;
+        private DevExpress.XtraBars.BarSubItem advanceRunnerSubMenu;
+        private DevExpress.XtraBars.BarButtonItem advanceRunnerToSecondButton;
+        private DevExpress.XtraBars.BarButtonItem advanceRunnerToThirdButton;
+        private DevExpress.XtraBars.BarButtonItem advanceRunnerHomeButton;
+        private DevExpress.XtraBars.BarButtonItem takeBackAdvanceButton;
         private DevExpress.XtraBars.BarButtonItem videoTutorial;
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit7;
         private DevExpress.XtraBars.BarEditItem autoShowOutAssistWindow;
@@ -1779,7 +1784,6 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                     }
 
                     this.RefreshUndoRedoButtons();
-                    this.UpdateBoxScoreData();
 
                     if (inning >= 0 && ext >= 0)
                     {
@@ -1813,6 +1817,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             }
                         }
                     }
+
+                    this.UpdateBoxScoreData();
                 }
             }
         }
@@ -2416,6 +2422,26 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
 
     #endregion
+
+    private void advanceRunnerToSecondButton_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      editableAtbatControl1.AdvanceRunner(BaseTypes.Second);
+    }
+
+    private void advanceRunnerToThirdButton_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      editableAtbatControl1.AdvanceRunner(BaseTypes.Third);
+    }
+
+    private void advanceRunnerHomeButton_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      editableAtbatControl1.AdvanceRunner(BaseTypes.Home);
+    }
+
+    private void takeBackAdvanceButton_ItemClick(object sender, ItemClickEventArgs e)
+    {
+      editableAtbatControl1.TakeBackAdvance();
+    }
 
     private void outByNotSpecified_ItemClick(object sender, ItemClickEventArgs e)
     {
