@@ -369,11 +369,11 @@ namespace Tests
                 ScoreAGame();
                 List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Batting });
                 Assert.Contains(rows, r => r.EndsWith("|Hawks 1|Hawks|1|1|0|1|0|0|0|1|0|0|0|0|0|1.000|1.000|1.000|2.000"));
-                Assert.Contains(rows, r => r.EndsWith("|Hawks 3|Hawks|1|1|1|1|0|0|1|4|0|0|0|0|0|1.000|1.000|4.000|5.000"));
+                Assert.Contains(rows, r => r.EndsWith("|Hawks 3|Hawks|1|1|1|1|0|0|1|4|1|0|0|0|0|1.000|1.000|4.000|5.000"));
 
-                // Six batters: 5 AB (the walk is none), 1 run, a single and a homer (5 bases), a walk, two strikeouts.
+                // Six batters: 5 AB (the walk is none), 1 run, a single and a homer (5 bases) and its run batted in, a walk, two strikeouts.
                 rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Batting });
-                Assert.Contains("1|Hawks|1|5|1|2|0|0|1|5|0|1|2|0|0|.400|.500|1.000|1.500", rows);
+                Assert.Contains("1|Hawks|1|5|1|2|0|0|1|5|1|1|2|0|0|.400|.500|1.000|1.500", rows);
             }
         }
 
