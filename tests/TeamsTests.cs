@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
+using LanviTec.Forms.Leagues;
 using LanviTec.Forms.Teams;
 using LanviTec.Navigation.SchedulingPane;
 using LanviTec.Navigation.TeamsPane;
@@ -309,6 +310,20 @@ namespace Tests
             Click(editor, "saveAndCloseButton");
             Assert.Equal(new[] { "New Contact (Hawks)", "Delete Contact?" }, this.seen);
             Assert.Empty(Reload(team.Oid).Contacts);
+        }
+
+        [Fact]
+        public void ALeagueRenamedInItsEditorShowsItsNewNameInNewTeam()
+        {
+            LeagueEditorXPOBased leagueEditor = new LeagueEditorXPOBased { EditOid = this.league.Oid };
+            leagueEditor.Show();
+            Field<TextEdit>(leagueEditor, "nameBox").Text = "Northern";
+            Assert.True(leagueEditor.SaveObject());
+            leagueEditor.Close();
+
+            LookUpEdit leagues = Field<LookUpEdit>(this.OpenEditor(-1), "leaguesBox");
+            leagues.EditValue = this.league.Oid;
+            Assert.Equal("Northern", leagues.Text);
         }
 
         [Fact]

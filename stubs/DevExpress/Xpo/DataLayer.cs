@@ -16,9 +16,11 @@ namespace DevExpress.Xpo
     public interface IDataLayer { }
 
     /// <summary>One table per class (a [MapInheritance(ParentTable)] class shares its parent's), an "Oid" integer key,
-    /// an "ObjectType" column with the class's full name, and one link table per many-to-many association.</summary>
+    /// an "ObjectType" column with the class's full name, an "OptimisticLockField" version that each update raises,
+    /// and one link table per many-to-many association.</summary>
     internal sealed class SqliteDataLayer : IDataLayer, IDisposable
     {
+        internal const string LockField = "OptimisticLockField";
         readonly SqliteConnection connection;
         readonly bool updateSchema;
         readonly Dictionary<string, HashSet<string>> columns = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
@@ -173,6 +175,9 @@ namespace DevExpress.Xpo
                 existing.Add("Oid");
                 existing.Add("ObjectType");
             }
+            if (existing.Add(LockField))
+                using (SqliteCommand cmd = this.Command("ALTER TABLE " + Quote(table) + " ADD COLUMN " + Quote(LockField) + " INTEGER"))
+                    cmd.ExecuteNonQuery();
             foreach (XPMemberInfo mi in ci.PersistentProperties)
                 if (!mi.IsKey)
                     foreach (KeyValuePair<string, string> column in mi.Columns())
@@ -270,6 +275,11 @@ namespace DevExpress.Xpo
             this.Ensure(ci);
             List<string> names = new List<string> { "ObjectType" };
             List<object> values = new List<object> { ci.ClassType.FullName };
+            if (this.TableColumns(ci.TableName).Contains(LockField))
+            {
+                names.Add(LockField);
+                values.Add(0L);
+            }
             foreach (KeyValuePair<string, object> pair in row)
             {
                 names.Add(pair.Key);
@@ -283,7 +293,8 @@ namespace DevExpress.Xpo
                 return Convert.ToInt32(cmd.ExecuteScalar());
         }
 
-        public void Update(XPClassInfo ci, int key, Dictionary<string, object> row)
+        /// <summary>Writes the row and raises its version; returns the new version.</summary>
+        public int Update(XPClassInfo ci, int key, Dictionary<string, object> row)
         {
             this.Ensure(ci);
             List<object> values = new List<object>();
@@ -293,10 +304,24 @@ namespace DevExpress.Xpo
                 sets.Add(Quote(pair.Key) + " = @p" + values.Count);
                 values.Add(pair.Value);
             }
+            bool versioned = this.TableColumns(ci.TableName).Contains(LockField);
+            if (versioned)
+                sets.Add(Quote(LockField) + " = COALESCE(" + Quote(LockField) + ", 0) + 1");
             values.Add((long)key);
             using (SqliteCommand cmd = this.Command("UPDATE " + Quote(ci.TableName) + " SET " + string.Join(", ", sets.ToArray())
                 + " WHERE \"Oid\" = @p" + (values.Count - 1), values.ToArray()))
                 cmd.ExecuteNonQuery();
+            if (!versioned)
+                return 0;
+            using (SqliteCommand cmd = this.Command("SELECT " + Quote(LockField) + " FROM " + Quote(ci.TableName) + " WHERE \"Oid\" = @p0", (long)key))
+                return Convert.ToInt32(cmd.ExecuteScalar());
+        }
+
+        /// <summary>The version of a row read back (0 for a row written before the table had versions).</summary>
+        public static int Version(Dictionary<string, object> row)
+        {
+            object v;
+            return row.TryGetValue(LockField, out v) && !(v is DBNull) ? Convert.ToInt32(v) : 0;
         }
 
         public void Delete(XPClassInfo ci, int key)

@@ -434,7 +434,8 @@ namespace DevExpress.Xpo.Metadata
 
 namespace DevExpress.Xpo.Metadata.Helpers
 {
-    /// <summary>A bookkeeping member (lock field, deletion mark). This store keeps none, so no member is one.</summary>
+    /// <summary>A bookkeeping member (lock field, deletion mark). This store keeps its lock version beside the members and
+    /// no deletion mark, so no member is one.</summary>
     public abstract class ServiceField : XPMemberInfo
     {
         internal ServiceField(XPClassInfo owner, string name) : base(owner, name, typeof(int), null, false) { }

@@ -9,7 +9,9 @@ namespace DevExpress.Xpo
 {
     /// <summary>
     /// Holds one object per key (identity map) read through a data layer. A plain session writes on Save and Delete
-    /// straight away; a UnitOfWork keeps them until CommitChanges.
+    /// straight away; a UnitOfWork keeps them until CommitChanges. A query that reads the row of an object already
+    /// held takes the row's values when another session has saved a newer version of it, unless this session has
+    /// changes of its own waiting.
     /// </summary>
     public class Session : IDisposable, System.ComponentModel.ISupportInitialize
     {
@@ -167,7 +169,11 @@ namespace DevExpress.Xpo
             int key = Convert.ToInt32(row["Oid"]);
             XPBaseObject obj = this.FindLoaded(table, key);
             if (obj != null)
+            {
+                if (SqliteDataLayer.Version(row) != obj.Version && !this.HasChangesPending(obj))
+                    this.Fill(obj, row);
                 return obj;
+            }
             Type type = row.ContainsKey("ObjectType") && row["ObjectType"] is string ? XPClassInfo.FindType((string)row["ObjectType"]) : null;
             XPClassInfo ci = XPClassInfo.Get(type ?? table.ClassType);
             loadingNext = true;
@@ -181,11 +187,18 @@ namespace DevExpress.Xpo
             }
             obj.Key = key;
             this.Register(obj);
+            this.Fill(obj, row);
+            return obj;
+        }
+
+        /// <summary>Sets the object's members to the row's values, without marking it changed.</summary>
+        void Fill(XPBaseObject obj, Dictionary<string, object> row)
+        {
             obj.Loading = true;
             this.loadingRows++;
             try
             {
-                foreach (XPMemberInfo mi in ci.PersistentProperties)
+                foreach (XPMemberInfo mi in obj.ClassInfo.PersistentProperties)
                 {
                     if (mi.IsKey)
                         continue;
@@ -201,7 +214,13 @@ namespace DevExpress.Xpo
                 this.loadingRows--;
             }
             obj.Stored = Row(obj);
-            return obj;
+            obj.Version = SqliteDataLayer.Version(row);
+        }
+
+        /// <summary>Whether the object has changes in this session not yet written (a unit of work: any change waiting).</summary>
+        internal virtual bool HasChangesPending(XPBaseObject obj)
+        {
+            return this.changed.Contains(obj) || obj.IsDeleted;
         }
 
         /// <summary>The objects for rows of one table. The objects they reference are read first, a table at a time.</summary>
@@ -341,6 +360,7 @@ namespace DevExpress.Xpo
                         Dictionary<string, object> row = Row(obj);
                         obj.Key = store.Insert(obj.ClassInfo, row);
                         obj.Stored = row;
+                        obj.Version = 0;
                         obj.Session.Register(obj);
                     }
                 foreach (XPBaseObject obj in set)
@@ -348,7 +368,7 @@ namespace DevExpress.Xpo
                     // Second pass: references to objects that were new in the first pass now have keys.
                     Dictionary<string, object> row = Row(obj);
                     if (!SameRow(row, obj.Stored))
-                        store.Update(obj.ClassInfo, obj.Key, row);
+                        obj.Version = store.Update(obj.ClassInfo, obj.Key, row);
                     obj.Stored = row;
                     obj.Session.changed.Remove(obj);
                 }
@@ -523,6 +543,11 @@ namespace DevExpress.Xpo
         {
             foreach (XPBaseObject o in released)
                 this.MarkChanged(o);
+        }
+
+        internal override bool HasChangesPending(XPBaseObject obj)
+        {
+            return this.InTransaction || base.HasChangesPending(obj);
         }
 
         internal override void RegisterNew(XPBaseObject obj)

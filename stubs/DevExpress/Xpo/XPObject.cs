@@ -37,6 +37,8 @@ namespace DevExpress.Xpo
         internal bool Loading;
         /// <summary>The column values last read or written, to skip unchanged rows when saving.</summary>
         internal Dictionary<string, object> Stored;
+        /// <summary>The optimistic-lock version of the row last read or written; each update of the row raises it.</summary>
+        internal int Version;
 
         protected XPBaseObject() : this(Session.DefaultSession) { }
 
