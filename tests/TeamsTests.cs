@@ -313,6 +313,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AnExistingContactIsPickedFromTheTeamTabWhichListsOnlyTeamContacts()
+        {
+            Team hawks = this.NewTeam("Hawks", 0);
+            hawks.Contacts.Add(new Contact(S) { Name = "Pat" });
+            hawks.Save();
+            this.league.Contacts.Add(new Contact(S) { Name = "Lee" });
+            this.league.Save();
+            TeamEditorXPOBased editor = this.OpenEditor(this.NewTeam("Owls", 0).Oid);
+            List<object> listed = null;
+            this.Answering(form =>
+            {
+                GridView teamContacts = Field<GridView>(form, "teamContactsGrid");
+                listed = Enumerable.Range(0, teamContacts.DataRowCount).Select(i => teamContacts.GetRowCellValue(i, "Name")).ToList();
+                teamContacts.SelectRow(0);
+                Click(form, "okBut");
+            }, () => Click(editor, "addExistingContactButton"));
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal(new object[] { "Pat" }, listed);
+            Assert.Equal("Pat", ((Contact)Reload(Settings.Default.LastEditedTeamOid).Contacts[0]).Name);
+        }
+
+        [Fact]
         public void ALeagueRenamedInItsEditorShowsItsNewNameInNewTeam()
         {
             LeagueEditorXPOBased leagueEditor = new LeagueEditorXPOBased { EditOid = this.league.Oid };

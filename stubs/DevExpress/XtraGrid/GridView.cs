@@ -313,14 +313,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>Shows the rows of source, and shows them again each time the list is reset (reloaded or filtered).</summary>
         internal override void SetDataSource(object source)
         {
             foreach (int handle in this.details.Keys.ToList())
             {
                 this.CollapseMasterRow(handle);
             }
+            if (this.DataSource is IBindingList) ((IBindingList)this.DataSource).ListChanged -= this.OnListChanged;
             this.DataSource = source;
+            if (source is IBindingList) ((IBindingList)source).ListChanged += this.OnListChanged;
             this.RefreshData();
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) this.RefreshData();
         }
 
         /// <summary>Reads the DataSource again and shows its rows, keeping the selection where it can.</summary>
