@@ -200,6 +200,28 @@ namespace Tests
         }
 
         [Fact]
+        public void TheHitLocationIsChosenFromThePlateAppearancesRightClickMenu()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                using (ClassicGameEditor editor = this.OpenNewGame())
+                {
+                    Select(editor, 1, 1);
+                    Click(editor, "reachedBySingleButton");
+                    AtbatControl cell = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1").Controls.OfType<AtbatControl>().First(c => c.RowIndex == 1 && c.Inning.InningNumber == 1);
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0) });
+                    Field<ContextMenuStrip>(Field<PopupMenu>(editor, "atbatPopupMenu"), "strip").Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Select Hit Location").PerformClick();
+                    // A click on the field sketch (drawn from 20, 2) sets the location.
+                    EditableAtbatControl field = Field<EditableAtbatControl>(editor, "editableAtbatControl1");
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(field, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 70, 42, 0) });
+                    Assert.Equal(new System.Drawing.Point(50, 40), field.CurrentAtBat.Outcome.InPlayLocation);
+                    editor.SavedGame = true;
+                }
+            }
+        }
+
+        [Fact]
         public void FinalizingAdjustsTheTeamRecordsAndRefinalizingReversesTheOldResult()
         {
             using (new TempDatabase())

@@ -365,7 +365,8 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// A check-style button (ButtonStyle Check) is pressed or released by each click of its views once
-    /// Down has been set: its views then check on click, before the ItemClick handlers run. Down is
+    /// Down has been set, and by each click of its menu entries: its views then check on click, before
+    /// the ItemClick handlers run. Down is
     /// its state, shown checked on its views; DownChanged follows each change.
     /// </summary>
     public partial class BarButtonItem
@@ -403,6 +404,19 @@ namespace DevExpress.XtraBars
                     this.DownChanged?.Invoke(this, new ItemClickEventArgs(this));
                 }
             }
+        }
+
+        /// <summary>A check-style button in a menu shows Down as its check mark; a click presses or releases it first.</summary>
+        internal override ToolStripItem CreateMenuItem()
+        {
+            ToolStripMenuItem entry = (ToolStripMenuItem)base.CreateMenuItem();
+            if (this.ButtonStyle == BarButtonStyle.Check)
+            {
+                entry.Checked = this.down;
+                entry.CheckOnClick = true;
+                entry.CheckedChanged += (sender, e) => this.Down = entry.Checked;
+            }
+            return entry;
         }
     }
 
