@@ -145,6 +145,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AssistsInThePlayersStatisticsStopAtZero()
+        {
+            PlayerEditorXPOBased editor = new PlayerEditorXPOBased();
+            editor.Show();
+            SpinEdit assists = Field<SpinEdit>(Field<object>(editor, "statisticsEditor"), "assistsBox");
+            assists.DownButton();
+            Assert.Equal(0m, assists.Value);
+            editor.Dispose();
+        }
+
+        [Fact]
         public void ContactEditorStandAloneSavesTheNewContactUnderItsLeague()
         {
             League north = North(XpoDefault.Session);

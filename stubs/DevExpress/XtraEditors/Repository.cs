@@ -33,7 +33,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool HideSelection { get; set; }
     }
 
-    /// <summary>Spin settings; a MaxValue or MinValue of 0 leaves that side open.</summary>
+    /// <summary>Spin settings; the value stays between MinValue and MaxValue when MaxValue is the greater (a MaxValue
+    /// alone bounds it by 0 below), and is open otherwise (both 0).</summary>
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private decimal maxValue;
@@ -42,13 +43,22 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue
         {
             get { return this.maxValue; }
-            set { this.maxValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Maximum = value != 0 ? value : NumberEdit.Unbounded; }
+            set { this.maxValue = value; this.Bound(); }
         }
 
         public decimal MinValue
         {
             get { return this.minValue; }
-            set { this.minValue = value; if (this.OwnerEdit is NumericUpDown) ((NumericUpDown)this.OwnerEdit).Minimum = value != 0 ? value : -NumberEdit.Unbounded; }
+            set { this.minValue = value; this.Bound(); }
+        }
+
+        private void Bound()
+        {
+            NumericUpDown box = this.OwnerEdit as NumericUpDown;
+            if (box == null) return;
+            bool bounded = this.maxValue > this.minValue;
+            box.Minimum = bounded ? this.minValue : -NumberEdit.Unbounded;
+            box.Maximum = bounded ? this.maxValue : NumberEdit.Unbounded;
         }
     }
 
