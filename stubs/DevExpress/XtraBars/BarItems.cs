@@ -152,7 +152,7 @@ namespace DevExpress.XtraBars
             }
             if (this.Edit is RepositoryItemPictureEdit)
             {
-                return new ToolStripLabel { AutoSize = true };
+                return new ToolStripLabel { AutoSize = true, ImageScaling = ToolStripItemImageScaling.None };
             }
             if (combo == null)
             {

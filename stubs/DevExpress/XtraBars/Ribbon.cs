@@ -15,13 +15,15 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>
-    /// The ribbon: a tab per page, each page a row of captioned groups of commands, and a strip at the
-    /// top right for the page-header items.
+    /// The ribbon: a tab per page, each page rows of captioned groups of commands (a group that does not
+    /// fit the width stands in the next row, and the ribbon grows to show every row), and a strip at
+    /// the top right for the page-header items.
     /// </summary>
     public partial class RibbonControl : UserControl
     {
         private readonly TabControl pagesTabs = new TabControl();
         private readonly ToolStrip headerStrip = new ToolStrip();
+        private bool fitting;
 
         public RibbonControl()
         {
@@ -39,6 +41,8 @@ namespace DevExpress.XtraBars.Ribbon
             this.PageHeaderItemLinks = new BarItemLinkCollection(this.headerStrip);
             this.headerStrip.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
             this.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
+            this.SizeChanged += (sender, e) => this.FitHeightLater();
+            this.HandleCreated += (sender, e) => this.FitHeightLater();
         }
 
         public RibbonPageCollection Pages { get; }
@@ -51,6 +55,31 @@ namespace DevExpress.XtraBars.Ribbon
         private void PlaceHeaderStrip()
         {
             this.headerStrip.Location = new Point(this.Width - this.headerStrip.Width - 2, 0);
+        }
+
+        /// <summary>
+        /// Fits the height once the layout under way is done (a height set while the ribbon is being sized
+        /// leaves its pages at their old size).
+        /// </summary>
+        internal void FitHeightLater()
+        {
+            if (this.IsHandleCreated && !this.fitting)
+            {
+                this.fitting = true;
+                this.BeginInvoke(new MethodInvoker(this.FitHeight));
+            }
+        }
+
+        /// <summary>As high as the tabs and the rows of the page with the most rows (kept while no page has a group).</summary>
+        private void FitHeight()
+        {
+            this.fitting = false;
+            int rows = 0;
+            foreach (RibbonPage page in this.pagesTabs.TabPages)
+            {
+                rows = Math.Max(rows, page.RowsHeight(this.pagesTabs.DisplayRectangle.Width));
+            }
+            if (rows > 0) this.Height = rows + this.pagesTabs.Height - this.pagesTabs.DisplayRectangle.Height;
         }
     }
 
@@ -76,12 +105,32 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage()
         {
             this.groupsPanel.Dock = DockStyle.Fill;
-            this.groupsPanel.WrapContents = false;
+            this.groupsPanel.WrapContents = true;
+            this.groupsPanel.Layout += (sender, e) => (this.Parent?.Parent as RibbonControl)?.FitHeightLater();
             this.Controls.Add(this.groupsPanel);
             this.Groups = new RibbonPageGroupCollection(this.groupsPanel);
         }
 
         public RibbonPageGroupCollection Groups { get; }
+
+        /// <summary>The height of the groups placed in rows of the width, as the page's panel places them.</summary>
+        internal int RowsHeight(int width)
+        {
+            int x = 0, y = 0, row = 0;
+            if (this.groupsPanel.Controls.Count == 0) return 0;
+            foreach (Control group in this.groupsPanel.Controls)
+            {
+                int w = group.Width + group.Margin.Horizontal;
+                if (x > 0 && x + w > width)
+                {
+                    y += row;
+                    x = row = 0;
+                }
+                x += w;
+                row = Math.Max(row, group.Height + group.Margin.Vertical);
+            }
+            return y + row + this.groupsPanel.Padding.Vertical;
+        }
     }
 
     public partial class RibbonPageGroupCollection
@@ -114,11 +163,12 @@ namespace DevExpress.XtraBars.Ribbon
             this.AutoSize = false;
             this.Height = 80;
             this.ItemLinks = new BarItemLinkCollection(this.strip);
-            this.strip.ItemAdded += (sender, e) => this.FitItems();
+            this.strip.Layout += (sender, e) => this.FitItems();
         }
 
         /// <summary>
-        /// As wide as its items; a long group of editors stands in two rows, as a ribbon stacks its editors.
+        /// As wide as its items, measured again each time they are laid out (an item added, a caption or a
+        /// picture changed); a long group of editors stands in two rows, as a ribbon stacks its editors.
         /// </summary>
         private void FitItems()
         {
@@ -126,6 +176,7 @@ namespace DevExpress.XtraBars.Ribbon
             int editors = 0;
             foreach (ToolStripItem item in this.strip.Items)
             {
+                if (!item.Available) continue;
                 width += item.GetPreferredSize(Size.Empty).Width + item.Margin.Horizontal;
                 if (item is ToolStripControlHost) editors++;
             }
