@@ -341,7 +341,8 @@ namespace DevExpress.XtraLayout
                 this.box.Bounds = this.Fit(new Rectangle(origin, this.Size), anchor, growth);
                 this.box.Visible = this.Shown;
                 inner = this.box;
-                origin = new Point(0, -8);
+                // The items' places are inside the group's borders and below its caption.
+                origin = new Point(3, 21);
             }
             BaseLayoutItem tallestItem = Tallest(this.Items);
             foreach (BaseLayoutItem item in this.Items)

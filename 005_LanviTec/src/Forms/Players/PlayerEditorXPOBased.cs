@@ -49,7 +49,7 @@ namespace LanviTec.Forms.Players
         public PlayerEditorXPOBased()
             : base("player")
         {
-            this.ClientSize = new System.Drawing.Size(820, 900);
+            this.ClientSize = new System.Drawing.Size(960, 760);
             foreach (ComboBox box in new ComboBox[] { this.hittingSideBox, this.throwingSideBox, this.primaryPositionBox })
             {
                 box.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -76,7 +76,7 @@ namespace LanviTec.Forms.Players
             this.eligibilityBox.ItemCheck += (s, e) => this.BeginInvoke(new MethodInvoker(this.UpdateEligibilities));
             this.commentsBox.Height = 50;
             this.homeAddressBox.Height = 40;
-            this.statisticsEditor.Height = 260;
+            this.statisticsEditor.Height = 420;
             this.AddRow("Name", this.nameBox);
             this.AddRow("Preferred Name", this.preferredNameBox);
             this.AddRow("Birth Date", this.birthDateBox);
