@@ -25,6 +25,7 @@ namespace LanviTec.CustomComponents.Scorebook
             this.noButton = new SimpleButton();
 
             this.messageLabel.Location = new Point(12, 12);
+            this.messageLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
             this.messageLabel.Size = new Size(356, 70);
             this.autoUpdateBox.Location = new Point(12, 88);
             this.autoUpdateBox.Size = new Size(356, 20);
