@@ -42,7 +42,12 @@ namespace DevExpress.XtraBars.Ribbon
             this.headerStrip.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
             this.SizeChanged += (sender, e) => this.PlaceHeaderStrip();
             this.SizeChanged += (sender, e) => this.FitHeightLater();
-            this.HandleCreated += (sender, e) => this.FitHeightLater();
+            this.HandleCreated += (sender, e) =>
+            {
+                // A fit waiting on a handle that is gone is not run.
+                this.fitting = false;
+                this.FitHeightLater();
+            };
         }
 
         public RibbonPageCollection Pages { get; }
@@ -74,6 +79,7 @@ namespace DevExpress.XtraBars.Ribbon
         private void FitHeight()
         {
             this.fitting = false;
+            if (this.IsDisposed) return;
             int rows = 0;
             foreach (RibbonPage page in this.pagesTabs.TabPages)
             {
