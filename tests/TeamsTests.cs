@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraScheduler;
+using LanviTec.Forms.Leagues;
 using LanviTec.Forms.Teams;
 using LanviTec.Navigation.SchedulingPane;
 using LanviTec.Navigation.TeamsPane;
@@ -309,6 +310,42 @@ namespace Tests
             Click(editor, "saveAndCloseButton");
             Assert.Equal(new[] { "New Contact (Hawks)", "Delete Contact?" }, this.seen);
             Assert.Empty(Reload(team.Oid).Contacts);
+        }
+
+        [Fact]
+        public void AnExistingContactIsPickedFromTheTeamTabWhichListsOnlyTeamContacts()
+        {
+            Team hawks = this.NewTeam("Hawks", 0);
+            hawks.Contacts.Add(new Contact(S) { Name = "Pat" });
+            hawks.Save();
+            this.league.Contacts.Add(new Contact(S) { Name = "Lee" });
+            this.league.Save();
+            TeamEditorXPOBased editor = this.OpenEditor(this.NewTeam("Owls", 0).Oid);
+            List<object> listed = null;
+            this.Answering(form =>
+            {
+                GridView teamContacts = Field<GridView>(form, "teamContactsGrid");
+                listed = Enumerable.Range(0, teamContacts.DataRowCount).Select(i => teamContacts.GetRowCellValue(i, "Name")).ToList();
+                teamContacts.SelectRow(0);
+                Click(form, "okBut");
+            }, () => Click(editor, "addExistingContactButton"));
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal(new object[] { "Pat" }, listed);
+            Assert.Equal("Pat", ((Contact)Reload(Settings.Default.LastEditedTeamOid).Contacts[0]).Name);
+        }
+
+        [Fact]
+        public void ALeagueRenamedInItsEditorShowsItsNewNameInNewTeam()
+        {
+            LeagueEditorXPOBased leagueEditor = new LeagueEditorXPOBased { EditOid = this.league.Oid };
+            leagueEditor.Show();
+            Field<TextEdit>(leagueEditor, "nameBox").Text = "Northern";
+            Assert.True(leagueEditor.SaveObject());
+            leagueEditor.Close();
+
+            LookUpEdit leagues = Field<LookUpEdit>(this.OpenEditor(-1), "leaguesBox");
+            leagues.EditValue = this.league.Oid;
+            Assert.Equal("Northern", leagues.Text);
         }
 
         [Fact]
