@@ -229,8 +229,6 @@ namespace DevExpress.XtraBars
             else if (this.Edit is RepositoryItemPictureEdit)
             {
                 view.Image = this.editValue as Image;
-                // A group is as wide as its items were when added; a picture set later widens it.
-                (view.Owner?.Parent as DevExpress.XtraBars.Ribbon.RibbonPageGroup)?.FitItems();
             }
             else if (view.Text != Convert.ToString(this.editValue))
             {

@@ -176,7 +176,7 @@ namespace DevExpress.XtraBars.Ribbon
         /// As wide as its items, measured again each time they are laid out (an item added, a caption or a
         /// picture changed); a long group of editors stands in two rows, as a ribbon stacks its editors.
         /// </summary>
-        internal void FitItems()
+        private void FitItems()
         {
             int width = 0;
             int editors = 0;
