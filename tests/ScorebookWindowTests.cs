@@ -33,32 +33,40 @@ namespace Tests
         private Team hawks;
         private Team bears;
 
-        /// <summary>A season and two teams of nine with rosters and season records.</summary>
+        /// <summary>
+        /// A season and two teams with season records, and rosters of nine starters and one player
+        /// marked "Not a Starter" (batting 10th), made as in one run of the program: the default
+        /// session loads a team's rosters (none yet, as the teams pane does for a selected row), then
+        /// the team editor makes the roster in its own unit of work.
+        /// </summary>
         private void Seed()
         {
             Session s = Session.DefaultSession;
             this.season = new Season(s) { Name = "2026" };
             this.season.Save();
             this.hawks = this.Team("Hawks", 0);
-            this.bears = this.Team("Bears", 9);
+            this.bears = this.Team("Bears", 10);
         }
 
         private Team Team(string name, int first)
         {
             Session s = Session.DefaultSession;
             Team team = new Team(s) { Name = name };
-            team.Save();
-            TeamRoster roster = new TeamRoster(s) { SeasonOid = this.season.Oid, Name = name };
-            team.Rosters.Add(roster);
-            for (int i = 0; i < 9; i++)
-            {
-                Player player = new Player(s) { Name = name + " " + (first + i + 1), PrimaryPosition = (FieldingPositions)(i + 1) };
-                player.Save();
-                roster.RosterMembers.Add(new RosterMember(s) { PlayerOid = player.Oid, BattingOrder = i + 1, Position = (FieldingPositions)(i + 1), JerseyNumber = (i + 1).ToString() });
-            }
             team.TeamRecords.Add(new TeamRecord(s) { SeasonOid = this.season.Oid });
-            roster.Save();
             team.Save();
+            Assert.Empty(team.Rosters);
+            using (UnitOfWork editor = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                TeamRoster roster = new TeamRoster(editor) { SeasonOid = this.season.Oid, Name = name };
+                editor.GetObjectByKey<Team>(team.Oid).Rosters.Add(roster);
+                for (int i = 0; i < 10; i++)
+                {
+                    Player player = new Player(s) { Name = name + " " + (first + i + 1), PrimaryPosition = (FieldingPositions)(i + 1) };
+                    player.Save();
+                    roster.RosterMembers.Add(new RosterMember(editor) { PlayerOid = player.Oid, BattingOrder = i + 1, Position = i < 9 ? (FieldingPositions)(i + 1) : FieldingPositions.Undefined, JerseyNumber = (i + 1).ToString() });
+                }
+                editor.CommitChanges();
+            }
             return team;
         }
 
@@ -128,8 +136,14 @@ namespace Tests
                     Assert.Equal(1, pane.gamesGrid.Rows.Count);
                     Assert.Equal("Hawks", pane.gamesGrid.Rows[0].Cells["Away"].Value);
                     GameEX game = ScorebookGlobals.CurrentGame;
-                    Assert.Equal(new[] { 9, 9 }, new[] { game.AwayRoster.RosterMembers.Count, game.HomeRoster.RosterMembers.Count });
+                    // Both lineups hold the nine starters, and the teams keep their one season roster.
+                    Assert.Equal(new[] { 10, 10 }, new[] { game.AwayRoster.RosterMembers.Count, game.HomeRoster.RosterMembers.Count });
                     Assert.Equal(18, game.PlayerChanges.Count(c => c.ChangeType == PlayerChangeTypes.StartingPlayer));
+                    Assert.Equal(9, Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1").Controls.OfType<PlayerInformationControl>().Count());
+                    using (Session stored = new Session(XpoDefault.DataLayer))
+                    {
+                        Assert.Single(stored.GetObjectByKey<Team>(this.hawks.Oid).Rosters);
+                    }
                     Assert.Single(game.Innings);
                     Assert.Contains("Hawks vs. Bears", editor.Text);
                     editor.SavedGame = true;
@@ -148,8 +162,11 @@ namespace Tests
                 using (ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, GamesListViewer.CreateNewGame(this.season.Oid, owls, this.hawks)))
                 {
                     Assert.Empty(ScorebookGlobals.AwayRoster.RosterMembers);
-                    Assert.Equal(9, ScorebookGlobals.HomeRoster.RosterMembers.Count);
-                    Assert.Equal(this.season.Oid, ((TeamRoster)owls.Rosters[0]).SeasonOid);
+                    Assert.Equal(10, ScorebookGlobals.HomeRoster.RosterMembers.Count);
+                    using (Session stored = new Session(XpoDefault.DataLayer))
+                    {
+                        Assert.Equal(this.season.Oid, ((TeamRoster)stored.GetObjectByKey<Team>(owls.Oid).Rosters[0]).SeasonOid);
+                    }
                 }
             }
         }
@@ -281,14 +298,14 @@ namespace Tests
                 Assert.Equal(2, texts.Length);
                 // Starters are named on their team's sheet: the away sheet first, then the home sheet.
                 Assert.Contains("Hawks 1", texts[0]);
-                Assert.Contains("Bears 10", texts[1]);
+                Assert.Contains("Bears 11", texts[1]);
 
                 PlayerStatsReport report = new PlayerStatsReport { SeasonOid = this.season.Oid };
                 report.DataSource = new XPCollection<Player>(Session.DefaultSession);
                 report.CreateDocument();
                 List<string> reportTexts = report.PrintingSystem.Pages.SelectMany(p => p.Bricks.Select(b => b.Text)).ToList();
                 Assert.Contains("2026 Batting Statistics", reportTexts);
-                Assert.Contains("Bears 18", reportTexts);
+                Assert.Contains("Bears 19", reportTexts);
             }
         }
         [Fact]

@@ -181,7 +181,10 @@ namespace LanviTec.Navigation.GamesPane
 
         /// <summary>
         /// Creates and stores a game of the season between the two teams, each with a copy of its season
-        /// roster, and returns its Oid.
+        /// roster, and returns its Oid. The game is made in the default session, where the data layer
+        /// makes a game's roster copies; the teams and their rosters are read in a session of the new
+        /// game's own, as last saved (by the team editor's unit of work too), whatever the default
+        /// session loaded before.
         /// </summary>
         internal static int CreateNewGame(int seasonOid, Team awayTeam, Team homeTeam)
         {
@@ -198,8 +201,11 @@ namespace LanviTec.Navigation.GamesPane
             game.TopOfInning = true;
             game.Save();
 
-            CloneSeasonRoster(game, awayTeam, seasonOid, GameTeamTypes.Away);
-            CloneSeasonRoster(game, homeTeam, seasonOid, GameTeamTypes.Home);
+            using (Session teams = new Session(XpoDefault.DataLayer))
+            {
+                CloneSeasonRoster(game, teams.GetObjectByKey<Team>(awayTeam.Oid), seasonOid, GameTeamTypes.Away);
+                CloneSeasonRoster(game, teams.GetObjectByKey<Team>(homeTeam.Oid), seasonOid, GameTeamTypes.Home);
+            }
             AddStarters(game, game.AwayRoster, true);
             AddStarters(game, game.HomeRoster, false);
             game.Innings.Add(new StatChampDataLayer.StatChampDataObjects.GameChildren.Inning(session) { InningNumber = 1 });
@@ -208,8 +214,9 @@ namespace LanviTec.Navigation.GamesPane
         }
 
         /// <summary>
-        /// The roster's batting order starts the game: one starting change per member with a
-        /// batting slot, at the member's position (the away team bats in the top halves).
+        /// The roster's starters start the game: one starting change per member with a batting slot
+        /// and a position ("Not a Starter" leaves none), at that position (the away team bats in the
+        /// top halves).
         /// </summary>
         private static void AddStarters(Game game, TeamRoster roster, bool topOfInning)
         {
@@ -219,7 +226,7 @@ namespace LanviTec.Navigation.GamesPane
             }
             foreach (RosterMember member in roster.RosterMembers)
             {
-                if (member.BattingOrder > 0)
+                if (member.BattingOrder > 0 && member.Position != FieldingPositions.Undefined)
                 {
                     StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChange starter = new StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChange(game.Session);
                     starter.ChangeType = PlayerChangeTypes.StartingPlayer;
@@ -246,7 +253,7 @@ namespace LanviTec.Navigation.GamesPane
             }
 
             // A team with no roster for the season gets an empty one, made as the roster editor makes it.
-            TeamRoster seasonRoster = new TeamRoster(game.Session);
+            TeamRoster seasonRoster = new TeamRoster(team.Session);
             seasonRoster.SeasonOid = seasonOid;
             team.Rosters.Add(seasonRoster);
             seasonRoster.Save();
