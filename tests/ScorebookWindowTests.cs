@@ -83,6 +83,20 @@ namespace Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
         }
 
+        /// <summary>Substitutes the last player offered (the bench player) in a batting slot, through the Sub button of its lineup row.</summary>
+        private static void Sub(ClassicGameEditor editor, int slot)
+        {
+            ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
+            PlayerInformationControl cell = grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == slot);
+            Control row = cell.playerCellScrollableArea.Controls[0];
+            Answering(form =>
+            {
+                ComboBox players = Field<ComboBox>(form, "playerBox");
+                players.SelectedIndex = players.Items.Count - 1;
+                Field<Button>(form, "okButton").PerformClick();
+            }, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.Controls[0], new object[] { EventArgs.Empty }));
+        }
+
         /// <summary>Opens a new game without the prompts that ask before each plate appearance and pitch.</summary>
         private ClassicGameEditor OpenNewGame()
         {
@@ -213,6 +227,30 @@ namespace Tests
                 Assert.Equal(new[] { 1, 0, 0 }, new[] { hitByPitch.HitByPitch, hitByPitch.Doubles, hitByPitch.TotalHits });
                 Assert.Equal(1, stored.GetPlayerHittingStats(batter1).Singles);
                 Assert.Equal(2, stored.HittingStatistics.First(h => h.PlayerOid == batter1).Singles);
+            }
+        }
+
+        [Fact]
+        public void ASubstitutionInTheSecondInningIsStoredAndPrintedWithInningTwo()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                // The second inning is made, and before any of its plate appearances is chosen the
+                // bench player comes in for the right fielder.
+                Click(editor, "createNewInningButton");
+                Sub(editor, 9);
+                Click(editor, "saveAndCloseButton");
+
+                GameEX stored = Stored(editor.EditOid);
+                Assert.Equal(2, stored.PlayerChanges.Single(c => c.ChangeType == PlayerChangeTypes.Substitution).InningNumber);
+                GameLink sheet = new GameLink { NonPersistentGame = stored };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheet);
+                document.CreateDocument();
+                List<string> texts = document.PrintingSystem.Pages[0].Bricks.Select(b => b.Text).ToList();
+                Assert.Contains("2/RF", texts);
             }
         }
 

@@ -154,7 +154,7 @@ namespace LanviTec.CustomComponents.Scorebook
 
                 foreach (ScorebookColumn column in this.columns)
                 {
-                    if (column.Inning == selectedInning && column.Extension == selectedExtension)
+                    if (column.ColumnType == ScorebookColumn.ColumnTypes.Inning && column.Inning == selectedInning && column.Extension == selectedExtension)
                     {
                         this.selectedColumn = column;
                     }
@@ -470,9 +470,9 @@ namespace LanviTec.CustomComponents.Scorebook
         }
 
         /// <summary>
-        /// A change made in a lineup cell joins the game at the selected inning (the first when none
-        /// is selected), before the selected plate appearance; the players' roster entries take
-        /// their new positions and the scorecard is rebuilt.
+        /// A change made in a lineup cell joins the game at the selected inning (the last inning shown,
+        /// the one being scored, when none is selected), before the selected plate appearance; the
+        /// players' roster entries take their new positions and the scorecard is rebuilt.
         /// </summary>
         private void LineupChangeMade(ref PlayerChangeEX change, PlayerInformationControl playerInfoControl, bool preSetChange)
         {
@@ -481,8 +481,9 @@ namespace LanviTec.CustomComponents.Scorebook
 
             change.TopOfInning = this.showingTopOfInning;
             change.AssociatedBattingOrder = playerInfoControl.RowIndex;
-            change.InningNumber = this.selectedColumn == null ? 1 : this.selectedColumn.Inning;
-            change.Extension = this.selectedColumn == null ? 0 : this.selectedColumn.Extension;
+            ScorebookColumn column = this.selectedColumn ?? this.columns[this.columns.Count - 1];
+            change.InningNumber = column.Inning;
+            change.Extension = column.Extension;
             change.OutsBeforeChange = this.selectedAtbat != null && this.selectedAtbat.AtBatObject != null ? ClassicGameHelpers.GetOutsBeforeAtbat(this.selectedAtbat.AtBatObject) : 0;
             game.PlayerChanges.Add(change);
 
