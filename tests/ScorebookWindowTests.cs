@@ -255,6 +255,53 @@ namespace Tests
         }
 
         [Fact]
+        public void AHalfInningForEachTeamSavedAndClosedShowsInTheListAndGivesEveryBatterAndPitcherHisRecord()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                GamesListViewer pane = new GamesListViewer();
+                ClassicGameEditor editor = null;
+                pane.EditGame += id => editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
+                GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears);
+                pane.RefreshGames();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane.gamesGrid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                ScorebookGlobals.CurrentGame.AlertAtbatCreation = false;
+                ScorebookGlobals.CurrentGame.AlertPitchCounts = false;
+
+                // The statistics panel stays hidden. Top: a home run and three strikeouts; bottom
+                // (after the home scorecard is shown): a single and three strikeouts.
+                Assert.False(Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1").Visible);
+                foreach (string half in new[] { "awayScorecardButton", "homeScorecardButton" })
+                {
+                    Click(editor, half);
+                    for (int slot = 1; slot <= 4; slot++)
+                    {
+                        Select(editor, slot, 1);
+                        Click(editor, slot > 1 ? "struckOutSwingingButton" : half == "awayScorecardButton" ? "reachedByHomeRunButton" : "reachedBySingleButton");
+                    }
+                }
+                Click(editor, "saveAndCloseButton");
+
+                Assert.Equal("1 - 0", pane.gamesGrid.Rows[0].Cells["Score"].Value);
+                GameEX stored = Stored(editor.EditOid);
+                GameLink sheets = new GameLink { NonPersistentGame = stored, PrintBothTeams = true };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheets);
+                document.CreateDocument();
+                // Each player's row of the two sheets, left to right: order, name, position, a blank, AB, H, ...
+                Dictionary<string, List<string>> rows = document.PrintingSystem.Pages.SelectMany(page => page.Bricks
+                    .Where(b => System.Text.RegularExpressions.Regex.IsMatch(b.Text ?? "", @"^(Hawks|Bears) \d+$"))
+                    .Select(b => new { b.Text, Row = page.Bricks.Where(o => Math.Abs(o.Rect.Y - b.Rect.Y) < 1).OrderBy(o => o.Rect.X).Select(o => o.Text).ToList() }))
+                    .ToDictionary(r => r.Text, r => r.Row);
+                Assert.Equal(new[] { "1 1", "1 0", "1 0", "1 0", " ", "1 1", "1 0", "1 0", "1 0", " " },
+                    new[] { "Hawks 1", "Hawks 2", "Hawks 3", "Hawks 4", "Hawks 5", "Bears 11", "Bears 12", "Bears 13", "Bears 14", "Bears 15" }.Select(n => rows[n][4] + " " + rows[n][5]));
+                // Each team's pitcher (the first of its roster) struck out three.
+                Assert.Equal(new[] { 3, 3 }, new[] { stored.AwayRoster, stored.HomeRoster }.Select(r => stored.FieldingStatistics.Single(f => f.FielderOid == r.RosterMembers[0].PlayerOid).PitchingStrikeouts));
+            }
+        }
+
+        [Fact]
         public void FinalizingAdjustsTheTeamRecordsAndRefinalizingReversesTheOldResult()
         {
             using (new TempDatabase())

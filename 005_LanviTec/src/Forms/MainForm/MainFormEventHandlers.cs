@@ -247,10 +247,10 @@ namespace LanviTec.Forms.MainForm
             mainForm.Cursor = Cursors.Arrow;
         }
 
-        private void GamePaneEditEvent(int gameId)
+        private Form GamePaneEditEvent(int gameId)
         {
             LanviTec.Forms.GameEntry.Common.GameManager gm = new LanviTec.Forms.GameEntry.Common.GameManager();
-            gm.OpenExistingGame(StatChampDataLayer.StatChampDataObjects.Game.GameRecordingTypes.Classic, gameId);
+            return gm.OpenExistingGame(StatChampDataLayer.StatChampDataObjects.Game.GameRecordingTypes.Classic, gameId);
 
         }
         #endregion

@@ -21,9 +21,9 @@ namespace LanviTec.Navigation.GamesPane
         #region Interfaces
 
         /// <summary>
-        /// Raised with the Oid of the game to edit.
+        /// Raised with the Oid of the game to edit; returns the window it is edited in.
         /// </summary>
-        internal delegate void EditGameEvent(int gameId);
+        internal delegate Form EditGameEvent(int gameId);
 
         private EditGameEvent editGame;
 
@@ -123,7 +123,7 @@ namespace LanviTec.Navigation.GamesPane
         {
             if (e.RowIndex >= 0 && this.editGame != null)
             {
-                this.editGame(Convert.ToInt32(this.gamesGrid.Rows[e.RowIndex].Cells["Oid"].Value));
+                this.OpenGame(Convert.ToInt32(this.gamesGrid.Rows[e.RowIndex].Cells["Oid"].Value));
             }
         }
 
@@ -139,7 +139,19 @@ namespace LanviTec.Navigation.GamesPane
                 int gameId = CreateNewGame(form.SeasonOid, form.AwayTeam, form.HomeTeam);
                 this.RefreshGames();
                 // Opened the way a double click opens a stored game.
-                this.editGame?.Invoke(gameId);
+                this.OpenGame(gameId);
+            }
+        }
+
+        /// <summary>
+        /// Asks for the game to be edited; once its window closes the list shows the game as saved.
+        /// </summary>
+        private void OpenGame(int gameId)
+        {
+            Form editor = this.editGame?.Invoke(gameId);
+            if (editor != null)
+            {
+                editor.FormClosed += delegate { this.RefreshGames(); };
             }
         }
 

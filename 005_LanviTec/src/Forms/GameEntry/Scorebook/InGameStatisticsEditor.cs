@@ -61,6 +61,11 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             set
             {
                 selectedAtbatFielder = value;
+                // The scorebook hands over the opposing pitcher and the batter of each plate
+                // appearance chosen, but selects only the one on the team the list shows: both get
+                // their records of the game here, by the same find-or-create as a selection.
+                GetFieldingStats(value);
+                GetHittingStats(value);
             }
         }
         public int SelectedAtbatBatter
@@ -72,6 +77,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
             set
             {
                 selectedAtbatBatter = value;
+                GetFieldingStats(value);
+                GetHittingStats(value);
             }
         }
         /// <summary>
@@ -153,7 +160,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                 // Corrections go into this object, while sbStats holds the figures counted from
                 // the scorebook. The total is always recomputed from the scorebook figure rather
                 // than added to the previous total, so repeated edits of one box never accumulate.
-                HittingStatsEX stats = GetHittingStats();
+                HittingStatsEX stats = GetHittingStats(SelectedFielder);
                 HittingStatsEX sbStats = ScorebookGlobals.CurrentGame.GetPlayerHittingStats(SelectedFielder);
                 SpinEdit edit = (SpinEdit)sender;
                 // The spin edit holds the difference itself, not the corrected total. It may be
@@ -257,7 +264,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             if (sender != null && SelectedFielder > 0 && canUpdateStats)
             {
-                HittingStatsEX stats = GetHittingStats();
+                HittingStatsEX stats = GetHittingStats(SelectedFielder);
                 HittingStatsEX sbStats = ScorebookGlobals.CurrentGame.GetPlayerHittingStats(SelectedFielder);
                 SpinEdit edit = (SpinEdit)sender;
                 int diff = Convert.ToInt32(edit.EditValue);
@@ -291,7 +298,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             if (sender != null && SelectedFielder > 0 && canUpdateStats)
             {
-                FieldingStatsEX stats = GetFieldingStats();
+                FieldingStatsEX stats = GetFieldingStats(SelectedFielder);
                 FieldingStatsEX sbStats = ScorebookGlobals.CurrentGame.GetPlayerFieldingStats(SelectedFielder);
                 SpinEdit edit = (SpinEdit)sender;
                 int diff = Convert.ToInt32(edit.EditValue);
@@ -333,7 +340,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             if (sender != null && SelectedFielder > 0 && canUpdateStats)
             {
-                FieldingStatsEX stats = GetFieldingStats();
+                FieldingStatsEX stats = GetFieldingStats(SelectedFielder);
                 FieldingStatsEX sbStats = ScorebookGlobals.CurrentGame.GetPlayerFieldingStats(SelectedFielder);
                 SpinEdit edit = (SpinEdit)sender;
                 int diff = Convert.ToInt32(edit.EditValue);
@@ -384,7 +391,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             if (sender != null && SelectedFielder > 0 && canUpdateStats)
             {
-                FieldingStatsEX stats = GetFieldingStats();
+                FieldingStatsEX stats = GetFieldingStats(SelectedFielder);
                 FieldingStatsEX sbStats = ScorebookGlobals.CurrentGame.GetPlayerFieldingStats(SelectedFielder);
                 SpinEdit edit = (SpinEdit)sender;
                 int diff = Convert.ToInt32(edit.EditValue);
@@ -561,9 +568,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
             // The correction objects decide which panels are filled. When one is null, that group
             // of boxes keeps the values from the previous player.
-            FieldingStatsEX fieldingExStats = GetFieldingStats();
+            FieldingStatsEX fieldingExStats = GetFieldingStats(SelectedFielder);
             FieldingStatsEX fieldingStats = ScorebookGlobals.CurrentGame.GetPlayerFieldingStats(SelectedFielder);
-            HittingStatsEX hittingExStats = GetHittingStats();
+            HittingStatsEX hittingExStats = GetHittingStats(SelectedFielder);
             HittingStatsEX hittingStats = ScorebookGlobals.CurrentGame.GetPlayerHittingStats(SelectedFielder);
 
             if(fieldingExStats != null)
@@ -722,21 +729,21 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         }
 
         /// <summary>
-        /// Gets the fielding stats.
+        /// Gets the fielding stats of a player.
         /// </summary>
         /// <returns></returns>
-        private FieldingStatsEX GetFieldingStats()
+        private FieldingStatsEX GetFieldingStats(int playerOid)
         {
-            // Find-or-create for the fielding record. A non-positive SelectedFielder or no current
+            // Find-or-create for the fielding record. A non-positive player oid or no current
             // game yields null, so callers must handle null before binding to the editors.
             FieldingStatsEX stats;
-            if (SelectedFielder > 0 && ScorebookGlobals.CurrentGame != null)
+            if (playerOid > 0 && ScorebookGlobals.CurrentGame != null)
             {
                 // Returns the first record whose FielderOid matches. If the collection holds
                 // duplicates for one fielder, the later ones are never reached from here.
                 foreach (FieldingStatsEX fsx in ScorebookGlobals.CurrentGame.FieldingStatistics)
                 {
-                    if (fsx.FielderOid == SelectedFielder)
+                    if (fsx.FielderOid == playerOid)
                     {
                         stats = fsx;
                         return stats;
@@ -746,7 +753,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                 // collection. Calling this just to read therefore still leaves an empty record in
                 // the game for this fielder.
                 stats = new FieldingStatsEX();
-                stats.FielderOid = SelectedFielder;
+                stats.FielderOid = playerOid;
                 ScorebookGlobals.CurrentGame.FieldingStatistics.Add(stats);
                 return stats;
             }
@@ -754,21 +761,19 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         }
 
         /// <summary>
-        /// Gets the hitting stats.
+        /// Gets the hitting stats of a player.
         /// </summary>
         /// <returns></returns>
-        private HittingStatsEX GetHittingStats()
+        private HittingStatsEX GetHittingStats(int playerOid)
         {
             // Same find-or-create rule as the fielding lookup. Null comes back when no player is
-            // selected (oid of zero or less) or no game is loaded.
+            // given (oid of zero or less) or no game is loaded.
             HittingStatsEX stats;
-            if (SelectedFielder > 0 && ScorebookGlobals.CurrentGame != null)
+            if (playerOid > 0 && ScorebookGlobals.CurrentGame != null)
             {
                 foreach (HittingStatsEX hsx in ScorebookGlobals.CurrentGame.HittingStatistics)
                 {
-                    // Hitting records are keyed by PlayerOid, yet they are matched against
-                    // SelectedFielder. The selected fielder oid is used as the player oid here.
-                    if (hsx.PlayerOid == SelectedFielder)
+                    if (hsx.PlayerOid == playerOid)
                     {
                         stats = hsx;
                         return stats;
@@ -777,7 +782,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                 // Creating the record here means any later stat edit always has a hitting row in
                 // the current game to write to.
                 stats = new HittingStatsEX();
-                stats.PlayerOid = SelectedFielder;
+                stats.PlayerOid = playerOid;
                 ScorebookGlobals.CurrentGame.HittingStatistics.Add(stats);
                 return stats;
             }
