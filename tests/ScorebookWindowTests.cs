@@ -135,14 +135,25 @@ namespace Tests
                 pane.EditGame += id => editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
                 Assert.True(pane.EditGameEventHandled);
 
+                List<string> told = new List<string>();
                 Answering(form =>
                 {
-                    NewGameForm dialog = (NewGameForm)form;
+                    NewGameForm dialog = form as NewGameForm;
+                    if (dialog == null)
+                    {
+                        told.Add(form.Text);
+                        form.Close();
+                        return;
+                    }
                     dialog.seasonBox.SelectedIndex = 0;
                     dialog.awayTeamBox.SelectedItem = dialog.awayTeamBox.Items.Cast<Team>().First(t => t.Name == "Hawks");
+                    // The harmless mistake first: the same team on both sides is refused.
+                    dialog.homeTeamBox.SelectedItem = dialog.homeTeamBox.Items.Cast<Team>().First(t => t.Name == "Hawks");
+                    dialog.okBut.PerformClick();
                     dialog.homeTeamBox.SelectedItem = dialog.homeTeamBox.Items.Cast<Team>().First(t => t.Name == "Bears");
                     dialog.okBut.PerformClick();
                 }, () => Field<ToolStripButton>(pane, "newGameButton").PerformClick());
+                Assert.Equal(new[] { "New Game" }, told);
 
                 using (editor)
                 {
