@@ -142,9 +142,9 @@ namespace Tests
         /// A game scored in the scorebook and finalized. Top of the first, the Hawks against the
         /// Bears' pitcher: the first batter singles after a ball, a strike and a foul (the pitch
         /// buttons and the pitch zone), the second flies out to the center fielder, the third
-        /// homers, the fourth walks, the fifth and sixth strike out. The statistics panel is shown
-        /// the Bears' pitcher and center fielder, which makes their game records as it does the
-        /// batters'. The Bears win, their pitcher the winner.
+        /// homers, the fourth walks, the fifth and sixth strike out. The scorebook makes the batters'
+        /// and the pitcher's game records; the statistics panel is shown the Bears' center fielder,
+        /// which makes his. The Bears win, their pitcher the winner.
         /// </summary>
         private static void ScoreAGame()
         {
@@ -174,7 +174,6 @@ namespace Tests
             }
             InGameStatisticsEditor stats = Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1");
             stats.homeTeamCheckEdit.Checked = true;
-            stats.SelectPlayer(ScorebookGlobals.HomeRoster.RosterMembers[0].PlayerOid);
             stats.SelectPlayer(ScorebookGlobals.HomeRoster.RosterMembers[7].PlayerOid);
             Answering(form => { }, form =>
             {
@@ -385,7 +384,7 @@ namespace Tests
                 ScoreAGame();
                 // Three outs make one inning; a single and a homer, a walk, two strikeouts: 18 K/9, WHIP 3.
                 List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Pitching });
-                Assert.Equal("1|Bears 10|Bears|1|1|1|0|0|2|0|1|2|18.00|3.00|.00", rows[2]);
+                Assert.Equal("1|Bears 11|Bears|1|1|1|0|0|2|0|1|2|18.00|3.00|.00", rows[2]);
                 Assert.Equal(3, rows.Count - 1);
 
                 // The team line adds the run and the homer given up and three pitches in one start.
@@ -403,7 +402,7 @@ namespace Tests
             {
                 ScoreAGame();
                 List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Fielding });
-                Assert.Equal("1|Bears 17|Bears|1|1|1|0|0|0|0|0|1.000", rows[2]);
+                Assert.Equal("1|Bears 18|Bears|1|1|1|0|0|0|0|0|1.000", rows[2]);
             }
         }
 

@@ -33,32 +33,40 @@ namespace Tests
         private Team hawks;
         private Team bears;
 
-        /// <summary>A season and two teams of nine with rosters and season records.</summary>
+        /// <summary>
+        /// A season and two teams with season records, and rosters of nine starters and one player
+        /// marked "Not a Starter" (batting 10th), made as in one run of the program: the default
+        /// session loads a team's rosters (none yet, as the teams pane does for a selected row), then
+        /// the team editor makes the roster in its own unit of work.
+        /// </summary>
         internal void Seed()
         {
             Session s = Session.DefaultSession;
             this.season = new Season(s) { Name = "2026" };
             this.season.Save();
             this.hawks = this.Team("Hawks", 0);
-            this.bears = this.Team("Bears", 9);
+            this.bears = this.Team("Bears", 10);
         }
 
         internal Team Team(string name, int first)
         {
             Session s = Session.DefaultSession;
             Team team = new Team(s) { Name = name };
-            team.Save();
-            TeamRoster roster = new TeamRoster(s) { SeasonOid = this.season.Oid, Name = name };
-            team.Rosters.Add(roster);
-            for (int i = 0; i < 9; i++)
-            {
-                Player player = new Player(s) { Name = name + " " + (first + i + 1), PrimaryPosition = (FieldingPositions)(i + 1) };
-                player.Save();
-                roster.RosterMembers.Add(new RosterMember(s) { PlayerOid = player.Oid, BattingOrder = i + 1, Position = (FieldingPositions)(i + 1), JerseyNumber = (i + 1).ToString() });
-            }
             team.TeamRecords.Add(new TeamRecord(s) { SeasonOid = this.season.Oid });
-            roster.Save();
             team.Save();
+            Assert.Empty(team.Rosters);
+            using (UnitOfWork editor = new UnitOfWork(XpoDefault.DataLayer))
+            {
+                TeamRoster roster = new TeamRoster(editor) { SeasonOid = this.season.Oid, Name = name };
+                editor.GetObjectByKey<Team>(team.Oid).Rosters.Add(roster);
+                for (int i = 0; i < 10; i++)
+                {
+                    Player player = new Player(s) { Name = name + " " + (first + i + 1), PrimaryPosition = (FieldingPositions)(i + 1) };
+                    player.Save();
+                    roster.RosterMembers.Add(new RosterMember(editor) { PlayerOid = player.Oid, BattingOrder = i + 1, Position = i < 9 ? (FieldingPositions)(i + 1) : FieldingPositions.Undefined, JerseyNumber = (i + 1).ToString() });
+                }
+                editor.CommitChanges();
+            }
             return team;
         }
 
@@ -73,6 +81,20 @@ namespace Tests
             ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
             AtbatControl cell = grid.Controls.OfType<AtbatControl>().First(c => c.RowIndex == slot && c.Inning.InningNumber == inning && c.InningExtension == 0);
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+        }
+
+        /// <summary>Substitutes the last player offered (the bench player) in a batting slot, through the Sub button of its lineup row.</summary>
+        private static void Sub(ClassicGameEditor editor, int slot)
+        {
+            ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
+            PlayerInformationControl cell = grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == slot);
+            Control row = cell.playerCellScrollableArea.Controls[0];
+            Answering(form =>
+            {
+                ComboBox players = Field<ComboBox>(form, "playerBox");
+                players.SelectedIndex = players.Items.Count - 1;
+                Field<Button>(form, "okButton").PerformClick();
+            }, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.Controls[0], new object[] { EventArgs.Empty }));
         }
 
         /// <summary>Opens a new game without the prompts that ask before each plate appearance and pitch.</summary>
@@ -113,14 +135,25 @@ namespace Tests
                 pane.EditGame += id => editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
                 Assert.True(pane.EditGameEventHandled);
 
+                List<string> told = new List<string>();
                 Answering(form =>
                 {
-                    NewGameForm dialog = (NewGameForm)form;
+                    NewGameForm dialog = form as NewGameForm;
+                    if (dialog == null)
+                    {
+                        told.Add(form.Text);
+                        form.Close();
+                        return;
+                    }
                     dialog.seasonBox.SelectedIndex = 0;
                     dialog.awayTeamBox.SelectedItem = dialog.awayTeamBox.Items.Cast<Team>().First(t => t.Name == "Hawks");
+                    // The harmless mistake first: the same team on both sides is refused.
+                    dialog.homeTeamBox.SelectedItem = dialog.homeTeamBox.Items.Cast<Team>().First(t => t.Name == "Hawks");
+                    dialog.okBut.PerformClick();
                     dialog.homeTeamBox.SelectedItem = dialog.homeTeamBox.Items.Cast<Team>().First(t => t.Name == "Bears");
                     dialog.okBut.PerformClick();
                 }, () => Field<ToolStripButton>(pane, "newGameButton").PerformClick());
+                Assert.Equal(new[] { "New Game" }, told);
 
                 using (editor)
                 {
@@ -128,8 +161,14 @@ namespace Tests
                     Assert.Equal(1, pane.gamesGrid.Rows.Count);
                     Assert.Equal("Hawks", pane.gamesGrid.Rows[0].Cells["Away"].Value);
                     GameEX game = ScorebookGlobals.CurrentGame;
-                    Assert.Equal(new[] { 9, 9 }, new[] { game.AwayRoster.RosterMembers.Count, game.HomeRoster.RosterMembers.Count });
+                    // Both lineups hold the nine starters, and the teams keep their one season roster.
+                    Assert.Equal(new[] { 10, 10 }, new[] { game.AwayRoster.RosterMembers.Count, game.HomeRoster.RosterMembers.Count });
                     Assert.Equal(18, game.PlayerChanges.Count(c => c.ChangeType == PlayerChangeTypes.StartingPlayer));
+                    Assert.Equal(9, Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1").Controls.OfType<PlayerInformationControl>().Count());
+                    using (Session stored = new Session(XpoDefault.DataLayer))
+                    {
+                        Assert.Single(stored.GetObjectByKey<Team>(this.hawks.Oid).Rosters);
+                    }
                     Assert.Single(game.Innings);
                     Assert.Contains("Hawks vs. Bears", editor.Text);
                     editor.SavedGame = true;
@@ -148,8 +187,11 @@ namespace Tests
                 using (ClassicGameEditor editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, GamesListViewer.CreateNewGame(this.season.Oid, owls, this.hawks)))
                 {
                     Assert.Empty(ScorebookGlobals.AwayRoster.RosterMembers);
-                    Assert.Equal(9, ScorebookGlobals.HomeRoster.RosterMembers.Count);
-                    Assert.Equal(this.season.Oid, ((TeamRoster)owls.Rosters[0]).SeasonOid);
+                    Assert.Equal(10, ScorebookGlobals.HomeRoster.RosterMembers.Count);
+                    using (Session stored = new Session(XpoDefault.DataLayer))
+                    {
+                        Assert.Equal(this.season.Oid, ((TeamRoster)stored.GetObjectByKey<Team>(owls.Oid).Rosters[0]).SeasonOid);
+                    }
                 }
             }
         }
@@ -322,6 +364,77 @@ namespace Tests
         }
 
         [Fact]
+        public void ASubstitutionInTheSecondInningIsStoredAndPrintedWithInningTwo()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                // The second inning is made, and before any of its plate appearances is chosen the
+                // bench player comes in for the right fielder.
+                Click(editor, "createNewInningButton");
+                Sub(editor, 9);
+                Click(editor, "saveAndCloseButton");
+
+                GameEX stored = Stored(editor.EditOid);
+                Assert.Equal(2, stored.PlayerChanges.Single(c => c.ChangeType == PlayerChangeTypes.Substitution).InningNumber);
+                GameLink sheet = new GameLink { NonPersistentGame = stored };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheet);
+                document.CreateDocument();
+                List<string> texts = document.PrintingSystem.Pages[0].Bricks.Select(b => b.Text).ToList();
+                Assert.Contains("2/RF", texts);
+            }
+        }
+
+        [Fact]
+        public void AHalfInningForEachTeamSavedAndClosedShowsInTheListAndGivesEveryBatterAndPitcherHisRecord()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                GamesListViewer pane = new GamesListViewer();
+                ClassicGameEditor editor = null;
+                pane.EditGame += id => editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, id);
+                GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears);
+                pane.RefreshGames();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pane.gamesGrid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                ScorebookGlobals.CurrentGame.AlertAtbatCreation = false;
+                ScorebookGlobals.CurrentGame.AlertPitchCounts = false;
+
+                // The statistics panel stays hidden. Top: a home run and three strikeouts; bottom
+                // (after the home scorecard is shown): a single and three strikeouts.
+                Assert.False(Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1").Visible);
+                foreach (string half in new[] { "awayScorecardButton", "homeScorecardButton" })
+                {
+                    Click(editor, half);
+                    for (int slot = 1; slot <= 4; slot++)
+                    {
+                        Select(editor, slot, 1);
+                        Click(editor, slot > 1 ? "struckOutSwingingButton" : half == "awayScorecardButton" ? "reachedByHomeRunButton" : "reachedBySingleButton");
+                    }
+                }
+                Click(editor, "saveAndCloseButton");
+
+                Assert.Equal("1 - 0", pane.gamesGrid.Rows[0].Cells["Score"].Value);
+                GameEX stored = Stored(editor.EditOid);
+                GameLink sheets = new GameLink { NonPersistentGame = stored, PrintBothTeams = true };
+                GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
+                document.Links.Add(sheets);
+                document.CreateDocument();
+                // Each player's row of the two sheets, left to right: order, name, position, a blank, AB, H, ...
+                Dictionary<string, List<string>> rows = document.PrintingSystem.Pages.SelectMany(page => page.Bricks
+                    .Where(b => System.Text.RegularExpressions.Regex.IsMatch(b.Text ?? "", @"^(Hawks|Bears) \d+$"))
+                    .Select(b => new { b.Text, Row = page.Bricks.Where(o => Math.Abs(o.Rect.Y - b.Rect.Y) < 1).OrderBy(o => o.Rect.X).Select(o => o.Text).ToList() }))
+                    .ToDictionary(r => r.Text, r => r.Row);
+                Assert.Equal(new[] { "1 1", "1 0", "1 0", "1 0", " ", "1 1", "1 0", "1 0", "1 0", " " },
+                    new[] { "Hawks 1", "Hawks 2", "Hawks 3", "Hawks 4", "Hawks 5", "Bears 11", "Bears 12", "Bears 13", "Bears 14", "Bears 15" }.Select(n => rows[n][4] + " " + rows[n][5]));
+                // Each team's pitcher (the first of its roster) struck out three.
+                Assert.Equal(new[] { 3, 3 }, new[] { stored.AwayRoster, stored.HomeRoster }.Select(r => stored.FieldingStatistics.Single(f => f.FielderOid == r.RosterMembers[0].PlayerOid).PitchingStrikeouts));
+            }
+        }
+
+        [Fact]
         public void FinalizingAdjustsTheTeamRecordsAndRefinalizingReversesTheOldResult()
         {
             using (new TempDatabase())
@@ -403,14 +516,14 @@ namespace Tests
                 Assert.Equal(2, texts.Length);
                 // Starters are named on their team's sheet: the away sheet first, then the home sheet.
                 Assert.Contains("Hawks 1", texts[0]);
-                Assert.Contains("Bears 10", texts[1]);
+                Assert.Contains("Bears 11", texts[1]);
 
                 PlayerStatsReport report = new PlayerStatsReport { SeasonOid = this.season.Oid };
                 report.DataSource = new XPCollection<Player>(Session.DefaultSession);
                 report.CreateDocument();
                 List<string> reportTexts = report.PrintingSystem.Pages.SelectMany(p => p.Bricks.Select(b => b.Text)).ToList();
                 Assert.Contains("2026 Batting Statistics", reportTexts);
-                Assert.Contains("Bears 18", reportTexts);
+                Assert.Contains("Bears 19", reportTexts);
             }
         }
         [Fact]
