@@ -374,10 +374,14 @@ namespace Tests
                 // bench player comes in for the right fielder.
                 Click(editor, "createNewInningButton");
                 Sub(editor, 9);
+                // The slot's plate appearances: the right fielder's in the first inning, the bench player's in the second.
+                Select(editor, 9, 1);
+                Select(editor, 9, 2);
                 Click(editor, "saveAndCloseButton");
 
                 GameEX stored = Stored(editor.EditOid);
                 Assert.Equal(2, stored.PlayerChanges.Single(c => c.ChangeType == PlayerChangeTypes.Substitution).InningNumber);
+                Assert.Equal(new[] { "Hawks 9", "Hawks 10" }, stored.Innings.OrderBy(i => i.InningNumber).Select(i => Session.DefaultSession.GetObjectByKey<Player>(i.AtBats.Single().PlayerOid).Name));
                 GameLink sheet = new GameLink { NonPersistentGame = stored };
                 GameCLink document = new GameCLink(new DevExpress.XtraPrinting.PrintingSystem()) { Landscape = true };
                 document.Links.Add(sheet);

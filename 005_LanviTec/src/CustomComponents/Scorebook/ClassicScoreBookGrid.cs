@@ -347,7 +347,7 @@ namespace LanviTec.CustomComponents.Scorebook
         private void CreateAtbat(AtbatControl cell)
         {
             GameEX game = ScorebookGlobals.CurrentGame;
-            int batter = this.GetSlotPlayer(cell.RowIndex);
+            int batter = this.GetSlotPlayer(cell.RowIndex, cell.Inning.InningNumber);
             Player player = DevExpress.Xpo.Session.DefaultSession.GetObjectByKey<Player>(batter);
             string name = player == null ? "slot " + cell.RowIndex.ToString() : player.Name;
 
@@ -380,14 +380,14 @@ namespace LanviTec.CustomComponents.Scorebook
         }
 
         /// <summary>
-        /// The player batting in a slot now: the last one to come into it.
+        /// The player batting in a slot in an inning: the last one to come into it by then.
         /// </summary>
-        private int GetSlotPlayer(int battingSlot)
+        private int GetSlotPlayer(int battingSlot, int inning)
         {
             int playerOid = -1;
             foreach (PlayerChangeEX change in ScorebookGlobals.CurrentGame.PlayerChanges)
             {
-                if (change.TopOfInning == this.showingTopOfInning && change.AssociatedBattingOrder == battingSlot)
+                if (change.TopOfInning == this.showingTopOfInning && change.AssociatedBattingOrder == battingSlot && change.InningNumber <= inning)
                 {
                     if (change.ChangeType == CommonEnumerations.PlayerChangeTypes.StartingPlayer)
                     {
