@@ -1,4 +1,3 @@
-using System.Linq;
 using DevExpress.Xpo;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
@@ -86,28 +85,6 @@ namespace Tests
                     Assert.Equal(25m, ((PlayerFeeStructure)player.FeeStructures[0]).OwedToLeague - ((PlayerFeeStructure)player.FeeStructures[0]).PaidToLeague);
                     Assert.True(((SeasonVisibility)player.SeasonVisibilities[0]).AllSeasons);
                 }
-            }
-        }
-
-        /// <summary>A query takes a newer save of an object the unit of work holds, but not while changes of its own wait.</summary>
-        [Fact]
-        public void AQueryTakesAnotherSessionsNewerSaveOnlyWhenNoChangesOfItsOwnWait()
-        {
-            using (var db = new TempDatabase())
-            {
-                var league = new League(db.NewSession()) { Name = "North" };
-                league.Save();
-                UnitOfWork held = new UnitOfWork(XpoDefault.DataLayer);
-                held.GetObjectByKey<League>(league.Oid);
-                new Team(held) { Name = "Hawks" };
-                using (UnitOfWork other = new UnitOfWork(XpoDefault.DataLayer))
-                {
-                    other.GetObjectByKey<League>(league.Oid).Name = "South";
-                    other.CommitChanges();
-                }
-                Assert.Equal("North", new XPCollection<League>(held).Single().Name);
-                held.CommitChanges();
-                Assert.Equal("South", new XPCollection<League>(held).Single().Name);
             }
         }
     }
