@@ -326,7 +326,7 @@ namespace Tests
                     List<string> rows = Rows(combined);
                     Assert.Equal("Career Combined Player Statistics", rows[0]);
                     Assert.Equal("Dee|1|3|0|0|0|0|0|1|.000|.000|.000|0|0|0|0|0|0|.00", rows[2]);
-                    Assert.StartsWith("Eve|0|0|", rows[3]);
+                    Assert.StartsWith("Eve|1|0|", rows[3]);
 
                     var counts = new CountBasedPlayerHittingStatisticsReport();
                     counts.CreateReport(uow, season, ReportSelection.GetPlayers(uow, league, -1, season));
@@ -434,6 +434,40 @@ namespace Tests
                     form.filterObjectBox.SelectedItem = form.filterObjectBox.Items.Cast<Team>().First(t => t.Name == "Owls");
                 });
                 Assert.Equal(new[] { "2026 Pitching Statistics for Owls", "RK|Name|Team|G|IP|W|L|Sv|H|ER|BB|SO|K/9|WHIP|ERA", "Printed with StatChamp for Baseball" }, rows);
+            }
+        }
+
+        [Fact]
+        public void FieldingReportsCountFieldersWhoNeverBattedWithTheirPutoutAndAssist()
+        {
+            using (new TempDatabase())
+            {
+                // A fly out to the Bears' center fielder and a grounder from short to first; the
+                // statistics panel chooses nobody.
+                var scorebook = new ScorebookWindowTests();
+                scorebook.Seed();
+                ClassicGameEditor editor = scorebook.OpenNewGame();
+                string[][] plays = { new[] { "fliedOutButton", "CF", "(none)" }, new[] { "groundedOutButton", "1B", "SS" } };
+                for (int slot = 1; slot <= 2; slot++)
+                {
+                    string[] play = plays[slot - 1];
+                    ScorebookWindowTests.Select(editor, slot, 1);
+                    Answering(form => { }, form =>
+                    {
+                        ComboBox[] boxes = form.Controls.OfType<ComboBox>().ToArray();
+                        for (int i = 0; i < 2; i++)
+                            boxes[i].SelectedItem = boxes[i].Items.Cast<object>().First(item => item.ToString().StartsWith(play[i + 1]));
+                        ((Button)form.AcceptButton).PerformClick();
+                    }, () => ScorebookWindowTests.Click(editor, play[0]));
+                }
+                ScorebookWindowTests.Click(editor, "saveAndCloseButton");
+
+                List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Fielding });
+                Assert.Contains(rows, r => r.EndsWith("|Bears 18|Bears|1|1|1|0|0|0|0|0|1.000"));
+                Assert.Contains(rows, r => r.EndsWith("|Bears 16|Bears|1|1|0|1|0|0|0|0|1.000"));
+                Assert.Contains(rows, r => r.EndsWith("|Bears 13|Bears|1|1|1|0|0|0|0|0|1.000"));
+                rows = Preview(new TeamBattingReportForm { StatisticsReportType = TeamBattingReportForm.StatisticsTypes.Fielding });
+                Assert.Contains("1|Bears|1|3|2|1|0|0|0|0|1.000", rows);
             }
         }
     }

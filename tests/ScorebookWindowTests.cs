@@ -554,5 +554,42 @@ namespace Tests
                 }
             }
         }
+
+        /// <summary>AB, H, R, RBI and SO of a batter on the sheets that Print, Both score sheets, previews from the scorebook.</summary>
+        private static Func<string, string> PrintBothSheets(ClassicGameEditor editor)
+        {
+            Answering(form => Field<Button>(form, "okBut").PerformClick(), () => Click(editor, "printGameApplicationButton"));
+            using (DevExpress.XtraPrinting.PreviewForm preview = Application.OpenForms.OfType<DevExpress.XtraPrinting.PreviewForm>().Last())
+            {
+                var bricks = Field<DevExpress.XtraPrinting.PrintingSystem>(preview, "ps").Pages.SelectMany(page => page.Bricks.Select(b => new { b, page })).ToList();
+                return name => bricks.Where(n => n.b.Text == name).Select(n => string.Join(" ", n.page.Bricks.Where(o => Math.Abs(o.Rect.Y - n.b.Rect.Y) < 1).OrderBy(o => o.Rect.X).Skip(4).Take(5).Select(o => o.Text))).Single();
+            }
+        }
+
+        [Fact]
+        public void ScoreSheetsPrintedFromTheOpenScorebookShowTheCountedFiguresAndAPlateAppearanceAddedAfterReopening()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                Select(editor, 1, 1);
+                Click(editor, "reachedBySingleButton");
+                Select(editor, 2, 1);
+                Click(editor, "struckOutSwingingButton");
+                Func<string, string> sheet = PrintBothSheets(editor);
+                Assert.Equal(new[] { "1 1 0 0 0", "1 0 0 0 1" }, new[] { sheet("Hawks 1"), sheet("Hawks 2") });
+                Click(editor, "saveAndCloseButton");
+
+                // Reopened, the third batter singles.
+                editor = new GameManager().OpenExistingGame(Game.GameRecordingTypes.Classic, editor.EditOid);
+                Select(editor, 3, 1);
+                Click(editor, "reachedBySingleButton");
+                sheet = PrintBothSheets(editor);
+                Assert.Equal(new[] { "1 1 0 0 0", "1 0 0 0 1", "1 1 0 0 0" }, new[] { sheet("Hawks 1"), sheet("Hawks 2"), sheet("Hawks 3") });
+                editor.SavedGame = true;
+                editor.Close();
+            }
+        }
     }
 }

@@ -470,8 +470,15 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         /// </summary>
         public HittingStatsEX TransferToHittingStatsEX()
         {
+            return TransferToHittingStatsEX(this.Game.GetPlayerHittingStats(playerOid));
+        }
+
+        /// <summary>
+        /// The same merge with the figures a game's plate appearances count for this player.
+        /// </summary>
+        public HittingStatsEX TransferToHittingStatsEX(HittingStatsEX relevantStat)
+        {
             HittingStatsEX newStats = new HittingStatsEX();
-            HittingStatsEX relevantStat = this.Game.GetPlayerHittingStats(playerOid);
             newStats.PlayerOid = playerOid;
 
             // Same pattern for each counter: keep the higher value, so a lower count here cannot

@@ -411,7 +411,9 @@ namespace LanviTec.Printing.Games
             {
                 if(stat.PlayerOid == currentPlayer.Oid)
                 {
-                    hittingStats = stat;
+                    // The record merged with what the plate appearances count, as a game read
+                    // again from the database holds it.
+                    hittingStats = stat.TransferToHittingStats().TransferToHittingStatsEX(gameLink.NonPersistentGame.GetPlayerHittingStats(currentPlayer.Oid));
                     break;
                 }
             }

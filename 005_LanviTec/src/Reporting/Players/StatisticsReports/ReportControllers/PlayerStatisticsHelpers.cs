@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using DevExpress.Xpo;
 using StatChampDataLayer.StatChampDataObjects;
@@ -8,8 +10,9 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
     /// <summary>
     /// Adds up a player's statistics from the games stored for him, each game's record merged with
     /// what the game works out from its plate appearances (TransferToHittingStatsEX and
-    /// TransferToFieldingStatsEX). A season Oid of -1 (or any non-positive one) takes every season,
-    /// a team Oid of -1 every team.
+    /// TransferToFieldingStatsEX), and from each other game whose lineup he stood in, what that
+    /// game credits him. A season Oid of -1 (or any non-positive one) takes every season, a team
+    /// Oid of -1 every team.
     /// </summary>
     public static class PlayerStatisticsHelpers
     {
@@ -19,7 +22,8 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
         }
 
         /// <summary>
-        /// One game played for each game holding hitting statistics of the player.
+        /// One game played for each game holding hitting statistics of the player or naming him
+        /// in its lineup.
         /// </summary>
         public static HittingStatsEX GetPlayerHittingStatistics(UnitOfWork uow, int playerOid, int seasonOid, int teamOid)
         {
@@ -37,12 +41,17 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
                     }
                 }
             }
+            foreach (Game game in LineupGamesWithoutRecord(uow, playerOid, seasonOid, teamOid, g => g.HittingStatistics.Any(h => h.PlayerOid == playerOid)))
+            {
+                Add(stats, game.GetPlayerHittingStats(playerOid));
+                stats.GamesPlayedIn++;
+            }
             return stats;
         }
 
         /// <summary>
-        /// One game played for each game holding fielding statistics of the player; the game's
-        /// winning, losing and save pitchers give the pitching decisions.
+        /// One game played for each game holding fielding statistics of the player or naming him
+        /// in its lineup; the game's winning, losing and save pitchers give the pitching decisions.
         /// </summary>
         public static FieldingStatsEX GetPlayerFieldingStatistics(UnitOfWork uow, int playerOid, int seasonOid, int teamOid)
         {
@@ -67,7 +76,30 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
                     }
                 }
             }
+            foreach (Game game in LineupGamesWithoutRecord(uow, playerOid, seasonOid, teamOid, g => g.FielderStatistics.Any(f => f.FielderOid == playerOid)))
+            {
+                Add(stats, game.GetPlayerFieldingStats(playerOid));
+                stats.GamesPlayed++;
+            }
             return stats;
+        }
+
+        /// <summary>
+        /// The games whose lineup changes (starters among them) name the player and that hold no
+        /// record of his that hasRecord finds.
+        /// </summary>
+        private static List<Game> LineupGamesWithoutRecord(UnitOfWork uow, int playerOid, int seasonOid, int teamOid, System.Func<Game, bool> hasRecord)
+        {
+            List<Game> games = new List<Game>();
+            using (XPCollection<PlayerChange> changes = new XPCollection<PlayerChange>(uow))
+            {
+                changes.Criteria = new DevExpress.Data.Filtering.GroupOperator(DevExpress.Data.Filtering.GroupOperatorType.Or,
+                    new DevExpress.Data.Filtering.BinaryOperator("PlayerOneOid", playerOid), new DevExpress.Data.Filtering.BinaryOperator("PlayerTwoOid", playerOid));
+                foreach (PlayerChange change in changes)
+                    if (Counts(change.Game, seasonOid, teamOid) && !games.Contains(change.Game) && !hasRecord(change.Game))
+                        games.Add(change.Game);
+            }
+            return games;
         }
 
         /// <summary>
