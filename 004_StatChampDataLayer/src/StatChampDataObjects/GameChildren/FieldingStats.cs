@@ -313,10 +313,17 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         /// </summary>
         public FieldingStatsEX TransferToFieldingStatsEX()
         {
+            return TransferToFieldingStatsEX(this.Game.GetPlayerFieldingStats(fielderOid));
+        }
+
+        /// <summary>
+        /// The same merge with the figures a game's plate appearances count for this fielder.
+        /// </summary>
+        public FieldingStatsEX TransferToFieldingStatsEX(FieldingStatsEX prev)
+        {
             FieldingStatsEX s = new FieldingStatsEX();
             // prev is read on every line below before the null check at the end, so the merge
-            // depends on Game returning an object.
-            FieldingStatsEX prev = this.Game.GetPlayerFieldingStats(fielderOid);
+            // depends on an object being given.
             s.FielderOid = this.fielderOid;
             // Taking the larger value makes repeated merges of the same counts harmless: the
             // result and its diffs stay the same on the second pass.

@@ -425,7 +425,7 @@ namespace LanviTec.Printing.Games
             {
                 if(stat.FielderOid == currentPlayer.Oid)
                 {
-                    fieldingStats = stat;
+                    fieldingStats = stat.TransferToFieldingStats().TransferToFieldingStatsEX(gameLink.NonPersistentGame.GetPlayerFieldingStats(currentPlayer.Oid));
                     break;
                 }
             }
