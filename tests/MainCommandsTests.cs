@@ -229,5 +229,20 @@ namespace Tests
             main.Close();
             Assert.Equal(2, Directory.GetFiles(backups, "closing.statchamp*.statchampbackup").Length);
         }
+
+        [Fact]
+        public void TenPlayerEditorsOpenedAndClosedInARowOpenInOnePlaceWholeOnTheScreen()
+        {
+            this.Database("ten", "2026");
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                List<System.Drawing.Rectangle> opened = new List<System.Drawing.Rectangle>();
+                for (int i = 0; i < 10; i++)
+                    this.Answering(form => { opened.Add(form.Bounds); Dismiss(form); }, main.newPlayerButton.PerformClick);
+                Assert.Single(opened.Distinct());
+                Assert.True(Screen.PrimaryScreen.Bounds.Contains(opened[9]), opened[9] + " off " + Screen.PrimaryScreen.Bounds);
+            }
+        }
     }
 }

@@ -436,5 +436,25 @@ namespace Tests
                 Assert.Equal(new[] { "2026 Pitching Statistics for Owls", "RK|Name|Team|G|IP|W|L|Sv|H|ER|BB|SO|K/9|WHIP|ERA", "Printed with StatChamp for Baseball" }, rows);
             }
         }
+
+        [Fact]
+        public void TheStatisticsPanelsSeasonReportPrintsItsTitleAboveItsCaptions()
+        {
+            using (new TempDatabase())
+            {
+                var scorebook = new ScorebookWindowTests();
+                scorebook.Seed();
+                using (ClassicGameEditor editor = scorebook.OpenNewGame())
+                {
+                    Field<DevExpress.XtraBars.BarItem>(Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1"), "seasonStatsAllItem").PerformClick();
+                    using (PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last())
+                    {
+                        List<string> rows = Rows(Field<PrintingSystem>(preview, "ps"), false);
+                        Assert.Equal("2026 Batting Statistics", rows[0]);
+                        Assert.StartsWith("Player|G|AB|R|H|", rows[1]);
+                    }
+                }
+            }
+        }
     }
 }

@@ -554,5 +554,25 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheLineupShowsEachBattersWholeNameBetweenHisJerseyAndHisOtherButtons()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                using (ClassicGameEditor editor = this.OpenNewGame())
+                {
+                    foreach (PlayerInformationControl cell in Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1").Controls.OfType<PlayerInformationControl>())
+                    {
+                        Control row = cell.playerCellScrollableArea.Controls[0];
+                        TextBox name = row.Controls.OfType<TextBox>().Single();
+                        Assert.Equal("Hawks " + cell.RowIndex, name.Text);
+                        Assert.True(TextRenderer.MeasureText(name.Text, name.Font).Width <= name.Width);
+                        Assert.All(row.Controls.Cast<Control>().Where(c => c != name), button => Assert.False(button.Bounds.IntersectsWith(name.Bounds)));
+                    }
+                }
+            }
+        }
     }
 }

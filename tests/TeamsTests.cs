@@ -418,5 +418,24 @@ namespace Tests
             Click(editor, "saveAndCloseButton");
             Assert.Equal(new[] { "2027:50 2026:60", "2027:50 2026:30" }, fees());
         }
+
+        [Fact]
+        public void NewContactsArrowOffersAnExistingContactAndALeagueContactIsAdded()
+        {
+            this.league.Contacts.Add(new Contact(S) { Name = "Lee" });
+            this.league.Save();
+            TeamEditorXPOBased editor = this.OpenEditor(this.NewTeam("Owls", 0).Oid);
+            ToolStripSplitButton newContact = Field<List<ToolStripItem>>(Field<BarItem>(editor, "newContactDropdownButton"), "views").OfType<ToolStripSplitButton>().Single();
+            typeof(ToolStripItem).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(newContact, new object[] { new MouseEventArgs(MouseButtons.Left, 1, newContact.DropDownButtonBounds.X + 2, 5, 0) });
+            ContextMenuStrip menu = Field<ContextMenuStrip>(Field<PopupMenu>(editor, "newContactPopup"), "strip");
+            Assert.Equal(new[] { "Create a New Contact", "Add an Existing Contact" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            this.Answering(form =>
+            {
+                Field<GridView>(form, "leagueContactsGrid").SelectRow(0);
+                Click(form, "okBut");
+            }, () => menu.Items[1].PerformClick());
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal("Lee", ((Contact)Reload(Settings.Default.LastEditedTeamOid).Contacts[0]).Name);
+        }
     }
 }

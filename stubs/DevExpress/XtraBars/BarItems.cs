@@ -94,6 +94,13 @@ namespace DevExpress.XtraBars
     {
         protected override ToolStripItem CreateViewCore()
         {
+            if (this.ButtonStyle == BarButtonStyle.DropDown && !this.ActAsDropDown)
+            {
+                ToolStripSplitButton split = new ToolStripSplitButton { TextImageRelation = TextImageRelation.ImageAboveText };
+                split.ButtonClick += (sender, e) => this.PerformClick();
+                split.DropDownOpening += (sender, e) => this.DropDownControl?.ShowPopup(split.Owner.PointToScreen(new Point(split.Bounds.Left, split.Bounds.Bottom)));
+                return split;
+            }
             ToolStripButton button = new ToolStripButton();
             button.TextImageRelation = TextImageRelation.ImageAboveText;
             button.Click += (sender, e) => this.PerformClick();

@@ -191,12 +191,11 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// A button may drop down a menu: with ActAsDropDown a click shows DropDownControl; a drop-down
-    /// style button that is not ActAsDropDown keeps its click and shows the menu on a right click.
+    /// style button that is not ActAsDropDown is split: its arrow shows the menu, the rest keeps its click.
     /// Its SuperTip is the tooltip of its views.
     /// </summary>
     public partial class BarButtonItem
     {
-        private readonly HashSet<ToolStripItem> hooked = new HashSet<ToolStripItem>();
         private bool actAsDropDown;
 
         public bool ActAsDropDown
@@ -223,16 +222,6 @@ namespace DevExpress.XtraBars
             if (this.SuperTip != null)
             {
                 view.ToolTipText = this.SuperTip.ToString();
-            }
-            if (this.hooked.Add(view))
-            {
-                view.MouseUp += (sender, e) =>
-                {
-                    if (e.Button == MouseButtons.Right && this.ButtonStyle == BarButtonStyle.DropDown && this.DropDownControl != null && this.Enabled)
-                    {
-                        this.DropDownControl.ShowPopup(Cursor.Position);
-                    }
-                };
             }
         }
     }

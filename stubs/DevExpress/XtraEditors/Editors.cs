@@ -10,7 +10,10 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A text box with Properties.Buttons shown as small buttons at its edges; a click raises ButtonClick.</summary>
+    /// <summary>
+    /// A text box with Properties.Buttons shown as small buttons at its edges; a click raises ButtonClick.
+    /// Unless a painter draws it, its text shows in a box of its own between the left and the right buttons.
+    /// </summary>
     public partial class ButtonEdit : TextEdit
     {
         public event ButtonPressedEventHandler ButtonClick;
@@ -29,6 +32,7 @@ namespace DevExpress.XtraEditors
         }
 
         private readonly List<Control> buttonViews = new List<Control>();
+        private TextBox textView;
 
         private void ShowButtons()
         {
@@ -46,6 +50,28 @@ namespace DevExpress.XtraEditors
                 this.buttonViews.Add(view);
                 this.Controls.Add(view);
             }
+            if (this.textView == null && this.PaintedBy == null)
+            {
+                this.textView = new TextBox { BorderStyle = BorderStyle.None, Text = this.Text, ReadOnly = this.ReadOnly };
+                this.textView.TextChanged += (sender, e) => this.Text = this.textView.Text;
+                this.TextChanged += (sender, e) => this.textView.Text = this.Text;
+                this.ReadOnlyChanged += (sender, e) => this.textView.ReadOnly = this.ReadOnly;
+                this.Controls.Add(this.textView);
+            }
+            this.textView?.SendToBack();
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (this.textView == null) return;
+            int left = 0, right = this.ClientSize.Width;
+            foreach (Control view in this.buttonViews)
+            {
+                if (view.Dock == DockStyle.Left) left = Math.Max(left, view.Right);
+                else right = Math.Min(right, view.Left);
+            }
+            this.textView.SetBounds(left, 0, right - left, this.ClientSize.Height);
         }
 
         /// <summary>A button drawn by hand: a Button inside a text box shows no caption under Mono.</summary>

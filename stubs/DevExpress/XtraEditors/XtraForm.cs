@@ -7,6 +7,13 @@ namespace DevExpress.XtraEditors
 {
     public partial class XtraForm : Form
     {
+        /// <summary>Mono places a window shown with no owner 22 pixels below the last one; such a window opens centred on the screen.</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            if (this.Owner == null && this.StartPosition != FormStartPosition.Manual)
+                this.CenterToScreen();
+            base.OnLoad(e);
+        }
     }
 
     public partial class XtraUserControl : UserControl

@@ -187,8 +187,7 @@ namespace DevExpress.XtraReports.UI
                 List<int> order = list == null ? new List<int> { -1 } : this.Sorted(list);
                 this.row = order.Count > 0 && order[0] >= 0 ? list[order[0]] : null;
                 this.report.CurrentRowIndex = Math.Max(0, order.FirstOrDefault());
-                this.NewPage();
-                this.Print(this.Band<ReportHeaderBand>());
+                this.NewPage(this.Band<ReportHeaderBand>());
                 object previous = null;
                 for (int i = 0; i < order.Count; i++)
                 {
@@ -277,7 +276,8 @@ namespace DevExpress.XtraReports.UI
                 this.y = top + band.Height;
             }
 
-            void NewPage()
+            /// <summary>Starts a page: its top margin, then first (the report header on the first page), then the page header.</summary>
+            void NewPage(Band first = null)
             {
                 this.page = new Page();
                 this.ps.Pages.Add(this.page);
@@ -285,6 +285,8 @@ namespace DevExpress.XtraReports.UI
                 if (margin != null)
                     margin.Print(this.page.Bricks, this.report.Margins.Left, 0, this.row);
                 this.y = this.report.Margins.Top;
+                if (first != null)
+                    this.PrintAt(first, this.y);
                 PageHeaderBand header = this.Band<PageHeaderBand>();
                 if (header != null)
                     this.PrintAt(header, this.y);
