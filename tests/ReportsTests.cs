@@ -470,5 +470,25 @@ namespace Tests
                 Assert.Contains("1|Bears|1|3|2|1|0|0|0|0|1.000", rows);
             }
         }
+
+        [Fact]
+        public void TheStatisticsPanelsSeasonReportPrintsItsTitleAboveItsCaptions()
+        {
+            using (new TempDatabase())
+            {
+                var scorebook = new ScorebookWindowTests();
+                scorebook.Seed();
+                using (ClassicGameEditor editor = scorebook.OpenNewGame())
+                {
+                    Field<DevExpress.XtraBars.BarItem>(Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1"), "seasonStatsAllItem").PerformClick();
+                    using (PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last())
+                    {
+                        List<string> rows = Rows(Field<PrintingSystem>(preview, "ps"), false);
+                        Assert.Equal("2026 Batting Statistics", rows[0]);
+                        Assert.StartsWith("Player|G|AB|R|H|", rows[1]);
+                    }
+                }
+            }
+        }
     }
 }
