@@ -141,8 +141,8 @@ namespace Tests
         /// <summary>
         /// A game scored in the scorebook and finalized. Top of the first, the Hawks against the
         /// Bears' pitcher: the first batter singles after a ball, a strike and a foul (the pitch
-        /// buttons and the pitch zone), the second flies out to the center fielder, the third
-        /// homers, the fourth walks, the fifth and sixth strike out. The scorebook makes the batters'
+        /// buttons and the pitch zone, at 40, 80 and 120 across) and is put at 40, 58 on the field (left), the
+        /// second flies out to the center fielder, the third homers to 170, 48 (right), the fourth walks, the fifth and sixth strike out. The scorebook makes the batters'
         /// and the pitcher's game records; the statistics panel is shown the Bears' center fielder,
         /// which makes his. The Bears win, their pitcher the winner.
         /// </summary>
@@ -153,12 +153,21 @@ namespace Tests
             ClassicGameEditor editor = scorebook.OpenNewGame();
             ScorebookWindowTests.Select(editor, 1, 1);
             PitchDispersionControl zone = Field<PitchDispersionControl>(editor, "pitchDispersionControl1");
+            MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            int x = 0;
             foreach (string button in new[] { "ballButton", "strikeButton", "foulButton" })
             {
                 Field<CheckButton>(editor, button).Checked = true;
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zone, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 40, 40, 0) });
+                mouseDown.Invoke(zone, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x += 40, 40, 0) });
             }
             ScorebookWindowTests.Click(editor, "reachedBySingleButton");
+            // The field sketch is drawn from 20, 2.
+            Action<int, int> hitTo = (fx, fy) =>
+            {
+                Field<DevExpress.XtraBars.BarButtonItem>(editor, "selectHitLocationButton").Down = true;
+                mouseDown.Invoke(Field<EditableAtbatControl>(editor, "editableAtbatControl1"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, fx + 20, fy + 2, 0) });
+            };
+            hitTo(40, 58);
             ScorebookWindowTests.Select(editor, 2, 1);
             Answering(form => { }, form =>
             {
@@ -171,6 +180,8 @@ namespace Tests
             {
                 ScorebookWindowTests.Select(editor, slot, 1);
                 ScorebookWindowTests.Click(editor, outcomes[slot - 3]);
+                if (slot == 3)
+                    hitTo(170, 48);
             }
             InGameStatisticsEditor stats = Field<InGameStatisticsEditor>(editor, "inGameStatisticsEditor1");
             stats.homeTeamCheckEdit.Checked = true;
@@ -187,9 +198,9 @@ namespace Tests
 
         /// <summary>
         /// The rows of the preview that the report's form, opened as the reports pane opens it,
-        /// shows for its first season and the choices choose makes.
+        /// shows for its first season and the choices choose makes; pages is handed its pages.
         /// </summary>
-        private static List<string> Preview(StatisticsReportForm form, bool pageInfo = false, System.Action choose = null)
+        private static List<string> Preview(StatisticsReportForm form, bool pageInfo = false, System.Action choose = null, Action<PrintingSystem> pages = null)
         {
             using (var uow = new UnitOfWork())
             using (form)
@@ -203,7 +214,10 @@ namespace Tests
                     form.previewButton.PerformClick();
                 }, () => form.ShowDialog());
                 using (PreviewForm preview = Application.OpenForms.OfType<PreviewForm>().Last())
+                {
+                    pages?.Invoke(Field<PrintingSystem>(preview, "ps"));
                     return Rows(Field<PrintingSystem>(preview, "ps"), pageInfo);
+                }
             }
         }
 
@@ -434,6 +448,51 @@ namespace Tests
                     form.filterObjectBox.SelectedItem = form.filterObjectBox.Items.Cast<Team>().First(t => t.Name == "Owls");
                 });
                 Assert.Equal(new[] { "2026 Pitching Statistics for Owls", "RK|Name|Team|G|IP|W|L|Sv|H|ER|BB|SO|K/9|WHIP|ERA", "Printed with StatChamp for Baseball" }, rows);
+            }
+        }
+
+        /// <summary>The pictures printed at dy below each text of the pages, by the text (a name).</summary>
+        private static Dictionary<string, System.Drawing.Bitmap[]> Pictures(PrintingSystem ps, float dy)
+        {
+            var pictures = new Dictionary<string, System.Drawing.Bitmap[]>();
+            foreach (Page page in ps.Pages)
+                foreach (Brick text in page.Bricks.Where(b => !string.IsNullOrEmpty(b.Text)))
+                    pictures[text.Text] = page.Bricks.Where(b => b.Image != null && b.Rect.Top == text.Rect.Top + dy).Select(b => (System.Drawing.Bitmap)b.Image).ToArray();
+            return pictures;
+        }
+
+        [Fact]
+        public void CombinedPlayerStatisticsDrawsEachPlayersBallsInPlayAndPitchesWhereTheyWereEntered()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                Dictionary<string, System.Drawing.Bitmap[]> spreads = null;
+                Preview(new BasicPlayerStatisticsReportForm(), pages: ps => spreads = Pictures(ps, 30));
+                // The field is drawn from 20, 2: the single to the left, the homer to the right; the fly-out has no place.
+                System.Drawing.Bitmap none = spreads["Hawks 2"][0], single = spreads["Hawks 1"][0], homer = spreads["Hawks 3"][0];
+                Assert.NotEqual(none.GetPixel(60, 60), single.GetPixel(60, 60));
+                Assert.Equal(none.GetPixel(190, 50), single.GetPixel(190, 50));
+                Assert.NotEqual(none.GetPixel(190, 50), homer.GetPixel(190, 50));
+                // The Bears' pitcher threw the three pitches; a batter threw none.
+                foreach (int x in new[] { 40, 80, 120 })
+                    Assert.NotEqual(spreads["Hawks 1"][1].GetPixel(x, 40), spreads["Bears 11"][1].GetPixel(x, 40));
+            }
+        }
+
+        [Fact]
+        public void PlayerHittingTrendsDrawsAGraphOfEachPlayersFiguresAfterEachGame()
+        {
+            using (new TempDatabase())
+            {
+                ScoreAGame();
+                Dictionary<string, System.Drawing.Bitmap[]> graphs = null;
+                Preview(new PlayerHittingTrendsReportForm(), pages: ps => graphs = Pictures(ps, -188));
+                // The homer: SLG 4 (the top of the scale), H/G 1, SO/G 0 (the bottom), all at the first game's place.
+                System.Drawing.Bitmap graph = graphs["Hawks 3"].Single();
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), graph.GetPixel(40, 10).ToArgb());
+                Assert.Equal(System.Drawing.Color.DarkOrange.ToArgb(), graph.GetPixel(40, 122).ToArgb());
+                Assert.Equal(System.Drawing.Color.Purple.ToArgb(), graph.GetPixel(40, 160).ToArgb());
             }
         }
     }

@@ -137,6 +137,11 @@ namespace LanviTec.CustomComponents.Scorebook
             }
         }
 
+        /// <summary>
+        /// The season of the Season map; the current game's when not set.
+        /// </summary>
+        public int SeasonOid { get; set; } = -1;
+
         public HitDataTypes HitDataType
         {
             get { return this.hitDataType; }
@@ -982,7 +987,7 @@ namespace LanviTec.CustomComponents.Scorebook
                     {
                         continue;
                     }
-                    if ((this.hitDataType == HitDataTypes.Season && atbat.SeasonOid != ScorebookGlobals.CurrentGame.SeasonOid)
+                    if ((this.hitDataType == HitDataTypes.Season && atbat.SeasonOid != (this.SeasonOid > 0 ? this.SeasonOid : ScorebookGlobals.CurrentGame.SeasonOid))
                         || (this.hitDataType == HitDataTypes.Versus && atbat.PitcherOid != this.currentAtBat.PitcherOid))
                     {
                         continue;
