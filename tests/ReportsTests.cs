@@ -529,6 +529,9 @@ namespace Tests
                         List<string> rows = Rows(Field<PrintingSystem>(preview, "ps"), false);
                         Assert.Equal("2026 Batting Statistics", rows[0]);
                         Assert.StartsWith("Player|G|AB|R|H|", rows[1]);
+                        // The game counts for its starters, not for the bench player who never came in.
+                        Assert.Contains(rows, r => r.StartsWith("Hawks 9|1|"));
+                        Assert.Contains(rows, r => r.StartsWith("Hawks 10|0|"));
                     }
                 }
             }

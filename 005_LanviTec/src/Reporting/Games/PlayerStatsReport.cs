@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
@@ -169,12 +170,6 @@ namespace LanviTec.Reporting.Games
             }
             foreach (Game game in games)
             {
-                if ((game.AwayRoster == null || game.AwayRoster.GetRosterMember(player.Oid) == null) &&
-                    (game.HomeRoster == null || game.HomeRoster.GetRosterMember(player.Oid) == null))
-                {
-                    continue;
-                }
-
                 HittingStatsEX stats = null;
                 foreach (HittingStats stored in game.HittingStatistics)
                 {
@@ -185,6 +180,11 @@ namespace LanviTec.Reporting.Games
                 }
                 if (stats == null)
                 {
+                    // A game counts for a player who stood in its lineup (a starter or a change).
+                    if (!game.PlayerChanges.Any(c => c.PlayerOneOid == player.Oid || c.PlayerTwoOid == player.Oid))
+                    {
+                        continue;
+                    }
                     stats = game.GetPlayerHittingStats(player.Oid);
                 }
 
