@@ -485,6 +485,31 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void InningsPitchedBeforeAndAfterASaveAddUpToWholeInnings()
+        {
+            using (new TempDatabase())
+            {
+                // One strikeout, Save & Close; reopened, two more end the inning: IP 1, not 1 1/3.
+                var scorebook = new ScorebookWindowTests();
+                scorebook.Seed();
+                ClassicGameEditor editor = scorebook.OpenNewGame();
+                for (int slot = 1; slot <= 3; slot++)
+                {
+                    if (slot == 2)
+                    {
+                        ScorebookWindowTests.Click(editor, "saveAndCloseButton");
+                        editor = new LanviTec.Forms.GameEntry.Common.GameManager().OpenExistingGame(StatChampDataLayer.StatChampDataObjects.Game.GameRecordingTypes.Classic, editor.EditOid);
+                    }
+                    ScorebookWindowTests.Select(editor, slot, 1);
+                    ScorebookWindowTests.Click(editor, "struckOutSwingingButton");
+                }
+                ScorebookWindowTests.Click(editor, "saveAndCloseButton");
+                List<string> rows = Preview(new PlayerBattingReportForm { StatisticsReportType = PlayerBattingReportForm.StatisticsTypes.Pitching });
+                Assert.Contains(rows, r => r.Contains("|Bears 11|Bears|1|1|"));
+            }
+        }
+
         /// <summary>The pictures printed at dy below each text of the pages, by the text (a name).</summary>
         private static Dictionary<string, System.Drawing.Bitmap[]> Pictures(PrintingSystem ps, float dy)
         {

@@ -327,8 +327,10 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
             s.FielderOid = this.fielderOid;
             // Taking the larger value makes repeated merges of the same counts harmless: the
             // result and its diffs stay the same on the second pass.
-            s.InningsPlayed = (InningsPlayed < prev.InningsPlayed) ? prev.InningsPlayed : inningsPlayed;
-            s.ThirdsPlayed = (ThirdsPlayed < prev.ThirdsPlayed) ? prev.ThirdsPlayed : thirdsPlayed;
+            // Innings and thirds are one figure: the larger pair is taken whole.
+            bool playedLess = InningsPlayed * 3 + ThirdsPlayed < prev.InningsPlayed * 3 + prev.ThirdsPlayed;
+            s.InningsPlayed = playedLess ? prev.InningsPlayed : inningsPlayed;
+            s.ThirdsPlayed = playedLess ? prev.ThirdsPlayed : thirdsPlayed;
             s.Assists = (Assists < prev.Assists) ? prev.Assists : assists;
             s.Putouts = (Putouts < prev.Putouts) ? prev.Putouts : putouts;
             s.UAPutouts = (UAPutouts < prev.UAPutouts) ? prev.UAPutouts : uaPutouts;
@@ -340,9 +342,10 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
             s.Balls = (balls < prev.Balls) ? prev.Balls : balls;
             s.Strikes = (strikes < prev.Strikes) ? prev.Strikes : strikes;
             s.Fouls = (fouls < prev.Fouls) ? prev.Fouls : fouls;
-            s.InningsPitched = (inningsPitched < prev.InningsPitched) ? prev.InningsPitched : inningsPitched;
+            bool pitchedLess = inningsPitched * 3 + thirds < prev.InningsPitched * 3 + prev.Thirds;
+            s.InningsPitched = pitchedLess ? prev.InningsPitched : inningsPitched;
             s.InterferenceCalls = (interferenceCalls < prev.InterferenceCalls) ? prev.InterferenceCalls : interferenceCalls;
-            s.Thirds = (thirds < prev.Thirds) ? prev.Thirds : thirds;
+            s.Thirds = pitchedLess ? prev.Thirds : thirds;
             s.PassedBalls = (passedBalls < prev.PassedBalls) ? prev.PassedBalls : passedBalls;
             s.CaughtStealing = (caughtStealing < prev.CaughtStealing) ? prev.CaughtStealing : caughtStealing;
             s.StolenOn = (stolenOn < prev.StolenOn) ? prev.StolenOn : stolenOn;
