@@ -1,12 +1,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
 using System.Drawing;
-using DevExpress.Data.Filtering;
 using DevExpress.Xpo;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
+using LanviTec.Reporting.Players.StatisticsReports.ReportControllers;
 using StatChampDataLayer.StatChampDataObjects;
 using StatChampDataLayer.StatChampDataObjects.GameChildren;
 
@@ -14,9 +13,8 @@ namespace LanviTec.Reporting.Games
 {
     /// <summary>
     /// The batting figures of the players in its DataSource, one line each, added up over the stored
-    /// games of a season (SeasonOid) or over all games (SeasonOid -1, career). A game counts for a player
-    /// whose name is on one of its rosters; a game's stored figures (with the corrections typed in the
-    /// scorebook) stand for it where there are any, else the figures counted from its plate appearances.
+    /// games of a season (SeasonOid) or over all games (SeasonOid -1, career), as the statistics reports
+    /// add them up (PlayerStatisticsHelpers): a game counts for a player who stood in its lineup.
     /// </summary>
     public class PlayerStatsReport : XtraReport
     {
@@ -156,56 +154,11 @@ namespace LanviTec.Reporting.Games
         private HittingStatsEX GetTotals(Player player)
         {
             HittingStatsEX sum;
-            if (this.totals.TryGetValue(player.Oid, out sum))
+            if (!this.totals.TryGetValue(player.Oid, out sum))
             {
-                return sum;
+                sum = PlayerStatisticsHelpers.GetPlayerHittingStatistics(player.Session, player.Oid, this.seasonOid);
+                this.totals[player.Oid] = sum;
             }
-
-            sum = new HittingStatsEX();
-            sum.PlayerOid = player.Oid;
-            XPCollection<Game> games = new XPCollection<Game>(player.Session);
-            if (this.seasonOid > 0)
-            {
-                games.Criteria = CriteriaOperator.Parse("SeasonOid = ?", this.seasonOid);
-            }
-            foreach (Game game in games)
-            {
-                HittingStatsEX stats = null;
-                foreach (HittingStats stored in game.HittingStatistics)
-                {
-                    if (stored.PlayerOid == player.Oid)
-                    {
-                        stats = stored.TransferToHittingStatsEX();
-                    }
-                }
-                if (stats == null)
-                {
-                    // A game counts for a player who stood in its lineup (a starter or a change).
-                    if (!game.PlayerChanges.Any(c => c.PlayerOneOid == player.Oid || c.PlayerTwoOid == player.Oid))
-                    {
-                        continue;
-                    }
-                    stats = game.GetPlayerHittingStats(player.Oid);
-                }
-
-                sum.GamesPlayedIn++;
-                sum.TotalAtBats += stats.TotalAtBats;
-                sum.RunsScored += stats.RunsScored;
-                sum.Singles += stats.Singles;
-                sum.Doubles += stats.Doubles;
-                sum.Triples += stats.Triples;
-                sum.Homeruns += stats.Homeruns;
-                sum.RBIs += stats.RBIs;
-                sum.Walks += stats.Walks;
-                sum.IntentionalWalks += stats.IntentionalWalks;
-                sum.HitByPitch += stats.HitByPitch;
-                sum.SacrificeFlies += stats.SacrificeFlies;
-                sum.Strikeouts += stats.Strikeouts;
-                sum.StolenBases += stats.StolenBases;
-                sum.TotalBases += stats.Singles + 2 * stats.Doubles + 3 * stats.Triples + 4 * stats.Homeruns;
-            }
-
-            this.totals[player.Oid] = sum;
             return sum;
         }
     }

@@ -16,7 +16,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
     /// </summary>
     public static class PlayerStatisticsHelpers
     {
-        public static HittingStatsEX GetPlayerHittingStatistics(UnitOfWork uow, int playerOid, int seasonOid)
+        public static HittingStatsEX GetPlayerHittingStatistics(Session uow, int playerOid, int seasonOid)
         {
             return GetPlayerHittingStatistics(uow, playerOid, seasonOid, -1);
         }
@@ -25,7 +25,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
         /// One game played for each game holding hitting statistics of the player or naming him
         /// in its lineup.
         /// </summary>
-        public static HittingStatsEX GetPlayerHittingStatistics(UnitOfWork uow, int playerOid, int seasonOid, int teamOid)
+        public static HittingStatsEX GetPlayerHittingStatistics(Session uow, int playerOid, int seasonOid, int teamOid)
         {
             HittingStatsEX stats = new HittingStatsEX();
             stats.PlayerOid = playerOid;
@@ -88,7 +88,7 @@ namespace LanviTec.Reporting.Players.StatisticsReports.ReportControllers
         /// The games whose lineup changes (starters among them) name the player and that hold no
         /// record of his that hasRecord finds.
         /// </summary>
-        private static List<Game> LineupGamesWithoutRecord(UnitOfWork uow, int playerOid, int seasonOid, int teamOid, System.Func<Game, bool> hasRecord)
+        private static List<Game> LineupGamesWithoutRecord(Session uow, int playerOid, int seasonOid, int teamOid, System.Func<Game, bool> hasRecord)
         {
             List<Game> games = new List<Game>();
             using (XPCollection<PlayerChange> changes = new XPCollection<PlayerChange>(uow))
