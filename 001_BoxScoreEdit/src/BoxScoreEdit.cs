@@ -92,8 +92,7 @@ namespace BoxScoreEdit
 
 		/// <summary>
 		/// The getter reads the shared BoxScoreEditData.currentNonPersistantGame, and the setter
-		/// never stores its value or sets nonPersistantGame, so a GameEX passed in is not kept by
-		/// this control.
+		/// stores its value in nonPersistantGame, so a GameEX passed in is kept by this control.
 		/// </summary>
 		public GameEX NonPersistantGame
 		{
@@ -105,6 +104,8 @@ namespace BoxScoreEdit
 			{
 				try
 				{
+					this.nonPersistantGame = value;
+
 					if (value != null)
 						this.usingNonPersistant = true;
 					else
