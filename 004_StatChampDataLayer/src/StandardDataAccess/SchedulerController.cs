@@ -97,6 +97,7 @@ namespace StatChampDataLayer.StandardDataAccess
                 // SetCustomFieldMappings, so the names must match there.
                 apt.CustomFields["CustomParentType"] = ParentTaskType;
                 apt.CustomFields["CustomParentGuid"] = ParentGuid;
+                apt.CustomFields["CustomSeasonOid"] = SeasonOid;
                 // Appointments whose source object is not an XPBaseObject are not saved, but the
                 // commit still runs.
                 XPBaseObject srcScedulerTask = apt.GetSourceObject(Storage) as XPBaseObject;
