@@ -14,6 +14,7 @@ using LanviTec.Navigation.PlayersPane;
 using LanviTec.Properties;
 using StatChampDataLayer.DataCache;
 using StatChampDataLayer.StatChampDataObjects;
+using StatChampDataLayer.StatChampDataObjects.CoachChildren;
 using StatChampDataLayer.StatChampDataObjects.LeagueChildren;
 using StatChampDataLayer.StatChampDataObjects.PlayerChildren;
 using Xunit;
@@ -175,6 +176,16 @@ namespace Tests
             Field<TextEdit>(editor, "homePhoneBox").Text = "555-0101";
             Field<SimpleButton>(editor, "okButton").PerformClick();
             Assert.Equal("555-0101", this.database.NewSession().GetObjectByKey<Contact>(pat.Oid).HomePhone);
+
+            // A change of the coach type alone is saved too.
+            CoachType head = new CoachType { Name = "Head Coach" };
+            head.Save();
+            editor = new ContactEditorXPOBased { EditingStandAlone = true, EditOid = pat.Oid, ParentLeague = north };
+            editor.Show();
+            ComboBox coachType = Field<ComboBox>(editor, "coachTypeBox");
+            coachType.SelectedIndex = coachType.Items.Count - 1;
+            Field<SimpleButton>(editor, "okButton").PerformClick();
+            Assert.Equal(head.Oid, this.database.NewSession().GetObjectByKey<Contact>(pat.Oid).CoachType);
         }
 
         [Fact]

@@ -152,13 +152,20 @@ namespace StatChampDataLayer.StatChampDataObjects
         /// </summary>
         private int coachType = -1;
         /// <summary>
-        /// Unlike the other properties, this setter raises no OnChanged, so a change to the coach
-        /// type alone does not mark the object as modified.
+        /// Like the other properties, this setter raises OnChanged, so a change to the coach
+        /// type alone marks the object as modified.
         /// </summary>
         public int CoachType
         {
             get { return coachType; }
-            set { coachType = value; }
+            set
+            {
+                int oldValue = coachType;
+                if (oldValue == value)
+                    return;
+                coachType = value;
+                OnChanged("CoachType", oldValue, value);
+            }
         }
 
         /// <summary>
