@@ -171,13 +171,12 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         /// </summary>
         private AtBatOutcome outcome;
         /// <summary>
-        /// The outcome is held only in this field and no change notification is raised, so changing
-        /// it alone does not mark the at-bat as modified.
+        /// Changing the outcome raises a change notification, so it marks the at-bat as modified.
         /// </summary>
         public AtBatOutcome Outcome
         {
             get { return outcome; }
-            set { outcome = value; }
+            set { SetPropertyValue<AtBatOutcome>("Outcome", ref outcome, value); }
         }
 
         /// <summary>
