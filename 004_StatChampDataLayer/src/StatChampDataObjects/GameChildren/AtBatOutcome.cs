@@ -220,7 +220,7 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         public bool GroundedIntoDoublePlay
         {
             get { return groundedIntoDoublePlay; }
-            set { groundedIntoDoublePlay = value; }
+            set { base.SetPropertyValue("GroundedIntoDoublePlay", ref groundedIntoDoublePlay, value); }
         }
         public int PinchRunnerOid
         {
@@ -312,7 +312,7 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
                     return;
 
                 hitDescriptor = value;
-                base.OnChanged("Hit", oldValue, value);
+                base.OnChanged("HitDescriptor", oldValue, value);
             }
 
         }
