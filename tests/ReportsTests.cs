@@ -293,6 +293,14 @@ namespace Tests
                     var fielding = new PlayerFieldingReport();
                     fielding.CreateReport(uow, season);
                     Assert.Contains(Rows(fielding), r => r.EndsWith("|Cy|Hawks|1|1|1|0|0|0|0|0|1.000"));
+
+                    // A sacrifice bunt is no time on base to miss: Ann's OBP stays 2 of 3.
+                    var bunt = (HittingStats)Hit("Ann", 0, 0, 0, 0, 0);
+                    bunt.SacrificeBunts = 1;
+                    Game(oldSeason, new DateTime(2024, 6, 1), false, bunt);
+                    career = new PlayerBattingReport();
+                    career.CreateReport(uow, season, true);
+                    Assert.Contains("1|Ann|2|3|0|2|0|0|1|5|0|0|0|0|0|.667|.667|1.667|2.333", Rows(career));
                 }
             }
         }

@@ -403,9 +403,9 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
 
         /// <summary>
         /// Walks and IntentionalWalks are added separately in both numerator and denominator, and
-        /// sacrifices count only in the denominator. For example, 10 at-bats, 2 walks, 1
-        /// hit-by-pitch and 1 sacrifice fly give 14 opportunities, and 4 hits + 2 + 1 = 7 gives
-        /// 0.5.
+        /// sacrifice flies count only in the denominator; sacrifice bunts do not count. For example,
+        /// 10 at-bats, 2 walks, 1 hit-by-pitch and 1 sacrifice fly give 14 opportunities, and 4 hits
+        /// + 2 + 1 = 7 gives 0.5.
         /// </summary>
         [NonPersistent]
         public float OnBasePercentage
@@ -413,7 +413,7 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
             get
             {
                 int opportunities = this.TotalAtBats + this.Walks + this.IntentionalWalks + this.HitByPitch +
-                    this.SacrificeBunts + this.SacrificeFlies;
+                    this.SacrificeFlies;
                 // With no plate appearances at all, returns 0 instead of dividing by zero.
                 if (opportunities > 0)
                 {

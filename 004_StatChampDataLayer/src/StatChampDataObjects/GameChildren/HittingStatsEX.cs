@@ -418,17 +418,16 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
                 int BB = this.Walks;
                 int IBB = this.IntentionalWalks;
                 int HBP = this.HitByPitch;
-                int SH = this.SacrificeBunts;
                 int SF = this.SacrificeFlies;
-                // Intentional walks are added both here and in the numerator on top of Walks, so
-                // they count twice if Walks already includes them.
-                int denominator = AB + BB + IBB + HBP + SH + SF;
+                // Walks and intentional walks are counted apart; sacrifice bunts are not counted
+                // as plate appearances here.
+                int denominator = AB + BB + IBB + HBP + SF;
                 // A player with no plate appearances of these kinds gets 0.0 rather than a
                 // division by zero.
                 if (denominator > 0)
                 {
                     // Example: 16 hits, 5 walks, 1 intentional walk and 1 hit by pitch over 50 + 5
-                    // + 1 + 1 + 2 + 1 = 60 gives 23 / 60, about 0.383.
+                    // + 1 + 1 + 1 = 58 gives 23 / 58, about 0.397.
                     return (TotalHits + Walks + IntentionalWalks + HitByPitch) / (1.0f * denominator);
                 }
                 return 0.0f;
