@@ -749,13 +749,11 @@ namespace StatChampDataLayer.StatChampDataObjects
 
         #region store and persistent
         /// <summary>
-        /// Season fields are set directly without SetPropertyValue, so changes raise no change
+        /// Season fields are set through SetPropertyValue, so changes raise change
         /// notification.
         /// </summary>
-        [Size(150)]
         string name = "";
         DateTime startDate = System.DateTime.Now;
-        [Size(SizeAttribute.Unlimited)]
         string comments = "";
 
         #endregion
@@ -771,20 +769,22 @@ namespace StatChampDataLayer.StatChampDataObjects
 
         #region Properties
 
+        [Size(150)]
         public string Name
         {
             get { return this.name; }
-            set { this.name = value; }
+            set { SetPropertyValue("Name", ref this.name, value); }
         }
         public DateTime StartDate
         {
             get { return this.startDate; }
-            set { this.startDate = value; }
+            set { SetPropertyValue("StartDate", ref this.startDate, value); }
         }
+        [Size(SizeAttribute.Unlimited)]
         public string Comments
         {
             get { return this.comments; }
-            set { this.comments = value; }
+            set { SetPropertyValue("Comments", ref this.comments, value); }
         }
         #endregion
 
