@@ -65,6 +65,9 @@ namespace DevExpress.Xpo
 
         public bool IsDeleted { get; internal set; }
 
+        /// <summary>Whether the object's members are being set from a row just read.</summary>
+        public bool IsLoading { get { return this.Loading || this.session.IsLoadingRows; } }
+
         internal bool IsNewObject { get { return this.Key <= 0; } }
 
         public event ObjectChangeEventHandler Changed;

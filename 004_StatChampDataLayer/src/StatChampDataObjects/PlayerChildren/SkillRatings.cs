@@ -649,6 +649,8 @@ namespace StatChampDataLayer.StatChampDataObjects.PlayerChildren
 					return;
 				Player _oldValue = owner;
 				owner = value;
+				if (IsLoading)
+					return;
 
 				// The check on _oldValue.Ratings stops the old player losing a ratings object it
 				// has already been given in place of this one.
@@ -660,6 +662,7 @@ namespace StatChampDataLayer.StatChampDataObjects.PlayerChildren
 				{
 					owner.Ratings = this;
 				}
+				OnChanged("Owner", _oldValue, owner);
 			}
 		}
 
