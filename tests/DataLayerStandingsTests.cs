@@ -47,6 +47,16 @@ namespace Tests
 
                 DataTable overall = Teams.ProduceStandingsDataSet(season.Oid, -1, Team.StandingsTypes.Overall, false).Tables[0];
                 Assert.Equal(new[] { "Hawks 2", "Owls 4.5", "Crows 7", "Larks 0" }, overall.Rows.Cast<DataRow>().Select(r => string.Format(CultureInfo.InvariantCulture, "{0} {1:0.##}", r["Name"], r["GB"])));
+
+                // A team in the North's East division only in another season is not compared with its teams.
+                var before = new Season { Name = "2024" };
+                before.Save();
+                Team larks = new DevExpress.Xpo.XPCollection<Team>().Single(t => t.Name == "Larks");
+                larks.LeagueMemberships.Add(new LeagueMembership { SeasonOid = before.Oid, LeagueOid = north.Oid, DivisionOid = east.Oid });
+                larks.Save();
+                foreach (Team.StandingsTypes type in new[] { Team.StandingsTypes.League, Team.StandingsTypes.Division })
+                    Assert.Equal(new[] { "0", "2.5", "5" }, Teams.ProduceStandingsDataSet(season.Oid, north.Oid, type, false).Tables["Standings"].Rows.Cast<DataRow>()
+                        .Select(r => string.Format(CultureInfo.InvariantCulture, "{0:0.##}", r["GB"])));
             }
         }
     }

@@ -294,10 +294,9 @@ namespace StatChampDataLayer.StatChampDataObjects
 
         /// <summary>
         /// With allSeasons false, teams must also be visible in the given season or in all seasons.
-        /// With allSeasons true, only the league, division and season of the membership count. Each
-        /// ContainsOperator tests the memberships independently, so league, division and season may
-        /// match on different membership rows. A null membership leaves the criteria unset, which
-        /// compares against every team.
+        /// With allSeasons true, only the league, division and season of the membership count.
+        /// League, division and season must all match on one membership row. A null membership
+        /// leaves the criteria unset, which compares against every team.
         /// </summary>
         private static void SetDivisionStandingsTeams(ref XPCollection<Team> allTeams, int seasonOid, LeagueMembership tmpLeagueMembership, bool allSeasons)
         {
@@ -306,9 +305,10 @@ namespace StatChampDataLayer.StatChampDataObjects
                 if (!allSeasons)
                 {
                     allTeams.Criteria = new GroupOperator(GroupOperatorType.And,
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("DivisionOid", tmpLeagueMembership.DivisionOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid)),
+                        new ContainsOperator("LeagueMemberships", new GroupOperator(GroupOperatorType.And,
+                            new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid),
+                            new BinaryOperator("DivisionOid", tmpLeagueMembership.DivisionOid),
+                            new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid))),
                         new GroupOperator(GroupOperatorType.Or,
                             new ContainsOperator("SeasonVisibilities", new BinaryOperator("SeasonOid", seasonOid)),
                             new ContainsOperator("SeasonVisibilities", new BinaryOperator("AllSeasons", true))));
@@ -316,9 +316,10 @@ namespace StatChampDataLayer.StatChampDataObjects
                 else
                 {
                     allTeams.Criteria = new GroupOperator(GroupOperatorType.And,
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("DivisionOid", tmpLeagueMembership.DivisionOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid)));
+                        new ContainsOperator("LeagueMemberships", new GroupOperator(GroupOperatorType.And,
+                            new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid),
+                            new BinaryOperator("DivisionOid", tmpLeagueMembership.DivisionOid),
+                            new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid))));
                 }
             }
 
@@ -330,8 +331,9 @@ namespace StatChampDataLayer.StatChampDataObjects
                 if (!allSeasons)
                 {
                     allTeams.Criteria = new GroupOperator(GroupOperatorType.And,
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid)),
+                        new ContainsOperator("LeagueMemberships", new GroupOperator(GroupOperatorType.And,
+                            new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid),
+                            new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid))),
                          new GroupOperator(GroupOperatorType.Or,
                             new ContainsOperator("SeasonVisibilities", new BinaryOperator("SeasonOid", seasonOid)),
                             new ContainsOperator("SeasonVisibilities", new BinaryOperator("AllSeasons", true))));
@@ -339,8 +341,9 @@ namespace StatChampDataLayer.StatChampDataObjects
                 else
                 {
                     allTeams.Criteria = new GroupOperator(GroupOperatorType.And,
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid)),
-                        new ContainsOperator("LeagueMemberships", new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid)));
+                        new ContainsOperator("LeagueMemberships", new GroupOperator(GroupOperatorType.And,
+                            new BinaryOperator("LeagueOid", tmpLeagueMembership.LeagueOid),
+                            new BinaryOperator("SeasonOid", tmpLeagueMembership.SeasonOid))));
                 }
             }
         }
