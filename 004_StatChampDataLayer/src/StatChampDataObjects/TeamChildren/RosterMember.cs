@@ -57,12 +57,13 @@ namespace StatChampDataLayer.StatChampDataObjects.TeamChildren
             set
             {
                 SetPropertyValue<int>("PlayerOid", ref playerOid, value);
+                playerName = "";
             }
         }
 
         /// <summary>
-        /// Not persisted: the name is cached after the first successful lookup, so a later
-        /// PlayerOid change keeps returning the old name unless the cache is empty.
+        /// Not persisted: the name is cached after the first successful lookup, and the cache is
+        /// cleared whenever PlayerOid is set.
         /// </summary>
         [NonPersistent]
         public string PlayerName
