@@ -397,6 +397,11 @@ namespace StatChampDataLayer.StatChampDataObjects.TeamChildren
         gameOwner.AwayTeamIndex = 0;
         gameOwner.HomeTeamIndex = 1;
       }
+      else if (gameOwner.Rosters.Count == 1 && teamType == CommonEnumerations.GameTeamTypes.Away)
+      {
+        gameOwner.HomeTeamIndex = 0;
+        gameOwner.AwayTeamIndex = 1;
+      }
 
       // attach the roster to the game
       gameOwner.Rosters.Add(tmpRoster);
