@@ -421,10 +421,8 @@ namespace LanviTec.CustomComponents.Scorebook
         jf.Location = Cursor.Position;
         if (jf.ShowDialog() == DialogResult.OK)
         {
-          // The player is read from the last row in the cell, not from the row that was clicked.
-          // That matches the clicked row only while older rows stay disabled by
-          // DisableEditButtons.
-          int pOid = (int)playerCellScrollableArea.Controls[playerCellScrollableArea.Controls.Count - 1].Tag;
+          // The player is read from the row that was clicked.
+          int pOid = (int)be.Tag;
           TeamRosterEX roster = null;
 
           if (ScorebookGlobals.CurrentGame.TopOfInning)
@@ -449,7 +447,7 @@ namespace LanviTec.CustomComponents.Scorebook
         lc.SetUndoManager(undoManager);
         Collection<RosterMemberEX> roster = null;
         int playerOid =
-          (int)playerCellScrollableArea.Controls[playerCellScrollableArea.Controls.Count - 1].Tag;
+          (int)be.Tag;
         FieldingPositions playerPosition = FieldingPositions.Undefined;
         if (ScorebookGlobals.CurrentGame.TopOfInning)
         {
@@ -583,7 +581,7 @@ namespace LanviTec.CustomComponents.Scorebook
           be.Tag = change.PlayerTwoOid;
           currentPlayer = change.PlayerTwoOid;
           // Rows are disabled before the new one is added, so only the newest row stays clickable.
-          // The click handler relies on this because it always acts on the last row.
+          // The click handler acts on the row that was clicked.
           DisableEditButtons();
           playerCellScrollableArea.Controls.Add(be);
           // Shrinks only at the transition to four rows. Rows added after that are created narrow
