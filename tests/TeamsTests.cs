@@ -310,6 +310,18 @@ namespace Tests
             Click(editor, "saveAndCloseButton");
             Assert.Equal(new[] { "New Contact (Hawks)", "Delete Contact?" }, this.seen);
             Assert.Empty(Reload(team.Oid).Contacts);
+
+            // Of two contacts not saved yet, the one chosen is deleted.
+            editor = this.OpenEditor(team.Oid);
+            foreach (string name in new[] { "Lee", "Kim" })
+                this.Answering(form =>
+                {
+                    Field<TextEdit>(form, "nameBox").Text = name;
+                    Click(form, "okButton");
+                }, () => Click(editor, "createNewContactButton"));
+            this.Answering(form => Press(form, "Yes"), () => MenuItems(Field<PopupMenu>(editor, "deleteContactPopupMenu")).First().PerformClick());
+            Click(editor, "saveAndCloseButton");
+            Assert.Equal(new[] { "Kim" }, Reload(team.Oid).Contacts.Cast<Contact>().Select(c => c.Name));
         }
 
         [Fact]

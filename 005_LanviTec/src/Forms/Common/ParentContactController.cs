@@ -258,22 +258,20 @@ namespace LanviTec.Forms.Common
             XPCollection contacts = GetContacts(false);
               if (contacts != null)
               {
-                  // The filter narrows the parent's live collection to the one contact with this
-                  // Oid; it must be cleared afterwards or every later user of Contacts sees only
-                  // that row.
-                  contacts.Filter = CriteriaOperator.Parse("[Oid]=?", contactInfo.Oid);
+                  // The contact is found by its Oid, or by its TemporaryID while it is still unsaved.
+                  Contact contactToDelete = GetContactByMenuItemTag(contacts, contactInfo);
                 
-                  // If no contact or several match, nothing is removed and only the filter reset
+                  // If no contact matches, nothing is removed and only the filter reset
                   // and change notice run.
-                  if (contacts.Count == 1)
+                  if (contactToDelete != null)
                 {
                   //Check whether to delete contact and/or remove from the panel or not
-                  if (XtraMessageBox.Show("Are you sure that you want to delete the contact, " + ((Contact)contacts[0]).Name.Trim(),
+                  if (XtraMessageBox.Show("Are you sure that you want to delete the contact, " + contactToDelete.Name.Trim(),
                       "Delete Contact?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
               {
                       // Removing from the association collection unlinks the contact from this
                       // parent; the change is kept in the parent's unit of work.
-                      contacts.Remove(contacts[0]);                      
+                      contacts.Remove(contactToDelete);                      
                   }
               }
               // Runs whether or not the user said Yes, so the collection is always whole again
