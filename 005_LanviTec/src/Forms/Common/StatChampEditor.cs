@@ -92,10 +92,10 @@ namespace LanviTec.Forms.Common
         }
 
         /// <summary>
-        /// Not virtual, so a subclass can only hide this member with new; a call made through this
-        /// base type still throws.
+        /// Virtual, so a subclass can override this member; a call made through this
+        /// base type reaches the override.
         /// </summary>
-        public void PrintObject()
+        public virtual void PrintObject()
         {
             throw new Exception("The method or operation is not implemented.");
         }
