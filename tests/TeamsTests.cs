@@ -158,6 +158,28 @@ namespace Tests
         }
 
         [Fact]
+        public void PaneRemovesTheSelectedContactFromItsTeamAfterAsking()
+        {
+            Team hawks = this.NewTeam("Hawks", 0);
+            hawks.Contacts.Add(new Contact(S) { Name = "Pat" });
+            hawks.Save();
+            TeamsListViewer pane = new TeamsListViewer();
+            new Form { Controls = { pane } }.Show();
+            pane.LoadTeams();
+            GridView grid = Field<GridView>(pane, "teamsGrid");
+            grid.FocusedRowHandle = 0;
+            grid.ExpandMasterRow(0);
+            GridView contacts = (GridView)grid.GetDetailView(0, 0);
+            contacts.SelectRow(0);
+            pane.SetSelectedGrid(contacts);
+            MethodInfo delete = typeof(TeamsListViewer).GetMethod("deleteContactPopupItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            this.Answering(form => Press(form, "Yes"), () => delete.Invoke(pane, new object[] { null, null }));
+
+            Assert.Equal(new[] { "Delete Contact(s)?" }, this.seen);
+            Assert.Empty(Reload(hawks.Oid).Contacts);
+        }
+
+        [Fact]
         public void NewTeamIsSavedWithLeagueRecordAndFeesAndReopensTheSame()
         {
             TeamEditorXPOBased editor = this.OpenEditor(-1);

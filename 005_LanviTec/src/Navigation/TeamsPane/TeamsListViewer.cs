@@ -249,7 +249,7 @@ namespace LanviTec.Navigation.TeamsPane
         {
             // The clicked cell's address goes straight into a mailto: link; blank values do
             // nothing.
-            if (!string.IsNullOrEmpty(e.EditValue.ToString()))
+            if (!string.IsNullOrEmpty(Convert.ToString(e.EditValue)))
             {
                 Process.Start("mailto:" + e.EditValue.ToString());
             }
@@ -433,6 +433,8 @@ namespace LanviTec.Navigation.TeamsPane
 
                         currentTeam.Contacts.Remove(contactToDelete);
                     }
+
+                    currentTeam.Save();
                 }
             }
         }
