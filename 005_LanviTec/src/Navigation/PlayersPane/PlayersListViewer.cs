@@ -1554,7 +1554,7 @@ namespace LanviTec.Navigation.PlayersPane
     private void emailPlayerContactColumnEditLink_OpenLink(object sender, DevExpress.XtraEditors.Controls.OpenLinkEventArgs e)
     {
       // Contacts
-      if(!string.IsNullOrEmpty(e.EditValue.ToString()))
+      if(!string.IsNullOrEmpty(Convert.ToString(e.EditValue)))
       {
           Process.Start("mailto:" + e.EditValue.ToString());
       }
