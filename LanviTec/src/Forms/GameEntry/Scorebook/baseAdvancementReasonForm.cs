@@ -18,9 +18,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         private DevExpress.XtraEditors.SimpleButton cancelBut;
         private DevExpress.XtraEditors.SimpleButton okBut;
         /// <summary>
-        /// -1 means no reason has been picked; it holds until the radio selection changes.
+        /// Undefined (-1) means no reason has been picked; it holds until the radio selection changes.
         /// </summary>
-        private CommonEnumerations.AdvancementReasons advancement = (CommonEnumerations.AdvancementReasons)(-1);
+        private CommonEnumerations.AdvancementReasons advancement = CommonEnumerations.AdvancementReasons.Undefined;
 
         public baseAdvancementReasonForm()
         {
