@@ -371,15 +371,15 @@ namespace LanviTec.Forms.Teams {
         private void printLeagueButton_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             this.Cursor = Cursors.AppStarting;
             if (EditingTeam != null) {
-                XPCollection csLeagues = new XPCollection(EditingTeam.Session, typeof(Team));
+                XPCollection teamsToPrint = new XPCollection(EditingTeam.Session, typeof(Team));
                 // With loading disabled, the report collection holds only this team and does not
                 // query all teams.
-                csLeagues.LoadingEnabled = false;
-                csLeagues.SuspendChangedEvents();
+                teamsToPrint.LoadingEnabled = false;
+                teamsToPrint.SuspendChangedEvents();
 
-                csLeagues.Add(EditingTeam);
+                teamsToPrint.Add(EditingTeam);
                 StandardTeamReportData report = new StandardTeamReportData();
-                report.CreateReport(csLeagues);
+                report.CreateReport(teamsToPrint);
             }
             this.Cursor = Cursors.Default;
         }
@@ -679,11 +679,11 @@ namespace LanviTec.Forms.Teams {
             // This takes a snapshot of each season's per-player fee as it was loaded.
             // SyncFeeStructures later compares player fees against PlayerOriginal to decide which
             // ones to overwrite.
-            foreach (TeamFeeStructure tr in editingTeam.FeeStructures) {
+            foreach (TeamFeeStructure teamFee in editingTeam.FeeStructures) {
                 tfs = new TemporaryFeeStructure();
-                tfs.SeasonOid = tr.SeasonOid;
-                tfs.PlayerOriginal = tr.PerPlayerFee;
-                tfs.PlayerRequired = tr.PerPlayerFee;
+                tfs.SeasonOid = teamFee.SeasonOid;
+                tfs.PlayerOriginal = teamFee.PerPlayerFee;
+                tfs.PlayerRequired = teamFee.PerPlayerFee;
                 temporaryFees.Add(tfs);
             }
         }

@@ -1078,15 +1078,15 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
             if (SelectedFielder > 0 && ScorebookGlobals.CurrentGame != null)
             {
-                foreach (StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX fix in ScorebookGlobals.CurrentGame.HittingStatistics)
-                    if (fix.PlayerOid == SelectedFielder)
-                        return fix;
+                foreach (StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX hittingStats in ScorebookGlobals.CurrentGame.HittingStatistics)
+                    if (hittingStats.PlayerOid == SelectedFielder)
+                        return hittingStats;
                 //Didn't find the right one... make new
-                StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX newFix = new StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX();
-                newFix.PlayerOid = SelectedFielder;
-                ScorebookGlobals.CurrentGame.HittingStatistics.Add(newFix);
+                StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX newHittingStats = new StatChampDataLayer.StatChampDataObjects.GameChildren.HittingStatsEX();
+                newHittingStats.PlayerOid = SelectedFielder;
+                ScorebookGlobals.CurrentGame.HittingStatistics.Add(newHittingStats);
 
-                return newFix;
+                return newHittingStats;
             }
             return null;
         }
