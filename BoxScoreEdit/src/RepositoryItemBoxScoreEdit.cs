@@ -197,7 +197,7 @@ namespace BoxScoreEdit {
             // Draw R, H and E headers
 
             StringFormat stringFormat = new StringFormat();
-            Size textSize = new Size((int)gridColumnWidth, (int)gridLineHeight);
+            Size textSize = new Size(gridColumnWidth, gridLineHeight);
             stringFormat.Alignment     = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
             using(SolidBrush brush = new SolidBrush(headerColor))
@@ -255,24 +255,24 @@ namespace BoxScoreEdit {
       }
    }
 
-   private void RenderInningHeaderWithLine(ControlGraphicsInfoArgs info, int startX, int inningIndex, int inningNumber, ref int maxWidth)
+   private void RenderInningHeaderWithLine(ControlGraphicsInfoArgs info, int startX, int inningIndex, int inningNumber, ref int endOfInnings)
    {
       startX=startX+teamIndent+headerIndent;
   
       // Column x for this inning, relative to the editor bounds: startX is already past the team
       // names, so inning index i sits at startX + i*20. Example: names 80 wide gives 80+4+2 = 86,
       // so the third inning (index 2) starts at x = 126.
-      Point textPosition = new Point((int)(startX + ScrollOffset.X + (inningIndex * gridColumnWidth)), (int)0);
+      Point textPosition = new Point(startX + ScrollOffset.X + (inningIndex * gridColumnWidth), 0);
       // ScrollOffset is never changed in this class, so the condition holds for every non-negative
       // index and every inning is drawn.
-      if (textPosition.X >= (startX + (int)ScrollOffset.X))
+      if (textPosition.X >= (startX + ScrollOffset.X))
       {
          using(Pen pen = new Pen(lineColor, 1.0f))
          {
             // Draw right edge
             info.Paint.DrawLine(info.Graphics,pen, new Point(info.Bounds.X+textPosition.X, info.Bounds.Y), new Point(info.Bounds.X+textPosition.X, info.Bounds.Y + info.Bounds.Height - 2));
  
-            Size textSize = new Size((int)gridColumnWidth, (int)gridLineHeight);
+            Size textSize = new Size(gridColumnWidth, gridLineHeight);
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment     = StringAlignment.Center;
             stringFormat.LineAlignment = StringAlignment.Center;
@@ -298,7 +298,7 @@ namespace BoxScoreEdit {
       
          // Reports the right edge of the last inning drawn back to the caller; the double line and
          // the R, H, E block are placed from this value, so innings must be drawn before them.
-         maxWidth = textPosition.X + gridColumnWidth;
+         endOfInnings = textPosition.X + gridColumnWidth;
       }
    }
 
@@ -339,8 +339,7 @@ namespace BoxScoreEdit {
       Size awayTeamNameSize = Size.Empty;
       Size homeTeamNameSize = Size.Empty;
 
-      SizeF size=graphics.MeasureString(GetAwayName()+GetAwayRecord(), TeamNameFont);
-      awayTeamNameSize = size.ToSize();
+      awayTeamNameSize = graphics.MeasureString(GetAwayName()+GetAwayRecord(), TeamNameFont).ToSize();
 
       homeTeamNameSize = graphics.MeasureString(GetHomeName()+GetHomeRecord(), TeamNameFont).ToSize();
       
@@ -432,8 +431,7 @@ namespace BoxScoreEdit {
 		{
          DevExpress.Skins.Skin	skin = DevExpress.Skins.CommonSkins.GetSkin(info.ViewInfo.LookAndFeel);
          DevExpress.Skins.SkinElement skinElement;
-         string skinName = DevExpress.Skins.CommonSkins.SkinTextBorder;
-         skinElement = skin[skinName];
+         skinElement = skin[DevExpress.Skins.CommonSkins.SkinTextBorder];
          // The grid lines take the text-border colour of the active skin.
          lineColor = skinElement.Border.All;
    
