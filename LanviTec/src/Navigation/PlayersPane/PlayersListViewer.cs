@@ -1126,7 +1126,7 @@ namespace LanviTec.Navigation.PlayersPane
     {
       PlayerEditorXPOBased editor = new PlayerEditorXPOBased();
       DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player> players =
-        (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(((DevExpress.XtraGrid.Views.Base.BaseView)this.playersGrid).DataSource);
+        (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(this.playersGrid.DataSource);
       // A new player is detected by the row count growing under the current season and position
       // filters. A player saved outside those filters is not reselected.
       int numPlayersBeforeEditing = players.Count;
@@ -1136,7 +1136,7 @@ namespace LanviTec.Navigation.PlayersPane
       // Reload the players list
       this.RefreshPlayers();
       
-      players = (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(((DevExpress.XtraGrid.Views.Base.BaseView)this.playersGrid).DataSource);
+      players = (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(this.playersGrid.DataSource);
       if(players.Count > numPlayersBeforeEditing)
       {
         this.ReselectLastPlayer(LanviTec.Properties.Settings.Default.LastEditedPlayerOid); 
@@ -1359,7 +1359,7 @@ namespace LanviTec.Navigation.PlayersPane
     private void ReselectLastPlayer(int lastSelectedRowHandle)
     {
       DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player> players = 
-        (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(((DevExpress.XtraGrid.Views.Base.BaseView)this.playersGrid).DataSource);
+        (DevExpress.Xpo.XPCollection<StatChampDataLayer.StatChampDataObjects.Player>)(this.playersGrid.DataSource);
 
       // Searches the bound collection for the LastEditedPlayerOid setting. The collection index is
       // turned into a row handle, which follows the grid's current sorting and grouping. No match

@@ -370,11 +370,11 @@ namespace LanviTec.Navigation.SchedulingPane
                     // Player. The same mapping is used in SetSpecificSchedulerOwnerType. EditValue
                     // holds the Oid, because that is the lookup's ValueMember.
                     if (this.ownerTypeBox.SelectedIndex == 0)
-                        scheduleController.ParentGuid = ((League)schedulingSession.GetObjectByKey<League>(Convert.ToInt32(ownerBox.EditValue))).SchedulingID;
+                        scheduleController.ParentGuid = schedulingSession.GetObjectByKey<League>(Convert.ToInt32(ownerBox.EditValue)).SchedulingID;
                     else if (this.ownerTypeBox.SelectedIndex == 1)
-                        scheduleController.ParentGuid = ((Team)schedulingSession.GetObjectByKey<Team>(Convert.ToInt32(ownerBox.EditValue))).SchedulingID;
+                        scheduleController.ParentGuid = schedulingSession.GetObjectByKey<Team>(Convert.ToInt32(ownerBox.EditValue)).SchedulingID;
                     else if (this.ownerTypeBox.SelectedIndex == 2)
-                        scheduleController.ParentGuid = ((Player)schedulingSession.GetObjectByKey<Player>(Convert.ToInt32(ownerBox.EditValue))).SchedulingID;
+                        scheduleController.ParentGuid = schedulingSession.GetObjectByKey<Player>(Convert.ToInt32(ownerBox.EditValue)).SchedulingID;
                 }
                 else
                     scheduleController.ParentGuid = Guid.Empty;

@@ -51,7 +51,7 @@ namespace LanviTec.Printing.Games
         private static PointF pitcherBaseNumVertex = new PointF((float)26.0, (float)15.0);
         private static PointF catcherBaseNumVertex = new PointF((float)26.0, 23);
 
-        private static PointF outsVertex = new PointF((float)43, 22);
+        private static PointF outsVertex = new PointF(43, 22);
         private static PointF outsTextVertex = new PointF((float)44.5, (float)22.5);
         private static PointF playDescTopLeftVertex = new PointF(19, 33);
         private static PointF playDescTopRightVertex = new PointF((float)52.5, 33);
