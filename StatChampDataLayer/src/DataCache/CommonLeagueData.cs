@@ -23,7 +23,7 @@ namespace StatChampDataLayer.DataCache
             // ContainsOperator matches a league when at least one entry in its visibility
             // collection meets the inner condition.
             seasonVisCriteria[0] = new ContainsOperator("SeasonVisibilities", new BinaryOperator("SeasonOid", seasonOid));
-            seasonVisCriteria[1] = new ContainsOperator("SeasonVisibilities", new BinaryOperator("AllSeasons", (bool)true));
+            seasonVisCriteria[1] = new ContainsOperator("SeasonVisibilities", new BinaryOperator("AllSeasons", true));
             // Either condition is enough, so a league marked for all seasons shows in every
             // season.
             CriteriaOperator actualInViewSeasonFilter = new GroupOperator(GroupOperatorType.Or, seasonVisCriteria);
@@ -45,25 +45,25 @@ namespace StatChampDataLayer.DataCache
             allDivisions.LoadingEnabled = false;
 
             // get the divisions
-            XPCollection<League> stuff = new XPCollection<League>(CriteriaOperator.Parse("Oid=?", new object[] { leagueOid }), new SortProperty[0]);
+            XPCollection<League> matchingLeagues = new XPCollection<League>(CriteriaOperator.Parse("Oid=?", new object[] { leagueOid }), new SortProperty[0]);
             // The league query is disposed on every path, even if reading the divisions throws.
             try
             {
                 // An unknown oid gives zero leagues and an empty result. Oid is the key, so at
                 // most the first match is used.
-                if (stuff.Count > 0)
+                if (matchingLeagues.Count > 0)
                 {
-                    for (int i = 0; i < stuff[0].Divisions.Count; i++)
+                    for (int i = 0; i < matchingLeagues[0].Divisions.Count; i++)
                     {
-                        allDivisions.Add((Division)stuff[0].Divisions[i]);
+                        allDivisions.Add((Division)matchingLeagues[0].Divisions[i]);
                     }
                 }
             }
             finally
             {
                 // release the resource
-                if (stuff != null)
-                    stuff.Dispose();
+                if (matchingLeagues != null)
+                    matchingLeagues.Dispose();
             }
 
             return allDivisions;
