@@ -1314,9 +1314,9 @@ namespace StatChampDataLayer.StatChampDataObjects
             int inningsPlayedAggregate = 0;
             int substituionInningValue = 0;
             int calculatedInningValue = 0;
-            bool playerChanged = false;
+            bool inGame = false;
             bool isTopOfInning = false;
-            bool onlyCSInning = false;
+            bool leftGame = false;
             foreach (StatChampDataObjects.GameChildren.PlayerChange pc in PlayerChanges)
             {
                 if (pc.PlayerOneOid == playerOid)
@@ -1328,15 +1328,15 @@ namespace StatChampDataLayer.StatChampDataObjects
                     switch (pc.ChangeType)
                     {
                         case PlayerChangeTypes.StartingPlayer:
-                            playerChanged = true;
-                            onlyCSInning = false;
+                            inGame = true;
+                            leftGame = false;
                             substituionInningValue = 0;
                             break;
                         case PlayerChangeTypes.Substitution:
                         case PlayerChangeTypes.PinchRunner:
                         case PlayerChangeTypes.PinchHitter:
-                            onlyCSInning = true;
-                            playerChanged = false;
+                            leftGame = true;
+                            inGame = false;
                             calculatedInningValue = CalculateInningValue(pc.InningNumber, pc.OutsBeforeChange);
                             inningsPlayedAggregate += (calculatedInningValue - substituionInningValue);
                             break;
@@ -1350,8 +1350,8 @@ namespace StatChampDataLayer.StatChampDataObjects
                         case PlayerChangeTypes.Substitution:
                         case PlayerChangeTypes.PinchRunner:
                         case PlayerChangeTypes.PinchHitter:
-                            playerChanged = true;
-                            onlyCSInning = false;
+                            inGame = true;
+                            leftGame = false;
                             substituionInningValue = CalculateInningValue(pc.InningNumber, pc.OutsBeforeChange);
                             break;
                     }
@@ -1361,7 +1361,7 @@ namespace StatChampDataLayer.StatChampDataObjects
             // This runs only if the player's last recorded change left them in the game. The open
             // span is then closed at the outs of the last inning that has an at-bat in the chosen
             // half, because the loop keeps overwriting so the final match wins.
-            if (playerChanged && !onlyCSInning)
+            if (inGame && !leftGame)
             {
                 int inningNumber = 0;
                 int outCount = 0;
@@ -1404,7 +1404,7 @@ namespace StatChampDataLayer.StatChampDataObjects
         /// </summary>
         private int CalculateInningValue(int inningNumber, int outCount)
         {
-            int inningsPlayedAggregate = 0;
+            int thirdsFromGameStart = 0;
 
             if (outCount == 3)
             {
@@ -1412,8 +1412,8 @@ namespace StatChampDataLayer.StatChampDataObjects
                 outCount = 0;
             }
 
-            inningsPlayedAggregate = ((inningNumber - 1) * 3) + outCount;
-            return inningsPlayedAggregate;
+            thirdsFromGameStart = ((inningNumber - 1) * 3) + outCount;
+            return thirdsFromGameStart;
         }
         
         /// <summary>

@@ -1229,10 +1229,10 @@ namespace StatChampDataLayer.StatChampDataObjects
         private void GetInningsPlayed(int playerOid, FieldingStatsEX playerStats)
         {
             int iInningAggVal = 0;
-            int iLastChangeVal = 0;
-            int lastChangeVal2 = 0;
-            bool wasStarter = false;
-            bool changeMade = false;
+            int entryThirds = 0;
+            int exitThirds = 0;
+            bool inGame = false;
+            bool leftGame = false;
             bool lastTopOfInn = false;
 
             foreach (PlayerChangeEX playerChange in this.PlayerChanges)
@@ -1245,45 +1245,45 @@ namespace StatChampDataLayer.StatChampDataObjects
                     switch (playerChange.ChangeType)
                     {
                         case CommonEnumerations.PlayerChangeTypes.StartingPlayer:
-                            wasStarter = true;
-                            changeMade = false;
-                            iLastChangeVal = 0;
+                            inGame = true;
+                            leftGame = false;
+                            entryThirds = 0;
                             break;
                         case CommonEnumerations.PlayerChangeTypes.Substitution:
                         case CommonEnumerations.PlayerChangeTypes.PinchRunner:
                         case CommonEnumerations.PlayerChangeTypes.PinchHitter:
-                            changeMade = true;
-                            wasStarter = false;
-                            lastChangeVal2 = CalculateInningValue(playerChange.InningNumber, playerChange.OutsBeforeChange);
+                            leftGame = true;
+                            inGame = false;
+                            exitThirds = CalculateInningValue(playerChange.InningNumber, playerChange.OutsBeforeChange);
                             // Adds the outs played between the player's last entry point and this
                             // change. For a starter the entry point is 0, so leaving at inning 4
                             // with 2 outs adds 11 thirds.
-                            iInningAggVal = iInningAggVal + (lastChangeVal2 - iLastChangeVal);
+                            iInningAggVal = iInningAggVal + (exitThirds - entryThirds);
                             break;
                     }
                 }
                 else if (playerChange.PlayerTwoOid == playerOid)
                 {
                     // A player coming in as PlayerTwo is treated like a new starter from this
-                    // point. iLastChangeVal marks where their time on the field began.
+                    // point. entryThirds marks where their time on the field began.
                     lastTopOfInn = playerChange.TopOfInning;
                     switch(playerChange.ChangeType)
                     {
                         case CommonEnumerations.PlayerChangeTypes.Substitution:
                         case CommonEnumerations.PlayerChangeTypes.PinchRunner:
                         case CommonEnumerations.PlayerChangeTypes.PinchHitter:
-                            wasStarter = true;
-                            changeMade = false;
+                            inGame = true;
+                            leftGame = false;
                             // This is where the incoming player's time starts. Unlike the starter
                             // case, it is not zero.
-                            iLastChangeVal = CalculateInningValue(playerChange.InningNumber, playerChange.OutsBeforeChange);
+                            entryThirds = CalculateInningValue(playerChange.InningNumber, playerChange.OutsBeforeChange);
                             break;
                     }
                 }
             }
 
             // Check of player is still...
-            if (wasStarter && !changeMade)
+            if (inGame && !leftGame)
             {
                 // Gets the last in or out after the last change
                 int iLastOut = 0;
@@ -1310,9 +1310,9 @@ namespace StatChampDataLayer.StatChampDataObjects
                     int iLastOutVal = CalculateInningValue(iLastnning, iLastOut);
 
                     // Only add if player made at least an out after the change...
-                    if (iLastOutVal > iLastChangeVal)
+                    if (iLastOutVal > entryThirds)
                     {
-                        iInningAggVal = iInningAggVal + (iLastOutVal - iLastChangeVal);
+                        iInningAggVal = iInningAggVal + (iLastOutVal - entryThirds);
                     }
                 }
             }
@@ -1363,7 +1363,7 @@ namespace StatChampDataLayer.StatChampDataObjects
                         {
                             // Each at-bat this pitcher faced that records an out number above zero
                             // counts as one third of an inning.
-                            if ((int)atbat.Outcome.OutNumber > 0)
+                            if (atbat.Outcome.OutNumber > 0)
                             {
                                 iThirds++;
                             }
