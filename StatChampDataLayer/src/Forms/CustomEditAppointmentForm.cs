@@ -186,15 +186,15 @@ namespace StatChampDataLayer.Forms
     /// Hides the label caption and editor after base construction so the base form's setup cannot
     /// make them visible again.
     /// </summary>
-    public CustomEditAppointmentForm(SchedulerControl control, Appointment app, bool op) : base(control, app, op)
+    public CustomEditAppointmentForm(SchedulerControl control, Appointment appointment, bool openRecurrenceForm) : base(control, appointment, openRecurrenceForm)
     {
       InitializeComponent();
-      this.appointment = app;
+      this.appointment = appointment;
       // The resource row is the event type (its caption reads "Event Type:"); OK writes it, and a new
       // event's season, into the appointment before the base form stores it.
       foreach (StatChampDataObjects.SchedulerTask.TaskBaseTypes type in Enum.GetValues(typeof(StatChampDataObjects.SchedulerTask.TaskBaseTypes)))
         this.edtResource.Properties.Items.Add(type);
-      this.edtResource.EditValue = app.CustomFields["CustomTaskType"] ?? StatChampDataObjects.SchedulerTask.TaskBaseTypes.Other;
+      this.edtResource.EditValue = appointment.CustomFields["CustomTaskType"] ?? StatChampDataObjects.SchedulerTask.TaskBaseTypes.Other;
       this.btnOk.Click += new EventHandler(btnOk_Click);
       // The designer already hides these, but setting them here keeps them hidden even if the
       // designer layout is regenerated.

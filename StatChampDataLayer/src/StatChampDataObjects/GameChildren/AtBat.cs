@@ -228,7 +228,7 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         [Association("Atbat-Pitches")]
         public XPCollection<Pitch> Pitches
         {
-            get { return (XPCollection<Pitch>)GetCollection<Pitch>("Pitches");  }
+            get { return GetCollection<Pitch>("Pitches");  }
         }
 
         /// <summary>

@@ -281,9 +281,9 @@ namespace StatChampDataLayer.StatChampDataObjects.GameChildren
         {
             get
             {
-                Int32 atMade = CaughtStealing + StolenOn;
-                if (atMade > 0)
-                    return ((Single)caughtStealing)/(1F*atMade);
+                Int32 stealAttempts = CaughtStealing + StolenOn;
+                if (stealAttempts > 0)
+                    return ((Single)caughtStealing)/(1F*stealAttempts);
                 else
                     return 0;
             }
