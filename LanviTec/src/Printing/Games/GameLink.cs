@@ -665,9 +665,9 @@ namespace LanviTec.Printing.Games
         private void PrintGridHeaders(BrickGraphics gr, ref float currentX)
         {
             gr.Font = subHeaderFont;
-            gr.DrawString("#", gr.ForeColor, new System.Drawing.RectangleF(0, 50, 25, subHeaderRowHeight), BorderSide.All);
-            gr.DrawString("Player Name", gr.ForeColor, new System.Drawing.RectangleF(25, 50, 150, subHeaderRowHeight), BorderSide.All);
-            gr.DrawString("P/I", gr.ForeColor, new System.Drawing.RectangleF(175, 50, 32, subHeaderRowHeight), BorderSide.All);
+            gr.DrawString("#", gr.ForeColor, new System.Drawing.RectangleF(ScoresheetPrintingGraphics.JERSEY_BRICK_X, 50, ScoresheetPrintingGraphics.JERSEY_BRICK_WIDTH, subHeaderRowHeight), BorderSide.All);
+            gr.DrawString("Player Name", gr.ForeColor, new System.Drawing.RectangleF(ScoresheetPrintingGraphics.PLAYERNAME_BRICK_X, 50, ScoresheetPrintingGraphics.PLAYERNAME_BRICK_WIDTH, subHeaderRowHeight), BorderSide.All);
+            gr.DrawString("P/I", gr.ForeColor, new System.Drawing.RectangleF(ScoresheetPrintingGraphics.SUBINFO_BRICK_X, 50, ScoresheetPrintingGraphics.SUBINFO_BRICK_WIDTH, subHeaderRowHeight), BorderSide.All);
 
             int columns = GetColumns();
 
