@@ -261,8 +261,7 @@ namespace LanviTec.Forms.Common
                   // The contact is found by its Oid, or by its TemporaryID while it is still unsaved.
                   Contact contactToDelete = GetContactByMenuItemTag(contacts, contactInfo);
                 
-                  // If no contact matches, nothing is removed and only the filter reset
-                  // and change notice run.
+                  // If no contact matches, nothing is removed and only the change notice runs.
                   if (contactToDelete != null)
                 {
                   //Check whether to delete contact and/or remove from the panel or not
@@ -274,9 +273,6 @@ namespace LanviTec.Forms.Common
                       contacts.Remove(contactToDelete);                      
                   }
               }
-              // Runs whether or not the user said Yes, so the collection is always whole again
-              // before listeners refresh the menus.
-              contacts.Filter = null; 
                 if(ContactsChanged != null)
                 {
                     ContactsChanged();
