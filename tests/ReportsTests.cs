@@ -317,20 +317,20 @@ namespace Tests
                     batting.CreateReport(uow, season);
                     List<string> rows = Rows(batting);
                     Assert.Equal("2025 Team Batting Statistics for North", rows[0]);
-                    // Games count every season (a limitation its helper states).
-                    Assert.Equal("1|Hawks|2|7|0|3|0|0|1|6|0|0|2|0|0|.429|.429|.857|1.286", rows[2]);
-                    Assert.Equal("2|Owls|2|3|0|0|0|0|0|0|0|0|1|0|0|.000|.000|.000|.000", rows[3]);
+                    // Games count this season's only; each team also played in 2024.
+                    Assert.Equal("1|Hawks|1|7|0|3|0|0|1|6|0|0|2|0|0|.429|.429|.857|1.286", rows[2]);
+                    Assert.Equal("2|Owls|1|3|0|0|0|0|0|0|0|0|1|0|0|.000|.000|.000|.000", rows[3]);
 
                     var pitching = new TeamPitchingReport();
                     pitching.CreateReport(uow, season);
                     rows = Rows(pitching);
                     Assert.Equal("2025 Team Pitching Statistics for All Teams", rows[0]);
-                    Assert.StartsWith("1|Hawks|2|7|1|0|0|1|2", rows[2]);
-                    Assert.StartsWith("2|Owls|2|6|0|1|0|3|5", rows[3]);
+                    Assert.StartsWith("1|Hawks|1|7|1|0|0|1|2", rows[2]);
+                    Assert.StartsWith("2|Owls|1|6|0|1|0|3|5", rows[3]);
 
                     var fielding = new TeamFieldingReport();
                     fielding.CreateReport(uow, season);
-                    Assert.Contains(Rows(fielding), r => r.EndsWith("|Hawks|2|1|1|0|0|0|0|0|1.000"));
+                    Assert.Contains(Rows(fielding), r => r.EndsWith("|Hawks|1|1|1|0|0|0|0|0|1.000"));
                 }
             }
         }

@@ -34,9 +34,9 @@ namespace LanviTec.Reporting.Teams.Common
             {
                 // Change events are suspended because the collection is only read for its count.
                 gamesCol.SuspendChangedEvents();
-                // Counts every game with the team on either side, with no season filter, so the
-                // count can span seasons.
-                gamesCol.Criteria = CriteriaOperator.Parse("AwayTeamOid=? OR HomeTeamOid=?", teamOid, teamOid);
+                // Counts every game of the season with the team on either side, as the player
+                // figures below are limited to that season.
+                gamesCol.Criteria = CriteriaOperator.Parse("(AwayTeamOid=? OR HomeTeamOid=?) AND SeasonOid=?", teamOid, teamOid, seasonOid);
                 stats.GamesPlayedIn = gamesCol.Count;
             }
 
@@ -78,7 +78,7 @@ namespace LanviTec.Reporting.Teams.Common
             using (XPCollection<Game> gamesCol = new XPCollection<Game>(uow))
             {
                 gamesCol.SuspendChangedEvents();
-                gamesCol.Criteria = CriteriaOperator.Parse("AwayTeamOid=? OR HomeTeamOid=?", teamOid, teamOid);
+                gamesCol.Criteria = CriteriaOperator.Parse("(AwayTeamOid=? OR HomeTeamOid=?) AND SeasonOid=?", teamOid, teamOid, seasonOid);
                 stats.GamesPlayed = gamesCol.Count;
             }
 
@@ -118,7 +118,7 @@ namespace LanviTec.Reporting.Teams.Common
             using (XPCollection<Game> gamesCol = new XPCollection<Game>(uow))
             {
                 gamesCol.SuspendChangedEvents();
-                gamesCol.Criteria = CriteriaOperator.Parse("AwayTeamOid=? OR HomeTeamOid=?", teamOid, teamOid);
+                gamesCol.Criteria = CriteriaOperator.Parse("(AwayTeamOid=? OR HomeTeamOid=?) AND SeasonOid=?", teamOid, teamOid, seasonOid);
                 stats.GamesPlayed = gamesCol.Count;
             }
 
