@@ -728,6 +728,9 @@ namespace LanviTec.Reporting.Teams.Statistics.TeamPitching
 
         private void statsRow_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
+            // With no teams there is no row to print, so none of its cells reads the statistics.
+            e.Cancel = statisticsSource.Count == 0;
+
             // Make alternate rows on a greenbar style
             if (((this.CurrentRowIndex + 1) % 2) == 0)
             {
