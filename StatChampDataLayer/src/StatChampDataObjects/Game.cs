@@ -722,12 +722,13 @@ namespace StatChampDataLayer.StatChampDataObjects
             }
         }
 
-        /// <summary>
-        /// No clearing happens before adding, unlike the roster, inning and player-change
-        /// transfers.
-        /// </summary>
         private void TransferFieldingEvents(ref GameEX game)
         {
+            while (game.FieldingStatistics.Count > 0)
+            {
+                game.FieldingStatistics.Remove(game.FieldingStatistics[0]);
+            }
+
             foreach (StatChampDataObjects.GameChildren.FieldingStats fs in FielderStatistics)
             {
                 game.FieldingStatistics.Add(fs.TransferToFieldingStatsEX());
@@ -736,6 +737,11 @@ namespace StatChampDataLayer.StatChampDataObjects
 
         private void TransferHittingEvents(ref GameEX game)
         {
+            while (game.HittingStatistics.Count > 0)
+            {
+                game.HittingStatistics.Remove(game.HittingStatistics[0]);
+            }
+
             foreach (StatChampDataObjects.GameChildren.HittingStats hs in HittingStatistics)
             {
                 game.HittingStatistics.Add(hs.TransferToHittingStatsEX());
