@@ -83,8 +83,9 @@ namespace Tests
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cell, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
         }
 
-        /// <summary>Substitutes the last player offered (the bench player) in a batting slot, through the Sub button of its lineup row.</summary>
-        private static void Sub(ClassicGameEditor editor, int slot)
+        /// <summary>Substitutes the last player offered (the bench player) in a batting slot, through the Sub button of its lineup row;
+        /// with swap, swaps the slot's player with the first player offered instead.</summary>
+        private static void Sub(ClassicGameEditor editor, int slot, bool swap = false)
         {
             ClassicScoreBookGrid grid = Field<ClassicScoreBookGrid>(editor, "classicScoreBookGrid1");
             PlayerInformationControl cell = grid.Controls.OfType<PlayerInformationControl>().Single(c => c.RowIndex == slot);
@@ -92,7 +93,8 @@ namespace Tests
             Answering(form =>
             {
                 ComboBox players = Field<ComboBox>(form, "playerBox");
-                players.SelectedIndex = players.Items.Count - 1;
+                Field<RadioButton[]>(form, "typeButtons")[swap ? 2 : 0].Checked = true;
+                players.SelectedIndex = swap ? 0 : players.Items.Count - 1;
                 Field<Button>(form, "okButton").PerformClick();
             }, () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(row.Controls[0], new object[] { EventArgs.Empty }));
         }
@@ -392,6 +394,51 @@ namespace Tests
         }
 
         [Fact]
+        public void ALineupChangeMadeAtAPlateAppearanceCountsOnlyTheOutsBeforeItAndASwapPutsBothPlayersAtTheirNewPositions()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                Select(editor, 1, 1);
+                Click(editor, "reachedBySingleButton");
+                Select(editor, 2, 1);
+                Click(editor, "struckOutSwingingButton");
+                // Back at the single, which came before any out, the bench player comes in.
+                Select(editor, 1, 1);
+                Sub(editor, 9);
+                Assert.Equal(0, ScorebookGlobals.CurrentGame.PlayerChanges.Single(c => c.ChangeType == PlayerChangeTypes.Substitution).OutsBeforeChange);
+
+                // The Hawks' pitcher and catcher swap; the Bears' first batter then faces the former catcher.
+                Sub(editor, 1, true);
+                Click(editor, "homeScorecardButton");
+                Select(editor, 1, 1);
+                Assert.Equal(ScorebookGlobals.AwayRoster.RosterMembers[1].PlayerOid, Field<EditableAtbatControl>(editor, "editableAtbatControl1").CurrentAtBat.PitcherOid);
+                editor.SavedGame = true;
+                editor.Close();
+            }
+        }
+
+        [Fact]
+        public void MarkingTheThirdOutOfTheBottomHalfLeavesTheTopHalfsThirdOut()
+        {
+            using (new TempDatabase())
+            {
+                this.Seed();
+                ClassicGameEditor editor = this.OpenNewGame();
+                foreach (string half in new[] { "awayScorecardButton", "homeScorecardButton" })
+                {
+                    Click(editor, half);
+                    Select(editor, 3, 1);
+                    Click(editor, "caused3rdOutCheckItem");
+                }
+                Assert.Equal(new[] { true, false }, ScorebookGlobals.CurrentGame.Innings[0].AtBats.Cast<AtBatEX>().Where(a => a.Outcome.CausedThirdOut).Select(a => a.TopOfInning));
+                editor.SavedGame = true;
+                editor.Close();
+            }
+        }
+
+        [Fact]
         public void AHalfInningForEachTeamSavedAndClosedShowsInTheListAndGivesEveryBatterAndPitcherHisRecord()
         {
             using (new TempDatabase())
@@ -536,7 +583,9 @@ namespace Tests
             using (new TempDatabase())
             {
                 this.Seed();
-                ScorebookGlobals.CurrentGame = Stored(GamesListViewer.CreateNewGame(this.season.Oid, this.hawks, this.bears));
+                ClassicGameEditor editor = this.OpenNewGame();
+                Select(editor, 1, 1);
+                Click(editor, "reachedBySingleButton");
                 using (Form host = new Form())
                 {
                     FieldingEventPicker picker = new FieldingEventPicker();
@@ -548,10 +597,19 @@ namespace Tests
                     FieldingStatsEX stats = ScorebookGlobals.CurrentGame.FieldingStatistics.First(f => f.FielderOid == catcher);
                     Assert.Equal(new[] { 2, 2 }, new[] { stats.Putouts, stats.PutoutsDiff });
 
+                    // The first batter has one single; raised to 3, then lowered below that one, his box comes back to 1.
+                    picker.SelectPlayer(ScorebookGlobals.AwayRoster.RosterMembers[0].PlayerOid);
+                    DevExpress.XtraEditors.SpinEdit singles = Field<DevExpress.XtraEditors.SpinEdit>(picker, "hittingSinglesBox");
+                    singles.EditValue = 3m;
+                    singles.EditValue = 0m;
+                    Assert.Equal(1, Convert.ToInt32(singles.EditValue));
+
                     // Leaving edit mode locks every box it opened, the steal attempts among them.
                     Field<Button>(picker, "editStatsButton").PerformClick();
                     Assert.True(Field<DevExpress.XtraEditors.SpinEdit>(picker, "hittingSBAttemptsBox").ReadOnly);
                 }
+                editor.SavedGame = true;
+                editor.Close();
             }
         }
 

@@ -302,14 +302,15 @@ namespace LanviTec.GameProcessing.Classic
         }
 
         /// <summary>
-        /// For player two only a position change counts as an exit. The old window is closed and a
-        /// new one opens at player two's new position.
+        /// For player two only a position change or swap counts as an exit. The old window is closed
+        /// and a new one opens at player two's new position.
         /// </summary>
         private static void GetPossiblePlayerTwoExit(ref System.Collections.ObjectModel.Collection<PlayerEntranceExitItem> items, ref bool foundExit, ref bool foundEntry, ref PlayerEntranceExitItem newItem, StatChampDataLayer.StatChampDataObjects.GameChildren.PlayerChangeEX change)
         {
             switch (change.ChangeType)
             {
                 case CommonEnumerations.PlayerChangeTypes.PositionChange:
+                case CommonEnumerations.PlayerChangeTypes.PositionSwap:
                     newItem.ExitInningNumber = change.InningNumber;
                     newItem.ExitOutsBefore = change.OutsBeforeChange;
 
@@ -330,8 +331,8 @@ namespace LanviTec.GameProcessing.Classic
         }
         /// <summary>
         /// Outs recorded before this plate appearance. If it made an out, this is OutNumber minus
-        /// one; for example out number 3 gives 2. Otherwise it counts every out-making plate
-        /// appearance in the same half-inning.
+        /// one; for example out number 3 gives 2. Otherwise it counts the out-making plate
+        /// appearances of the same half-inning that come before it.
         /// </summary>
         public static int GetOutsBeforeAtbat(StatChampDataLayer.StatChampDataObjects.GameChildren.AtBatEX atbatItem)
         {
@@ -360,8 +361,10 @@ namespace LanviTec.GameProcessing.Classic
                         {
                             foreach (StatChampDataLayer.StatChampDataObjects.GameChildren.AtBatEX item in inning.AtBats)
                             {
-                                // Every plate appearance in the inning is counted, not just
-                                // earlier ones. Each one needs a non-null Outcome here.
+                                // Only the plate appearances before this one are counted. Each
+                                // one needs a non-null Outcome here.
+                                if (item == atbatItem)
+                                    break;
                                 if (item.Outcome.OutNumber > 0 && atbatItem.TopOfInning == item.TopOfInning)
                                 {
                                     outsBeforeItem += 1;

@@ -2189,8 +2189,8 @@ namespace LanviTec.Forms.GameEntry.Scorebook
 
     private void caused3rdOutCheckItem_ItemClick(object sender, ItemClickEventArgs e)
     {
-      // Only one at-bat per inning number may hold the third-out flag, so every flag in the
-      // matching inning is cleared before this one is set. The match is on inning number alone.
+      // Only one at-bat per half-inning may hold the third-out flag, so every flag in the
+      // matching inning and half is cleared before this one is set.
       int inning = editableAtbatControl1.CurrentAtBat.GetInningNumber(ScorebookGlobals.CurrentGame);
 
       foreach (InningEX inningObj in ScorebookGlobals.CurrentGame.Innings)
@@ -2199,7 +2199,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         {
           foreach (AtBatEX atbat in inningObj.AtBats)
           {
-            if (atbat.Outcome != null && atbat.Outcome.CausedThirdOut)
+            if (atbat.Outcome != null && atbat.Outcome.CausedThirdOut && atbat.TopOfInning == editableAtbatControl1.CurrentAtBat.TopOfInning)
               atbat.Outcome.CausedThirdOut = false;
           }
         }
@@ -2463,9 +2463,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
     }
 
     /// <summary>
-    /// Copies the in-memory game onto its persistent Game record and saves it. Any exception yields
-    /// false, and the save-and-close handler then keeps the form open. The cursor is restored on
-    /// both paths.
+    /// Copies the in-memory game onto its persistent Game record and saves it. Any exception is shown
+    /// to the user and yields false, and the save-and-close handler then keeps the form open. The
+    /// cursor is restored on both paths.
     /// </summary>
     private bool SaveGame()
     {
@@ -2485,8 +2485,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
         Cursor = Cursors.Default;
         return true;
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        XtraMessageBox.Show("The game could not be saved.\r\n" + ex.Message, "Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
 
       Cursor = Cursors.Default;

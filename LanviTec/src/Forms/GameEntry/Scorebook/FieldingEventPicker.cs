@@ -182,34 +182,27 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             // converts to 0.
                             stats.Putouts = Convert.ToInt32(putoutBox.EditValue);
 
-                            // Each diff is assigned only when the new value is at least the stored
-                            // one. When a count is lowered, the matching diff is not touched here
-                            // and keeps whatever value the working object already held. Example:
-                            // stored 3, box set to 2, so Putouts becomes 2 and PutoutsDiff is not
-                            // assigned.
-                            if (stats.Putouts >= currentPlayerStats.Putouts)
-                                stats.PutoutsDiff = stats.Putouts - currentPlayerStats.Putouts;
+                            // A diff never goes below zero. Example: stored 3, box set to 2, so
+                            // Putouts becomes 2 and PutoutsDiff becomes 0.
+                            stats.PutoutsDiff = Math.Max(0, stats.Putouts - currentPlayerStats.Putouts);
                         }
                         else if (sender == uaPutoutsBox)
                         {
                             stats.UAPutouts = Convert.ToInt32(uaPutoutsBox.EditValue);
 
-                            if (stats.UAPutouts >= currentPlayerStats.UAPutouts)
-                                stats.UAPutoutsDiff = stats.UAPutouts - currentPlayerStats.UAPutouts;
+                            stats.UAPutoutsDiff = Math.Max(0, stats.UAPutouts - currentPlayerStats.UAPutouts);
                         }
                         else if (sender == assistsBox)
                         {
                             stats.Assists = Convert.ToInt32(assistsBox.EditValue);
 
-                            if (stats.Assists >= currentPlayerStats.Assists)
-                                stats.AssistsDiff = stats.Assists - currentPlayerStats.Assists;
+                            stats.AssistsDiff = Math.Max(0, stats.Assists - currentPlayerStats.Assists);
                         }
                         else if (sender == errorsBox)
                         {
                             stats.Errors = Convert.ToInt32(errorsBox.EditValue);
 
-                            if (stats.Errors >= currentPlayerStats.Errors)
-                                stats.ErrorsDiff = stats.Errors - currentPlayerStats.Errors;
+                            stats.ErrorsDiff = Math.Max(0, stats.Errors - currentPlayerStats.Errors);
                         }
                         else if (sender == fieldingInningsPlayedBox)
                         {
@@ -217,57 +210,49 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             // with its own diff.
                             stats.InningsPlayed = Convert.ToInt32(fieldingInningsPlayedBox.EditValue);
 
-                            if (stats.InningsPlayed >= currentPlayerStats.InningsPlayed)
-                                stats.InningsPlayedDiff = stats.InningsPlayed - currentPlayerStats.InningsPlayed;
+                            stats.InningsPlayedDiff = Math.Max(0, stats.InningsPlayed - currentPlayerStats.InningsPlayed);
                         }
                         else if (sender == fieldingThirdsBox)
                         {
                             stats.ThirdsPlayed = Convert.ToInt32(fieldingThirdsBox.EditValue);
 
-                            if (stats.ThirdsPlayed >= currentPlayerStats.ThirdsPlayed)
-                                stats.ThirdsPlayedDiff = stats.ThirdsPlayed - currentPlayerStats.ThirdsPlayed;
+                            stats.ThirdsPlayedDiff = Math.Max(0, stats.ThirdsPlayed - currentPlayerStats.ThirdsPlayed);
                         }
                         else if (sender == pitchingPickoffsBox)
                         {
                             stats.Pickoffs = Convert.ToInt32(pitchingPickoffsBox.EditValue);
 
-                            if (stats.Pickoffs >= currentPlayerStats.Pickoffs)
-                                stats.PickoffsDiff = stats.Pickoffs - currentPlayerStats.Pickoffs;
+                            stats.PickoffsDiff = Math.Max(0, stats.Pickoffs - currentPlayerStats.Pickoffs);
                         }
                         else if (sender == intentionalWalksBox)
                         {
                             stats.IntentionalWalks = Convert.ToInt32(intentionalWalksBox.EditValue);
 
-                            if (stats.IntentionalWalks >= currentPlayerStats.IntentionalWalks)
-                                stats.IntentionalWalksDiff = stats.IntentionalWalks - currentPlayerStats.IntentionalWalks;
+                            stats.IntentionalWalksDiff = Math.Max(0, stats.IntentionalWalks - currentPlayerStats.IntentionalWalks);
                         }
                         else if (sender == earnedRunsBox)
                         {
                             stats.EarnedRuns = Convert.ToInt32(earnedRunsBox.EditValue);
 
-                            if (stats.EarnedRuns >= currentPlayerStats.EarnedRuns)
-                                stats.EarnedRunsDiff = stats.EarnedRuns - currentPlayerStats.EarnedRuns;
+                            stats.EarnedRunsDiff = Math.Max(0, stats.EarnedRuns - currentPlayerStats.EarnedRuns);
                         }
                         else if (sender == wildPitchBox)
                         {
                             stats.WildPitches = Convert.ToInt32(wildPitchBox.EditValue);
 
-                            if (stats.WildPitches >= currentPlayerStats.WildPitches)
-                                stats.WildPitchesDiff = stats.WildPitches - currentPlayerStats.WildPitches;
+                            stats.WildPitchesDiff = Math.Max(0, stats.WildPitches - currentPlayerStats.WildPitches);
                         }
                         else if (sender == balksBox)
                         {
                             stats.Balks = Convert.ToInt32(balksBox.EditValue);
 
-                            if (stats.Balks >= currentPlayerStats.Balks)
-                                stats.BalksDiff = stats.Balks - currentPlayerStats.Balks;
+                            stats.BalksDiff = Math.Max(0, stats.Balks - currentPlayerStats.Balks);
                         }
                         else if (sender == interferenceBox)
                         {
                             stats.InterferenceCalls = Convert.ToInt32(interferenceBox.EditValue);
 
-                            if (stats.InterferenceCalls >= currentPlayerStats.InterferenceCalls)
-                                stats.InterferenceCallsDiff = stats.InterferenceCalls - currentPlayerStats.InterferenceCalls;
+                            stats.InterferenceCallsDiff = Math.Max(0, stats.InterferenceCalls - currentPlayerStats.InterferenceCalls);
                         }
                         else if (sender == inningsPitchedBox)
                         {
@@ -275,22 +260,19 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             // compared with its own stored value.
                             stats.InningsPitched = Convert.ToInt32(inningsPitchedBox.EditValue);
 
-                            if (stats.InningsPitched >= currentPlayerStats.InningsPitched)
-                                stats.InningsPitchedDiff = stats.InningsPitched - currentPlayerStats.InningsPitched;
+                            stats.InningsPitchedDiff = Math.Max(0, stats.InningsPitched - currentPlayerStats.InningsPitched);
                         }
                         else if (sender == thirdsBox)
                         {
                             stats.Thirds = Convert.ToInt32(thirdsBox.EditValue);
 
-                            if (stats.Thirds >= currentPlayerStats.Thirds)
-                                stats.ThirdsDiff = stats.Thirds - currentPlayerStats.Thirds;
+                            stats.ThirdsDiff = Math.Max(0, stats.Thirds - currentPlayerStats.Thirds);
                         }
                         else if (sender == ballsBox)
                         {
                             stats.Balls = Convert.ToInt32(ballsBox.EditValue);
 
-                            if (stats.Balls >= currentPlayerStats.Balls)
-                                stats.BallsDiff = stats.Balls - currentPlayerStats.Balls;
+                            stats.BallsDiff = Math.Max(0, stats.Balls - currentPlayerStats.Balls);
 
                             // Balls, strikes, fouls and in-play pitches all feed the pitch count,
                             // so the editors are refreshed after each of these.
@@ -306,8 +288,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                         {
                             stats.Strikes = Convert.ToInt32(strikesBox.EditValue);
 
-                            if (stats.Strikes >= currentPlayerStats.Strikes)
-                                stats.StrikesDiff = stats.Strikes - currentPlayerStats.Strikes;
+                            stats.StrikesDiff = Math.Max(0, stats.Strikes - currentPlayerStats.Strikes);
 
                             // Same order as for balls: record the strike count first, then refresh
                             // with the total-pitches flag held false.
@@ -319,71 +300,61 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                         {
                             stats.Walks = Convert.ToInt32(walksBox.EditValue);
 
-                            if (stats.Walks >= currentPlayerStats.Walks)
-                                stats.WalksDiff = stats.Walks - currentPlayerStats.Walks;
+                            stats.WalksDiff = Math.Max(0, stats.Walks - currentPlayerStats.Walks);
                         }
                         else if (sender == passedBallsBox)
                         {
                             stats.PassedBalls = Convert.ToInt32(passedBallsBox.EditValue);
 
-                            if (stats.PassedBalls >= currentPlayerStats.PassedBalls)
-                                stats.PassedBallsDiff = stats.PassedBalls - currentPlayerStats.PassedBalls;
+                            stats.PassedBallsDiff = Math.Max(0, stats.PassedBalls - currentPlayerStats.PassedBalls);
                         }
                         else if (sender == caughtStealingBox)
                         {
                             stats.CaughtStealing = Convert.ToInt32(caughtStealingBox.EditValue);
 
-                            if (stats.CaughtStealing >= currentPlayerStats.CaughtStealing)
-                                stats.CaughtStealingDiff = stats.CaughtStealing - currentPlayerStats.CaughtStealing;
+                            stats.CaughtStealingDiff = Math.Max(0, stats.CaughtStealing - currentPlayerStats.CaughtStealing);
                         }
                         else if (sender == stolenOnBox)
                         {
                             stats.StolenOn = Convert.ToInt32(stolenOnBox.EditValue);
 
-                            if (stats.StolenOn >= currentPlayerStats.StolenOn)
-                                stats.StolenOnDiff = stats.StolenOn - currentPlayerStats.StolenOn;
+                            stats.StolenOnDiff = Math.Max(0, stats.StolenOn - currentPlayerStats.StolenOn);
                         }
                         else if (sender == hitsBox)
                         {
                             stats.HitsGivenUp = Convert.ToInt32(hitsBox.EditValue);
 
-                            if (stats.HitsGivenUp >= currentPlayerStats.HitsGivenUp)
-                                stats.HitsGivenUpDiff = stats.HitsGivenUp - currentPlayerStats.HitsGivenUp;
+                            stats.HitsGivenUpDiff = Math.Max(0, stats.HitsGivenUp - currentPlayerStats.HitsGivenUp);
                         }
                         else if (sender == strikeoutsBox)
                         {
                             stats.PitchingStrikeouts = Convert.ToInt32(strikeoutsBox.EditValue);
 
-                            if (stats.PitchingStrikeouts >= currentPlayerStats.PitchingStrikeouts)
-                                stats.PitchingStrikeoutsDiff = stats.PitchingStrikeouts - currentPlayerStats.PitchingStrikeouts;
+                            stats.PitchingStrikeoutsDiff = Math.Max(0, stats.PitchingStrikeouts - currentPlayerStats.PitchingStrikeouts);
                         }
                         else if (sender == catchingPickoffsBox)
                         {
                             stats.CatchingPickoffs = Convert.ToInt32(catchingPickoffsBox.EditValue);
 
-                            if (stats.CatchingPickoffs >= currentPlayerStats.CatchingPickoffs)
-                                stats.CatchingPickoffsDiff = stats.CatchingPickoffs - currentPlayerStats.CatchingPickoffs;
+                            stats.CatchingPickoffsDiff = Math.Max(0, stats.CatchingPickoffs - currentPlayerStats.CatchingPickoffs);
                         }
                         else if (sender == droppedThirdStrikeBox)
                         {
                             stats.DroppedThirdStrike = Convert.ToInt32(droppedThirdStrikeBox.EditValue);
 
-                            if (stats.DroppedThirdStrike >= currentPlayerStats.DroppedThirdStrike)
-                                stats.DroppedThirdStrikeDiff = stats.DroppedThirdStrike - currentPlayerStats.DroppedThirdStrike;
+                            stats.DroppedThirdStrikeDiff = Math.Max(0, stats.DroppedThirdStrike - currentPlayerStats.DroppedThirdStrike);
                         }
                         else if (sender == hitBatterBox)
                         {
                             stats.PitchingHitBatter = Convert.ToInt32(hitBatterBox.EditValue);
 
-                            if (stats.PitchingHitBatter >= currentPlayerStats.PitchingHitBatter)
-                                stats.PitchingHitBatterDiff = stats.PitchingHitBatter - currentPlayerStats.PitchingHitBatter;
+                            stats.PitchingHitBatterDiff = Math.Max(0, stats.PitchingHitBatter - currentPlayerStats.PitchingHitBatter);
                         }
                         else if (sender == foulsBox)
                         {
                             stats.Fouls = Convert.ToInt32(foulsBox.EditValue);
 
-                            if (stats.Fouls >= currentPlayerStats.Fouls)
-                                stats.FoulsDiff = stats.Fouls - currentPlayerStats.Fouls;
+                            stats.FoulsDiff = Math.Max(0, stats.Fouls - currentPlayerStats.Fouls);
 
                             // Fouls count toward the pitch total, so the same clear-refresh-set
                             // sequence is used here.
@@ -395,8 +366,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                         {
                             stats.InplayPitches = Convert.ToInt32(inplayPitchesBox.EditValue);
 
-                            if (stats.InplayPitches >= currentPlayerStats.InplayPitches)
-                                stats.InplayPitchesDiff = stats.InplayPitches - currentPlayerStats.InplayPitches;
+                            stats.InplayPitchesDiff = Math.Max(0, stats.InplayPitches - currentPlayerStats.InplayPitches);
 
                             // In-play pitches count toward the pitch total, so the same
                             // clear-refresh-set sequence is used here.
@@ -585,12 +555,9 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             if (sender == hittingSinglesBox)
                             {
                                 selectedStats.Singles = Convert.ToInt32(hittingSinglesBox.EditValue);
-                                // The offset is only rewritten when the new value is at or above
-                                // the computed total. Lowering a box below the computed total
-                                // leaves the old Diff in place, and refreshSpinEditors then shows
-                                // the computed total plus that old Diff.
-                                if (selectedStats.Singles >= action.Singles)
-                                    selectedStats.SinglesDiff = selectedStats.Singles - action.Singles;
+                                // The offset never goes below zero, so lowering a box below the
+                                // computed total brings it back to that total on the refresh.
+                                selectedStats.SinglesDiff = Math.Max(0, selectedStats.Singles - action.Singles);
                                 
                                 // Total bases is derived from singles, doubles, triples and
                                 // homeruns, so the editors are refreshed to recompute it.
@@ -603,8 +570,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             else if (sender == hittingDoublesBox)
                             {
                                 selectedStats.Doubles = Convert.ToInt32(hittingDoublesBox.EditValue);
-                                if (selectedStats.Doubles >= action.Doubles)
-                                    selectedStats.DoublesDiff = selectedStats.Doubles - action.Doubles;
+                                selectedStats.DoublesDiff = Math.Max(0, selectedStats.Doubles - action.Doubles);
                                 
                                 canUpdateTotalBases = false;
                                 refreshSpinEditors();
@@ -613,8 +579,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             else if (sender == hittingTriplesBox)
                             {
                                 selectedStats.Triples = Convert.ToInt32(hittingTriplesBox.EditValue);
-                                if (selectedStats.Triples >= action.Triples)
-                                    selectedStats.TriplesDiff = selectedStats.Triples - action.Triples;
+                                selectedStats.TriplesDiff = Math.Max(0, selectedStats.Triples - action.Triples);
                                 
                                 canUpdateTotalBases = false;
                                 refreshSpinEditors();
@@ -623,8 +588,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             else if (sender == hittingHomerunsBox)
                             {
                                 selectedStats.Homeruns = Convert.ToInt32(hittingHomerunsBox.EditValue);
-                                if (selectedStats.Homeruns >= action.Homeruns)
-                                    selectedStats.HomerunsDiff = selectedStats.Homeruns - action.Homeruns;
+                                selectedStats.HomerunsDiff = Math.Max(0, selectedStats.Homeruns - action.Homeruns);
                                 
                                 canUpdateTotalBases = false;
                                 refreshSpinEditors();
@@ -633,8 +597,7 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             else if (sender == hittingStolenBasesBox)
                             {
                                 selectedStats.StolenBases = Convert.ToInt32(hittingStolenBasesBox.EditValue);
-                                if (selectedStats.StolenBases >= action.StolenBases)
-                                    selectedStats.StolenBasesDiff = selectedStats.StolenBases - action.StolenBases;
+                                selectedStats.StolenBasesDiff = Math.Max(0, selectedStats.StolenBases - action.StolenBases);
                                 
                                 // Stolen base attempts is derived from stolen bases plus caught
                                 // stealing, so the refresh recomputes it.
@@ -649,74 +612,62 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                                 // Fields below this point feed no derived box, so no refresh is
                                 // needed after storing them.
                                 selectedStats.Interferenece = Convert.ToInt32(hittingInterferenceBox.EditValue);
-                                if (selectedStats.Interferenece >= action.Interferenece)
-                                    selectedStats.InterfereneceDiff = selectedStats.Interferenece - action.Interferenece;
+                                selectedStats.InterfereneceDiff = Math.Max(0, selectedStats.Interferenece - action.Interferenece);
                             }
                             else if (sender == hittingPickoffsBox)
                             {
                                 selectedStats.PickedOff = Convert.ToInt32(hittingPickoffsBox.EditValue);
-                                if (selectedStats.PickedOff >= action.PickedOff)
-                                    selectedStats.PickedOffDiff = selectedStats.PickedOff - action.PickedOff;
+                                selectedStats.PickedOffDiff = Math.Max(0, selectedStats.PickedOff - action.PickedOff);
                             }
                             else if (sender == hittingHitByPitchBox)
                             {
                                 selectedStats.HitByPitch = Convert.ToInt32(hittingHitByPitchBox.EditValue);
-                                if (selectedStats.HitByPitch >= action.HitByPitch)
-                                    selectedStats.HitByPitchDiff = selectedStats.HitByPitch - action.HitByPitch;
+                                selectedStats.HitByPitchDiff = Math.Max(0, selectedStats.HitByPitch - action.HitByPitch);
                             }
                             else if (sender == hittingWalksBox)
                             {
                                 selectedStats.Walks = Convert.ToInt32(hittingWalksBox.EditValue);
-                                if (selectedStats.Walks >= action.Walks)
-                                    selectedStats.WalksDiff = selectedStats.Walks - action.Walks;
+                                selectedStats.WalksDiff = Math.Max(0, selectedStats.Walks - action.Walks);
                             }
                             else if (sender == hittingOutsBox)
                             {
                                 selectedStats.OutsMade = Convert.ToInt32(hittingOutsBox.EditValue);
-                                if (selectedStats.OutsMade >= action.OutsMade)
-                                    selectedStats.OutsMadeDiff = selectedStats.OutsMade - action.OutsMade;
+                                selectedStats.OutsMadeDiff = Math.Max(0, selectedStats.OutsMade - action.OutsMade);
                             }
                             else if (sender == hittingGroundDPBox)
                             {
                                 selectedStats.GroundedDP = Convert.ToInt32(hittingGroundDPBox.EditValue);
-                                if (selectedStats.GroundedDP >= action.GroundedDP)
-                                    selectedStats.GroundedDPDiff = selectedStats.GroundedDP - action.GroundedDP;
+                                selectedStats.GroundedDPDiff = Math.Max(0, selectedStats.GroundedDP - action.GroundedDP);
                             }
                             else if (sender == hittingIntentionalWalkBox)
                             {
                                 selectedStats.IntentionalWalks = Convert.ToInt32(hittingIntentionalWalkBox.EditValue);
-                                if (selectedStats.IntentionalWalks >= action.IntentionalWalks)
-                                    selectedStats.IntentionalWalksDiff = selectedStats.IntentionalWalks - action.IntentionalWalks;
+                                selectedStats.IntentionalWalksDiff = Math.Max(0, selectedStats.IntentionalWalks - action.IntentionalWalks);
                             }
                             else if (sender == hittingRBIBox)
                             {
                                 selectedStats.RBIs = Convert.ToInt32(hittingRBIBox.EditValue);
-                                if (selectedStats.RBIs >= action.RBIs)
-                                    selectedStats.RBIsDiff = selectedStats.RBIs - action.RBIs;
+                                selectedStats.RBIsDiff = Math.Max(0, selectedStats.RBIs - action.RBIs);
                             }
                             else if (sender == hittingSacrificeBuntBox)
                             {
                                 selectedStats.SacrificeBunts = Convert.ToInt32(hittingSacrificeBuntBox.EditValue);
-                                if (selectedStats.SacrificeBunts >= action.SacrificeBunts)
-                                    selectedStats.SacrificeBuntsDiff = selectedStats.SacrificeBunts - action.SacrificeBunts;
+                                selectedStats.SacrificeBuntsDiff = Math.Max(0, selectedStats.SacrificeBunts - action.SacrificeBunts);
                             }
                             else if (sender == hittingSacrificeFlyBox)
                             {
                                 selectedStats.SacrificeFlies = Convert.ToInt32(hittingSacrificeFlyBox.EditValue);
-                                if (selectedStats.SacrificeFlies >= action.SacrificeFlies)
-                                    selectedStats.SacrificeFliesDiff = selectedStats.SacrificeFlies - action.SacrificeFlies;
+                                selectedStats.SacrificeFliesDiff = Math.Max(0, selectedStats.SacrificeFlies - action.SacrificeFlies);
                             }
                             else if (sender == hittingStrikeoutsBox)
                             {
                                 selectedStats.Strikeouts = Convert.ToInt32(hittingStrikeoutsBox.EditValue);
-                                if (selectedStats.Strikeouts >= action.Strikeouts)
-                                    selectedStats.StrikeoutsDiff = selectedStats.Strikeouts - action.Strikeouts;
+                                selectedStats.StrikeoutsDiff = Math.Max(0, selectedStats.Strikeouts - action.Strikeouts);
                             }
                             else if (sender == hittingCaughtStealingBox)
                             {
                                 selectedStats.CaughtStealing = Convert.ToInt32(hittingCaughtStealingBox.EditValue);
-                                if (selectedStats.CaughtStealing >= action.CaughtStealing)
-                                    selectedStats.CaughtStealingDiff = selectedStats.CaughtStealing - action.CaughtStealing;
+                                selectedStats.CaughtStealingDiff = Math.Max(0, selectedStats.CaughtStealing - action.CaughtStealing);
                                 
                                 // Caught stealing also feeds stolen base attempts, so it needs the
                                 // same guarded refresh as stolen bases.
@@ -727,14 +678,12 @@ namespace LanviTec.Forms.GameEntry.Scorebook
                             else if (sender == hittingRunsScored)
                             {
                                 selectedStats.RunsScored = Convert.ToInt32(hittingRunsScored.EditValue);
-                                if (selectedStats.RunsScored >= action.RunsScored)
-                                    selectedStats.RunsScoredDiff = selectedStats.RunsScored - action.RunsScored;
+                                selectedStats.RunsScoredDiff = Math.Max(0, selectedStats.RunsScored - action.RunsScored);
                             }
                             else if (sender == hittingRunnersLeftOn)
                             {
                                 selectedStats.LeftOnBase = Convert.ToInt32(hittingRunnersLeftOn.EditValue);
-                                if (selectedStats.LeftOnBase >= action.LeftOnBase)
-                                    selectedStats.LeftOnBaseDiff = selectedStats.LeftOnBase - action.LeftOnBase;
+                                selectedStats.LeftOnBaseDiff = Math.Max(0, selectedStats.LeftOnBase - action.LeftOnBase);
                             }
                         }
                     }
